@@ -1,0 +1,440 @@
+namespace CalraVia.Warehouse {
+    partial class RptChargesEx {
+        private DevExpress.XtraBars.Docking.DockManager dockManager1;
+        private DorvitecControls.ReportQueryPanel queryPanel1;
+        private DevExpress.XtraBars.Docking.DockPanel dockPanel1;
+        private DevExpress.XtraBars.Docking.ControlContainer dockPanel1_Container;
+        private CalraVia.Component.PopupEditE popupEditE1;
+        private DevExpress.XtraEditors.LabelControl lblOutput;
+        private DevExpress.XtraEditors.LabelControl lblCustomer;
+        private CalraVia.Component.DateEdit dateEnd;
+        private CalraVia.Component.DateEdit dateBegin;
+        private DevExpress.XtraEditors.LabelControl lblEndDate;
+        private DevExpress.XtraEditors.LabelControl lblBeginDate;
+        private DevExpress.XtraEditors.RadioGroup rgPost;
+        private DevExpress.XtraBars.Docking.DockPanel dockPanel2;
+        private DevExpress.XtraBars.Docking.ControlContainer dockPanel2_Container;
+        private CalraVia.Component.DateEdit postDateEnd;
+        private CalraVia.Component.DateEdit inputDateEnd;
+        private CalraVia.Component.DateEdit postDateBegin;
+        private DevExpress.XtraEditors.LabelControl lblPostedBeginDate;
+        private CalraVia.Component.DateEdit inputDateBegin;
+        private DevExpress.XtraEditors.LabelControl lblPostedEndDate;
+        private DevExpress.XtraEditors.LabelControl lblInputBeginDate;
+        private DevExpress.XtraEditors.LabelControl lblInputEndDate;
+        private DevExpress.XtraEditors.TextEdit txtMaker;
+        private DevExpress.XtraEditors.TextEdit txtBillID;
+        private DevExpress.XtraEditors.LabelControl lblMaker;
+        private DevExpress.XtraEditors.LabelControl lblBillId;
+        private DevExpress.XtraBars.Docking.DockPanel panelContainer1;
+        private Torvoza.Eip.CustomerTreeButtonEdit cTreCustomer;
+
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+        private void InitializeComponent() {
+            this.components = new System.ComponentModel.Container();
+            this.dockManager1 = new DevExpress.XtraBars.Docking.DockManager(this.components);
+            this.panelContainer1 = new DevExpress.XtraBars.Docking.DockPanel();
+            this.dockPanel1 = new DevExpress.XtraBars.Docking.DockPanel();
+            this.dockPanel1_Container = new DevExpress.XtraBars.Docking.ControlContainer();
+            this.cTreCustomer = new Torvoza.Eip.CustomerTreeButtonEdit();
+            this.rgPost = new DevExpress.XtraEditors.RadioGroup();
+            this.dateEnd = new CalraVia.Component.DateEdit();
+            this.dateBegin = new CalraVia.Component.DateEdit();
+            this.popupEditE1 = new CalraVia.Component.PopupEditE();
+            this.lblEndDate = new DevExpress.XtraEditors.LabelControl();
+            this.lblBeginDate = new DevExpress.XtraEditors.LabelControl();
+            this.lblCustomer = new DevExpress.XtraEditors.LabelControl();
+            this.lblOutput = new DevExpress.XtraEditors.LabelControl();
+            this.dockPanel2 = new DevExpress.XtraBars.Docking.DockPanel();
+            this.dockPanel2_Container = new DevExpress.XtraBars.Docking.ControlContainer();
+            this.txtMaker = new DevExpress.XtraEditors.TextEdit();
+            this.txtBillID = new DevExpress.XtraEditors.TextEdit();
+            this.postDateEnd = new CalraVia.Component.DateEdit();
+            this.inputDateEnd = new CalraVia.Component.DateEdit();
+            this.lblMaker = new DevExpress.XtraEditors.LabelControl();
+            this.postDateBegin = new CalraVia.Component.DateEdit();
+            this.lblBillId = new DevExpress.XtraEditors.LabelControl();
+            this.lblPostedBeginDate = new DevExpress.XtraEditors.LabelControl();
+            this.inputDateBegin = new CalraVia.Component.DateEdit();
+            this.lblPostedEndDate = new DevExpress.XtraEditors.LabelControl();
+            this.lblInputBeginDate = new DevExpress.XtraEditors.LabelControl();
+            this.lblInputEndDate = new DevExpress.XtraEditors.LabelControl();
+            this.queryPanel1 = new DorvitecControls.ReportQueryPanel();
+            ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).BeginInit();
+            this.panelContainer1.SuspendLayout();
+            this.dockPanel1.SuspendLayout();
+            this.dockPanel1_Container.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.cTreCustomer.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rgPost.Properties)).BeginInit();
+            this.dockPanel2.SuspendLayout();
+            this.dockPanel2_Container.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtMaker.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtBillID.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // dockManager1
+            // 
+            this.dockManager1.DockingOptions.ShowCloseButton = false;
+            this.dockManager1.DockingOptions.ShowMaximizeButton = false;
+            this.dockManager1.Form = this;
+            this.dockManager1.RootPanels.AddRange(new DevExpress.XtraBars.Docking.DockPanel[] {
+            this.panelContainer1});
+            this.dockManager1.TopZIndexControls.AddRange(new string[] {
+            "DevExpress.XtraBars.BarDockControl",
+            "System.Windows.Forms.StatusBar",
+            "DevExpress.XtraBars.Ribbon.RibbonStatusBar",
+            "DevExpress.XtraBars.Ribbon.RibbonControl"});
+            // 
+            // panelContainer1
+            // 
+            this.panelContainer1.ActiveChild = this.dockPanel1;
+            this.panelContainer1.Controls.Add(this.dockPanel1);
+            this.panelContainer1.Controls.Add(this.dockPanel2);
+            this.panelContainer1.Dock = DevExpress.XtraBars.Docking.DockingStyle.Top;
+            this.panelContainer1.FloatVertical = true;
+            this.panelContainer1.ID = new System.Guid("6a4b53cc-d756-4912-9bdb-7b836fe92582");
+            this.panelContainer1.Location = new System.Drawing.Point(0, 0);
+            this.panelContainer1.Name = "panelContainer1";
+            this.panelContainer1.Options.AllowDockBottom = false;
+            this.panelContainer1.Options.AllowDockFill = false;
+            this.panelContainer1.Options.AllowDockLeft = false;
+            this.panelContainer1.Options.AllowDockRight = false;
+            this.panelContainer1.Options.AllowFloating = false;
+            this.panelContainer1.Options.FloatOnDblClick = false;
+            this.panelContainer1.Options.ShowCloseButton = false;
+            this.panelContainer1.Options.ShowMaximizeButton = false;
+            this.panelContainer1.OriginalSize = new System.Drawing.Size(731, 183);
+            this.panelContainer1.Size = new System.Drawing.Size(731, 183);
+            this.panelContainer1.Tabbed = true;
+            this.panelContainer1.Text = "panelContainer1";
+            // 
+            // dockPanel1
+            // 
+            this.dockPanel1.Controls.Add(this.dockPanel1_Container);
+            this.dockPanel1.Dock = DevExpress.XtraBars.Docking.DockingStyle.Fill;
+            this.dockPanel1.FloatVertical = true;
+            this.dockPanel1.ID = new System.Guid("f77d181a-6c5c-453f-991a-7932d7d90deb");
+            this.dockPanel1.Location = new System.Drawing.Point(4, 23);
+            this.dockPanel1.Name = "dockPanel1";
+            this.dockPanel1.Options.AllowDockBottom = false;
+            this.dockPanel1.Options.AllowDockLeft = false;
+            this.dockPanel1.Options.AllowDockRight = false;
+            this.dockPanel1.Options.AllowFloating = false;
+            this.dockPanel1.Options.ShowCloseButton = false;
+            this.dockPanel1.Options.ShowMaximizeButton = false;
+            this.dockPanel1.OriginalSize = new System.Drawing.Size(725, 132);
+            this.dockPanel1.Size = new System.Drawing.Size(723, 128);
+            this.dockPanel1.Text = "过滤条件";
+            // 
+            // dockPanel1_Container
+            // 
+            this.dockPanel1_Container.Controls.Add(this.cTreCustomer);
+            this.dockPanel1_Container.Controls.Add(this.rgPost);
+            this.dockPanel1_Container.Controls.Add(this.dateEnd);
+            this.dockPanel1_Container.Controls.Add(this.dateBegin);
+            this.dockPanel1_Container.Controls.Add(this.popupEditE1);
+            this.dockPanel1_Container.Controls.Add(this.lblEndDate);
+            this.dockPanel1_Container.Controls.Add(this.lblBeginDate);
+            this.dockPanel1_Container.Controls.Add(this.lblCustomer);
+            this.dockPanel1_Container.Controls.Add(this.lblOutput);
+            this.dockPanel1_Container.Location = new System.Drawing.Point(0, 0);
+            this.dockPanel1_Container.Name = "dockPanel1_Container";
+            this.dockPanel1_Container.Size = new System.Drawing.Size(723, 128);
+            this.dockPanel1_Container.TabIndex = 0;
+            // 
+            // cTreCustomer
+            // 
+            this.cTreCustomer.EditValue = "";
+            this.cTreCustomer.IsByCustomerGroup = false;
+            this.cTreCustomer.Location = new System.Drawing.Point(82, 14);
+            this.cTreCustomer.Name = "cTreCustomer";
+            this.cTreCustomer.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.cTreCustomer.Properties.ReadOnly = true;
+            this.cTreCustomer.SelectData = null;
+            this.cTreCustomer.Size = new System.Drawing.Size(143, 20);
+            this.cTreCustomer.TabIndex = 48;
+            // 
+            // rgPost
+            // 
+            this.rgPost.Location = new System.Drawing.Point(469, 44);
+            this.rgPost.Name = "rgPost";
+            this.rgPost.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "全部"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "审核"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "未审核")});
+            this.rgPost.Size = new System.Drawing.Size(219, 24);
+            this.rgPost.TabIndex = 7;
+            // 
+            // dateEnd
+            // 
+            this.dateEnd.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.dateEnd.Checked = true;
+            this.dateEnd.DateTime = new System.DateTime(2008, 3, 10, 0, 0, 0, 0);
+            this.dateEnd.Location = new System.Drawing.Point(308, 43);
+            this.dateEnd.Name = "dateEnd";
+            this.dateEnd.Size = new System.Drawing.Size(143, 27);
+            this.dateEnd.TabIndex = 6;
+            // 
+            // dateBegin
+            // 
+            this.dateBegin.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.dateBegin.Checked = true;
+            this.dateBegin.DateTime = new System.DateTime(2008, 3, 10, 0, 0, 0, 0);
+            this.dateBegin.Location = new System.Drawing.Point(82, 43);
+            this.dateBegin.Name = "dateBegin";
+            this.dateBegin.Size = new System.Drawing.Size(143, 27);
+            this.dateBegin.TabIndex = 6;
+            // 
+            // popupEditE1
+            // 
+            this.popupEditE1.Caption = "";
+            this.popupEditE1.DataTable1 = null;
+            this.popupEditE1.DataTable2 = null;
+            this.popupEditE1.DataValueType = CalraVia.Define.ReportHelper.DataValueType.String;
+            this.popupEditE1.KeyName = "";
+            this.popupEditE1.Location = new System.Drawing.Point(82, 78);
+            this.popupEditE1.Module = null;
+            this.popupEditE1.Name = "popupEditE1";
+            this.popupEditE1.ReadOnly = true;
+            this.popupEditE1.Size = new System.Drawing.Size(370, 24);
+            this.popupEditE1.TabIndex = 5;
+            // 
+            // lblEndDate
+            // 
+            this.lblEndDate.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblEndDate.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblEndDate.Location = new System.Drawing.Point(230, 44);
+            this.lblEndDate.Name = "lblEndDate";
+            this.lblEndDate.Size = new System.Drawing.Size(71, 24);
+            this.lblEndDate.TabIndex = 2;
+            this.lblEndDate.Text = "截止日期";
+            // 
+            // lblBeginDate
+            // 
+            this.lblBeginDate.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblBeginDate.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblBeginDate.Location = new System.Drawing.Point(3, 44);
+            this.lblBeginDate.Name = "lblBeginDate";
+            this.lblBeginDate.Size = new System.Drawing.Size(71, 24);
+            this.lblBeginDate.TabIndex = 2;
+            this.lblBeginDate.Text = "开始日期";
+            // 
+            // lblCustomer
+            // 
+            this.lblCustomer.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblCustomer.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblCustomer.Location = new System.Drawing.Point(3, 10);
+            this.lblCustomer.Name = "lblCustomer";
+            this.lblCustomer.Size = new System.Drawing.Size(71, 24);
+            this.lblCustomer.TabIndex = 2;
+            this.lblCustomer.Text = "渠道";
+            // 
+            // lblOutput
+            // 
+            this.lblOutput.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblOutput.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblOutput.Location = new System.Drawing.Point(3, 77);
+            this.lblOutput.Name = "lblOutput";
+            this.lblOutput.Size = new System.Drawing.Size(71, 24);
+            this.lblOutput.TabIndex = 3;
+            this.lblOutput.Text = "输出";
+            // 
+            // dockPanel2
+            // 
+            this.dockPanel2.Controls.Add(this.dockPanel2_Container);
+            this.dockPanel2.Dock = DevExpress.XtraBars.Docking.DockingStyle.Fill;
+            this.dockPanel2.FloatVertical = true;
+            this.dockPanel2.ID = new System.Guid("e581790f-4744-4ef8-95e4-e63f1ced6e5a");
+            this.dockPanel2.Location = new System.Drawing.Point(4, 23);
+            this.dockPanel2.Name = "dockPanel2";
+            this.dockPanel2.Options.AllowDockBottom = false;
+            this.dockPanel2.Options.AllowDockLeft = false;
+            this.dockPanel2.Options.AllowDockRight = false;
+            this.dockPanel2.Options.AllowFloating = false;
+            this.dockPanel2.Options.ShowCloseButton = false;
+            this.dockPanel2.Options.ShowMaximizeButton = false;
+            this.dockPanel2.OriginalSize = new System.Drawing.Size(725, 132);
+            this.dockPanel2.Size = new System.Drawing.Size(723, 128);
+            this.dockPanel2.Text = "其他条件";
+            // 
+            // dockPanel2_Container
+            // 
+            this.dockPanel2_Container.Controls.Add(this.txtMaker);
+            this.dockPanel2_Container.Controls.Add(this.txtBillID);
+            this.dockPanel2_Container.Controls.Add(this.postDateEnd);
+            this.dockPanel2_Container.Controls.Add(this.inputDateEnd);
+            this.dockPanel2_Container.Controls.Add(this.lblMaker);
+            this.dockPanel2_Container.Controls.Add(this.postDateBegin);
+            this.dockPanel2_Container.Controls.Add(this.lblBillId);
+            this.dockPanel2_Container.Controls.Add(this.lblPostedBeginDate);
+            this.dockPanel2_Container.Controls.Add(this.inputDateBegin);
+            this.dockPanel2_Container.Controls.Add(this.lblPostedEndDate);
+            this.dockPanel2_Container.Controls.Add(this.lblInputBeginDate);
+            this.dockPanel2_Container.Controls.Add(this.lblInputEndDate);
+            this.dockPanel2_Container.Location = new System.Drawing.Point(0, 0);
+            this.dockPanel2_Container.Name = "dockPanel2_Container";
+            this.dockPanel2_Container.Size = new System.Drawing.Size(723, 128);
+            this.dockPanel2_Container.TabIndex = 0;
+            // 
+            // txtMaker
+            // 
+            this.txtMaker.Location = new System.Drawing.Point(320, 77);
+            this.txtMaker.Name = "txtMaker";
+            this.txtMaker.Size = new System.Drawing.Size(143, 20);
+            this.txtMaker.TabIndex = 11;
+            // 
+            // txtBillID
+            // 
+            this.txtBillID.Location = new System.Drawing.Point(93, 77);
+            this.txtBillID.Name = "txtBillID";
+            this.txtBillID.Size = new System.Drawing.Size(143, 20);
+            this.txtBillID.TabIndex = 11;
+            // 
+            // postDateEnd
+            // 
+            this.postDateEnd.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.postDateEnd.Checked = false;
+            this.postDateEnd.DateTime = new System.DateTime(2008, 3, 10, 0, 0, 0, 0);
+            this.postDateEnd.Location = new System.Drawing.Point(320, 44);
+            this.postDateEnd.Name = "postDateEnd";
+            this.postDateEnd.Size = new System.Drawing.Size(143, 27);
+            this.postDateEnd.TabIndex = 9;
+            // 
+            // inputDateEnd
+            // 
+            this.inputDateEnd.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.inputDateEnd.Checked = false;
+            this.inputDateEnd.DateTime = new System.DateTime(2008, 3, 10, 0, 0, 0, 0);
+            this.inputDateEnd.Location = new System.Drawing.Point(320, 10);
+            this.inputDateEnd.Name = "inputDateEnd";
+            this.inputDateEnd.Size = new System.Drawing.Size(143, 27);
+            this.inputDateEnd.TabIndex = 9;
+            // 
+            // lblMaker
+            // 
+            this.lblMaker.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblMaker.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblMaker.Location = new System.Drawing.Point(241, 77);
+            this.lblMaker.Name = "lblMaker";
+            this.lblMaker.Size = new System.Drawing.Size(71, 24);
+            this.lblMaker.TabIndex = 8;
+            this.lblMaker.Text = "制单人";
+            // 
+            // postDateBegin
+            // 
+            this.postDateBegin.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.postDateBegin.Checked = false;
+            this.postDateBegin.DateTime = new System.DateTime(2008, 3, 10, 0, 0, 0, 0);
+            this.postDateBegin.Location = new System.Drawing.Point(93, 44);
+            this.postDateBegin.Name = "postDateBegin";
+            this.postDateBegin.Size = new System.Drawing.Size(143, 27);
+            this.postDateBegin.TabIndex = 10;
+            // 
+            // lblBillId
+            // 
+            this.lblBillId.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblBillId.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblBillId.Location = new System.Drawing.Point(15, 77);
+            this.lblBillId.Name = "lblBillId";
+            this.lblBillId.Size = new System.Drawing.Size(71, 24);
+            this.lblBillId.TabIndex = 8;
+            this.lblBillId.Text = "单据编号";
+            // 
+            // lblPostedBeginDate
+            // 
+            this.lblPostedBeginDate.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblPostedBeginDate.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblPostedBeginDate.Location = new System.Drawing.Point(15, 45);
+            this.lblPostedBeginDate.Name = "lblPostedBeginDate";
+            this.lblPostedBeginDate.Size = new System.Drawing.Size(71, 24);
+            this.lblPostedBeginDate.TabIndex = 8;
+            this.lblPostedBeginDate.Text = "审核日期";
+            // 
+            // inputDateBegin
+            // 
+            this.inputDateBegin.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.inputDateBegin.Checked = false;
+            this.inputDateBegin.DateTime = new System.DateTime(2008, 3, 10, 0, 0, 0, 0);
+            this.inputDateBegin.Location = new System.Drawing.Point(93, 10);
+            this.inputDateBegin.Name = "inputDateBegin";
+            this.inputDateBegin.Size = new System.Drawing.Size(143, 27);
+            this.inputDateBegin.TabIndex = 10;
+            // 
+            // lblPostedEndDate
+            // 
+            this.lblPostedEndDate.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblPostedEndDate.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblPostedEndDate.Location = new System.Drawing.Point(241, 45);
+            this.lblPostedEndDate.Name = "lblPostedEndDate";
+            this.lblPostedEndDate.Size = new System.Drawing.Size(71, 24);
+            this.lblPostedEndDate.TabIndex = 7;
+            this.lblPostedEndDate.Text = "截止日期";
+            // 
+            // lblInputBeginDate
+            // 
+            this.lblInputBeginDate.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblInputBeginDate.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblInputBeginDate.Location = new System.Drawing.Point(15, 12);
+            this.lblInputBeginDate.Name = "lblInputBeginDate";
+            this.lblInputBeginDate.Size = new System.Drawing.Size(71, 24);
+            this.lblInputBeginDate.TabIndex = 8;
+            this.lblInputBeginDate.Text = "录入日期";
+            // 
+            // lblInputEndDate
+            // 
+            this.lblInputEndDate.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblInputEndDate.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblInputEndDate.Location = new System.Drawing.Point(241, 12);
+            this.lblInputEndDate.Name = "lblInputEndDate";
+            this.lblInputEndDate.Size = new System.Drawing.Size(71, 24);
+            this.lblInputEndDate.TabIndex = 7;
+            this.lblInputEndDate.Text = "截止日期";
+            // 
+            // queryPanel1
+            // 
+            this.queryPanel1.CloseButtonVisible = true;
+            this.queryPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.queryPanel1.ExportButtonVisible = true;
+            this.queryPanel1.Locale = null;
+            this.queryPanel1.Location = new System.Drawing.Point(0, 183);
+            this.queryPanel1.Name = "queryPanel1";
+            this.queryPanel1.PrintButtonVisible = false;
+            this.queryPanel1.QueryButtonVisible = true;
+            this.queryPanel1.Size = new System.Drawing.Size(731, 271);
+            this.queryPanel1.TabIndex = 1;
+            // 
+            // RptChargesEx
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(731, 454);
+            this.Controls.Add(this.queryPanel1);
+            this.Controls.Add(this.panelContainer1);
+            this.Name = "RptChargesEx";
+            this.Text = "零售费用";
+            ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).EndInit();
+            this.panelContainer1.ResumeLayout(false);
+            this.dockPanel1.ResumeLayout(false);
+            this.dockPanel1_Container.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.cTreCustomer.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rgPost.Properties)).EndInit();
+            this.dockPanel2.ResumeLayout(false);
+            this.dockPanel2_Container.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtMaker.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtBillID.Properties)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,232 @@
+namespace CalraVia.Warehouse
+{
+    partial class RptStockLabelByWarehouse
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.dockManager1 = new DevExpress.XtraBars.Docking.DockManager(this.components);
+            this.dockPanel1 = new DevExpress.XtraBars.Docking.DockPanel();
+            this.dockPanel1_Container = new DevExpress.XtraBars.Docking.ControlContainer();
+            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.lblWarehouse = new DevExpress.XtraEditors.LabelControl();
+            this.chkIsShowNoQtyRecord = new System.Windows.Forms.CheckBox();
+            this.lblGoods = new DevExpress.XtraEditors.LabelControl();
+            this.bmsWarehouse = new Torvoza.Controls.ButtonEditMultiSelect();
+            this.bmsGoods = new Torvoza.Controls.ButtonEditMultiSelect();
+            this.queryPanel1 = new DorvitecControls.ReportQueryPanel();
+            this.btnExportEx = new DevExpress.XtraEditors.SimpleButton();
+            ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).BeginInit();
+            this.dockPanel1.SuspendLayout();
+            this.dockPanel1_Container.SuspendLayout();
+            this.tableLayoutPanel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.bmsWarehouse.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bmsGoods.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // dockManager1
+            // 
+            this.dockManager1.Form = this;
+            this.dockManager1.RootPanels.AddRange(new DevExpress.XtraBars.Docking.DockPanel[] {
+            this.dockPanel1});
+            this.dockManager1.TopZIndexControls.AddRange(new string[] {
+            "DevExpress.XtraBars.BarDockControl",
+            "System.Windows.Forms.StatusBar",
+            "DevExpress.XtraBars.Ribbon.RibbonStatusBar",
+            "DevExpress.XtraBars.Ribbon.RibbonControl"});
+            // 
+            // dockPanel1
+            // 
+            this.dockPanel1.Controls.Add(this.dockPanel1_Container);
+            this.dockPanel1.Dock = DevExpress.XtraBars.Docking.DockingStyle.Top;
+            this.dockPanel1.FloatVertical = true;
+            this.dockPanel1.ID = new System.Guid("f77d181a-6c5c-453f-991a-7932d7d90deb");
+            this.dockPanel1.Location = new System.Drawing.Point(0, 0);
+            this.dockPanel1.Name = "dockPanel1";
+            this.dockPanel1.Options.AllowDockBottom = false;
+            this.dockPanel1.Options.AllowDockFill = false;
+            this.dockPanel1.Options.AllowDockLeft = false;
+            this.dockPanel1.Options.AllowDockRight = false;
+            this.dockPanel1.Options.AllowFloating = false;
+            this.dockPanel1.Options.FloatOnDblClick = false;
+            this.dockPanel1.Options.ShowCloseButton = false;
+            this.dockPanel1.Options.ShowMaximizeButton = false;
+            this.dockPanel1.OriginalSize = new System.Drawing.Size(751, 99);
+            this.dockPanel1.Size = new System.Drawing.Size(751, 99);
+            this.dockPanel1.Text = "过滤条件";
+            // 
+            // dockPanel1_Container
+            // 
+            this.dockPanel1_Container.Controls.Add(this.tableLayoutPanel1);
+            this.dockPanel1_Container.Location = new System.Drawing.Point(4, 23);
+            this.dockPanel1_Container.Name = "dockPanel1_Container";
+            this.dockPanel1_Container.Size = new System.Drawing.Size(743, 72);
+            this.dockPanel1_Container.TabIndex = 0;
+            // 
+            // tableLayoutPanel1
+            // 
+            this.tableLayoutPanel1.ColumnCount = 6;
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10.44254F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 27.62924F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10.87765F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 27.05446F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 163F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 23.9961F));
+            this.tableLayoutPanel1.Controls.Add(this.lblWarehouse, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.chkIsShowNoQtyRecord, 4, 0);
+            this.tableLayoutPanel1.Controls.Add(this.lblGoods, 2, 0);
+            this.tableLayoutPanel1.Controls.Add(this.bmsWarehouse, 1, 0);
+            this.tableLayoutPanel1.Controls.Add(this.bmsGoods, 3, 0);
+            this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.RowCount = 2;
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 68.25397F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 31.74603F));
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(639, 63);
+            this.tableLayoutPanel1.TabIndex = 6;
+            // 
+            // lblWarehouse
+            // 
+            this.lblWarehouse.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblWarehouse.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
+            this.lblWarehouse.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.lblWarehouse.Location = new System.Drawing.Point(3, 14);
+            this.lblWarehouse.Name = "lblWarehouse";
+            this.lblWarehouse.Size = new System.Drawing.Size(43, 25);
+            this.lblWarehouse.TabIndex = 7;
+            this.lblWarehouse.Text = "仓库";
+            // 
+            // chkIsShowNoQtyRecord
+            // 
+            this.chkIsShowNoQtyRecord.AutoSize = true;
+            this.chkIsShowNoQtyRecord.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.chkIsShowNoQtyRecord.Location = new System.Drawing.Point(362, 21);
+            this.chkIsShowNoQtyRecord.Name = "chkIsShowNoQtyRecord";
+            this.chkIsShowNoQtyRecord.Size = new System.Drawing.Size(157, 18);
+            this.chkIsShowNoQtyRecord.TabIndex = 7;
+            this.chkIsShowNoQtyRecord.Text = "显示库存为0或空值";
+            this.chkIsShowNoQtyRecord.UseVisualStyleBackColor = true;
+            // 
+            // lblGoods
+            // 
+            this.lblGoods.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblGoods.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
+            this.lblGoods.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.lblGoods.Location = new System.Drawing.Point(183, 14);
+            this.lblGoods.Name = "lblGoods";
+            this.lblGoods.Size = new System.Drawing.Size(45, 25);
+            this.lblGoods.TabIndex = 3;
+            this.lblGoods.Text = "货号";
+            // 
+            // bmsWarehouse
+            // 
+            this.bmsWarehouse.Caption = "多选控件";
+            this.bmsWarehouse.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.bmsWarehouse.EnterMoveNextControl = true;
+            this.bmsWarehouse.Location = new System.Drawing.Point(52, 19);
+            this.bmsWarehouse.Name = "bmsWarehouse";
+            this.bmsWarehouse.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.bmsWarehouse.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            this.bmsWarehouse.Size = new System.Drawing.Size(125, 20);
+            this.bmsWarehouse.TabIndex = 60;
+            // 
+            // bmsGoods
+            // 
+            this.bmsGoods.Caption = "多选控件";
+            this.bmsGoods.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.bmsGoods.EnterMoveNextControl = true;
+            this.bmsGoods.Location = new System.Drawing.Point(234, 19);
+            this.bmsGoods.Name = "bmsGoods";
+            this.bmsGoods.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.bmsGoods.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            this.bmsGoods.Size = new System.Drawing.Size(122, 20);
+            this.bmsGoods.TabIndex = 61;
+            // 
+            // queryPanel1
+            // 
+            this.queryPanel1.CloseButtonVisible = true;
+            this.queryPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.queryPanel1.ExportButtonVisible = true;
+            this.queryPanel1.Locale = null;
+            this.queryPanel1.Location = new System.Drawing.Point(0, 99);
+            this.queryPanel1.Name = "queryPanel1";
+            this.queryPanel1.PrintButtonVisible = false;
+            this.queryPanel1.QueryButtonVisible = true;
+            this.queryPanel1.Size = new System.Drawing.Size(751, 377);
+            this.queryPanel1.TabIndex = 1;
+            // 
+            // btnExportEx
+            // 
+            this.btnExportEx.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnExportEx.Location = new System.Drawing.Point(383, 444);
+            this.btnExportEx.Name = "btnExportEx";
+            this.btnExportEx.Size = new System.Drawing.Size(86, 27);
+            this.btnExportEx.TabIndex = 5;
+            this.btnExportEx.Text = "带图片导出";
+            this.btnExportEx.Click += new System.EventHandler(this.btnExportEx_Click);
+            // 
+            // RptStockLabelByWarehouse
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(751, 476);
+            this.Controls.Add(this.btnExportEx);
+            this.Controls.Add(this.queryPanel1);
+            this.Controls.Add(this.dockPanel1);
+            this.Name = "RptStockLabelByWarehouse";
+            this.Text = "仓库库存标签报表";
+            this.Load += new System.EventHandler(this.RptStockByWarehouse_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).EndInit();
+            this.dockPanel1.ResumeLayout(false);
+            this.dockPanel1_Container.ResumeLayout(false);
+            this.tableLayoutPanel1.ResumeLayout(false);
+            this.tableLayoutPanel1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.bmsWarehouse.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bmsGoods.Properties)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+                
+        private DevExpress.XtraBars.Docking.DockManager dockManager1;
+
+        private DorvitecControls.ReportQueryPanel queryPanel1;
+
+        private DevExpress.XtraBars.Docking.DockPanel dockPanel1;
+        private DevExpress.XtraBars.Docking.ControlContainer dockPanel1_Container;
+        private DevExpress.XtraEditors.LabelControl lblGoods;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private System.Windows.Forms.CheckBox chkIsShowNoQtyRecord;
+        private DevExpress.XtraEditors.LabelControl lblWarehouse;
+        private Torvoza.Controls.ButtonEditMultiSelect bmsWarehouse;
+        private Torvoza.Controls.ButtonEditMultiSelect bmsGoods;
+        private DevExpress.XtraEditors.SimpleButton btnExportEx;
+    }
+}
