@@ -1,0 +1,501 @@
+// Stand-in for the application server's report procedures: one generic query over the report
+// source (a table or view named after the module) driven by the condition DataSet the screen
+// sends (OutItem, filter tables, OtherFilter). No per-screen code: what differs per screen is data.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Text;
+using Mono.Data.Sqlite;
+
+namespace Torvoza.Fgs.Agent
+{
+    internal sealed class ReportQuery
+    {
+        internal const string SizeCaption = "尺码";
+        internal const string QuantityCaption = "数量";
+        internal const string SizeClassCaption = "__SizeClass__";
+
+        private static readonly string[] verticalFlags = { "IsSizeVertical", "IsVertical", "IsVerticalSize" };
+
+        private sealed class Item
+        {
+            public string Caption;
+            public string Column;
+            public bool? IsGroup;
+        }
+
+        private readonly SqliteConnection connection;
+        private readonly string source;
+        private readonly List<KeyValuePair<string, string>> columns;
+        private readonly Dictionary<string, bool> numericCache = new Dictionary<string, bool>();
+        private readonly Dictionary<string, bool> dateCache = new Dictionary<string, bool>();
+        private readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
+
+        internal ReportQuery(SqliteConnection connection, string source)
+        {
+            this.connection = connection;
+            this.source = source;
+            this.columns = ServerDatabase.Columns(connection, source);
+        }
+
+        internal List<KeyValuePair<string, string>> SourceColumns
+        {
+            get { return columns; }
+        }
+
+        /// <summary>GetRptData: ReportData (and SizeClass when sizes go across).</summary>
+        internal static DataSet Run(string module, DataSet conditions)
+        {
+            using (SqliteConnection connection = ServerDatabase.Open())
+            {
+                string source = ServerDatabase.FindTable(connection, module);
+                if (source == null) throw new InvalidOperationException("服务器没有此报表的数据源: " + module);
+                return new ReportQuery(connection, source).Execute(module, conditions ?? new DataSet());
+            }
+        }
+
+        private DataSet Execute(string module, DataSet conditions)
+        {
+            DataTable outItem = FindTable(conditions, "OutItem");
+            DataTable otherFilter = FindTable(conditions, "OtherFilter");
+
+            List<Item> items = FixedItems(module);
+            bool raw = items.Count == 0 && (outItem == null || !outItem.Columns.Contains("FieldCaption"));
+            if (outItem != null && outItem.Columns.Contains("FieldCaption")) AddChosenItems(items, outItem);
+
+            string where = Where(conditions, otherFilter);
+
+            DataSet result = new DataSet("Result");
+            if (raw)
+            {
+                DataTable all = ServerDatabase.Query(connection, "SELECT * FROM " + ServerDatabase.Quote(source) + " s" + where, parameters);
+                all.TableName = "ReportData";
+                result.Tables.Add(all);
+                return result;
+            }
+
+            string sizeColumn = ServerDatabase.FindColumn(columns, SizeCaption);
+            string quantityColumn = ServerDatabase.FindColumn(columns, QuantityCaption);
+            string sizeClassExpr = SizeClassExpression();
+            bool sizeChosen = sizeColumn != null && items.Exists(i => i.Caption == SizeCaption);
+            bool across = sizeChosen && !IsVertical(otherFilter) && quantityColumn != null && sizeClassExpr != null;
+            bool joinSizes = sizeChosen && sizeClassExpr != null;
+
+            List<string> select = new List<string>();
+            List<string> groupBy = new List<string>();
+            List<string> orderBy = new List<string>();
+            DataTable sizeTable = null;
+            bool sizeClassSelected = false;
+            // Summed columns stay numeric even when the rows give them no value.
+            List<string> numericOutputs = new List<string>();
+
+            foreach (Item item in items)
+            {
+                if (item.Caption == SizeCaption && sizeChosen)
+                {
+                    if (across)
+                    {
+                        sizeTable = SizeClassTable(sizeClassExpr, where);
+                        int count = sizeTable.Columns.Count - 1;
+                        for (int i = 1; i <= count; i++)
+                        {
+                            select.Add(string.Format(CultureInfo.InvariantCulture,
+                                "SUM(CASE WHEN sz.Position = {0} THEN s.{1} END) AS {2}", i, ServerDatabase.Quote(quantityColumn), ServerDatabase.Quote("S" + i)));
+                            numericOutputs.Add("S" + i);
+                        }
+                    }
+                    else
+                    {
+                        // Sizes listed vertically: one row per size, in the size class's order.
+                        string col = "s." + ServerDatabase.Quote(sizeColumn);
+                        select.Add(col + " AS " + ServerDatabase.Quote(SizeCaption));
+                        groupBy.Add(col);
+                        orderBy.Add(joinSizes ? "MIN(sz.Position)" : col);
+                    }
+                    continue;
+                }
+                if (item.Caption == SizeClassCaption && item.Column == null)
+                {
+                    if (sizeClassExpr == null) continue;
+                    sizeClassSelected = true;
+                    select.Add((across ? sizeClassExpr : "MAX(" + sizeClassExpr + ")") + " AS " + ServerDatabase.Quote(SizeClassCaption));
+                    if (across) groupBy.Add(sizeClassExpr);
+                    continue;
+                }
+                string expr = "s." + ServerDatabase.Quote(item.Column);
+                bool numeric = IsNumeric(item.Column);
+                bool isGroup = item.IsGroup ?? !numeric;
+                if (item.Caption == SizeClassCaption && across) isGroup = true;
+                if (item.Caption == SizeClassCaption) sizeClassSelected = true;
+                if (isGroup)
+                {
+                    select.Add(expr + " AS " + ServerDatabase.Quote(item.Caption));
+                    groupBy.Add(expr);
+                    orderBy.Add(expr);
+                }
+                else
+                {
+                    select.Add((numeric ? "SUM(" : "MAX(") + expr + ") AS " + ServerDatabase.Quote(item.Caption));
+                    if (numeric) numericOutputs.Add(item.Caption);
+                }
+            }
+            if (across && !sizeClassSelected)
+            {
+                // Rows of different size classes stay apart, so S<i> always means one size of one class.
+                select.Add(sizeClassExpr + " AS " + ServerDatabase.Quote(SizeClassCaption));
+                groupBy.Add(sizeClassExpr);
+            }
+
+            DataTable data;
+            if (select.Count == 0)
+            {
+                data = new DataTable();
+            }
+            else
+            {
+                StringBuilder sql = new StringBuilder("SELECT ");
+                sql.Append(string.Join(", ", select.ToArray()));
+                sql.Append(" FROM ").Append(ServerDatabase.Quote(source)).Append(" s");
+                if (joinSizes)
+                {
+                    sql.Append(" LEFT JOIN SizeClass sz ON sz.Size_Class = ").Append(sizeClassExpr)
+                        .Append(" AND sz.Size = s.").Append(ServerDatabase.Quote(sizeColumn));
+                }
+                sql.Append(where);
+                if (groupBy.Count > 0) sql.Append(" GROUP BY ").Append(string.Join(", ", groupBy.ToArray()));
+                if (orderBy.Count > 0) sql.Append(" ORDER BY ").Append(string.Join(", ", orderBy.ToArray()));
+                data = ServerDatabase.Query(connection, sql.ToString(), parameters, numericOutputs);
+            }
+            data.TableName = "ReportData";
+            result.Tables.Add(data);
+            if (sizeTable != null) result.Tables.Add(sizeTable);
+            return result;
+        }
+
+        /// <summary>Captions the data says a module always returns (ReportFixedItem), ahead of the chosen ones.</summary>
+        private List<Item> FixedItems(string module)
+        {
+            List<Item> items = new List<Item>();
+            if (ServerDatabase.FindTable(connection, "ReportFixedItem") == null) return items;
+            Dictionary<string, object> p = new Dictionary<string, object>();
+            p["@m"] = module;
+            DataTable fixedItems = ServerDatabase.Query(connection,
+                "SELECT Caption, IsGroup FROM ReportFixedItem WHERE Module = @m COLLATE NOCASE ORDER BY Position", p);
+            foreach (DataRow row in fixedItems.Rows)
+            {
+                string caption = Convert.ToString(row["Caption"]);
+                string column = ServerDatabase.FindColumn(columns, caption);
+                if (column == null) continue;
+                items.Add(new Item { Caption = caption, Column = column, IsGroup = ToBool(row["IsGroup"]) });
+            }
+            return items;
+        }
+
+        private void AddChosenItems(List<Item> items, DataTable outItem)
+        {
+            bool hasFieldName = outItem.Columns.Contains("FieldName");
+            bool hasGroup = outItem.Columns.Contains("IsGroup");
+            foreach (DataRow row in outItem.Rows)
+            {
+                if (row.RowState == DataRowState.Deleted) continue;
+                // Rows with an empty FieldName are the root and the group headings.
+                if (hasFieldName && string.IsNullOrWhiteSpace(Convert.ToString(row["FieldName"]))) continue;
+                string caption = Convert.ToString(row["FieldCaption"]).Trim();
+                if (caption.Length == 0 || items.Exists(i => i.Caption == caption)) continue;
+                string column = ServerDatabase.FindColumn(columns, caption);
+                // The size and size-class placeholders are worked out here; other captions the
+                // source lacks are left out.
+                if (column == null && caption != SizeCaption && caption != SizeClassCaption) continue;
+                items.Add(new Item { Caption = caption, Column = column, IsGroup = hasGroup ? ToBool(row["IsGroup"]) : null });
+            }
+        }
+
+        private static bool? ToBool(object value)
+        {
+            if (value == null || value == DBNull.Value) return null;
+            if (value is bool) return (bool)value;
+            string s = Convert.ToString(value, CultureInfo.InvariantCulture).Trim();
+            if (s.Length == 0) return null;
+            return s == "1" || s.Equals("true", StringComparison.OrdinalIgnoreCase);
+        }
+
+        private static DataTable FindTable(DataSet ds, string name)
+        {
+            foreach (DataTable t in ds.Tables)
+            {
+                if (string.Equals(t.TableName, name, StringComparison.OrdinalIgnoreCase)) return t;
+            }
+            return null;
+        }
+
+        private static bool IsVertical(DataTable otherFilter)
+        {
+            if (otherFilter == null || !otherFilter.Columns.Contains("ID") || !otherFilter.Columns.Contains("Data")) return false;
+            foreach (DataRow row in otherFilter.Rows)
+            {
+                string id = Convert.ToString(row["ID"]).Trim();
+                foreach (string flag in verticalFlags)
+                {
+                    if (string.Equals(id, flag, StringComparison.OrdinalIgnoreCase) && ToBool(row["Data"]) == true) return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>The row's size class: a __SizeClass__ or Size_Class column of the source, else its goods' class.</summary>
+        private string SizeClassExpression()
+        {
+            string col = ServerDatabase.FindColumn(columns, SizeClassCaption) ?? ServerDatabase.FindColumn(columns, "Size_Class");
+            if (col != null) return "s." + ServerDatabase.Quote(col);
+            string goods = ServerDatabase.FindColumn(columns, "Goods_No");
+            if (goods != null) return "(SELECT g.Size_Class FROM Goods g WHERE g.Goods_No = s." + ServerDatabase.Quote(goods) + ")";
+            return null;
+        }
+
+        /// <summary>SizeClass (Size_Class, S1..Sn): the size at each position of each class the rows use.</summary>
+        private DataTable SizeClassTable(string sizeClassExpr, string where)
+        {
+            DataTable used = ServerDatabase.Query(connection,
+                "SELECT DISTINCT " + sizeClassExpr + " AS sc FROM " + ServerDatabase.Quote(source) + " s" + where, parameters);
+            List<string> classes = new List<string>();
+            foreach (DataRow row in used.Rows)
+            {
+                if (row[0] != DBNull.Value) classes.Add(Convert.ToString(row[0]));
+            }
+            DataTable sizes = ServerDatabase.Query(connection, "SELECT Size_Class, Position, Size FROM SizeClass ORDER BY Size_Class, Position", null);
+            SortedDictionary<string, SortedDictionary<int, string>> byClass = new SortedDictionary<string, SortedDictionary<int, string>>(StringComparer.Ordinal);
+            foreach (DataRow row in sizes.Rows)
+            {
+                string sc = Convert.ToString(row["Size_Class"]);
+                if (classes.Count > 0 && !classes.Contains(sc)) continue;
+                SortedDictionary<int, string> positions;
+                if (!byClass.TryGetValue(sc, out positions)) byClass[sc] = positions = new SortedDictionary<int, string>();
+                positions[Convert.ToInt32(row["Position"])] = Convert.ToString(row["Size"]);
+            }
+            int count = 0;
+            foreach (SortedDictionary<int, string> positions in byClass.Values)
+            {
+                foreach (int p in positions.Keys) count = Math.Max(count, p);
+            }
+            DataTable table = new DataTable("SizeClass");
+            table.Columns.Add("Size_Class", typeof(string));
+            for (int i = 1; i <= count; i++) table.Columns.Add("S" + i, typeof(string));
+            foreach (KeyValuePair<string, SortedDictionary<int, string>> entry in byClass)
+            {
+                DataRow row = table.NewRow();
+                row["Size_Class"] = entry.Key;
+                foreach (KeyValuePair<int, string> p in entry.Value)
+                {
+                    if (p.Key >= 1) row["S" + p.Key] = p.Value;
+                }
+                table.Rows.Add(row);
+            }
+            table.AcceptChanges();
+            return table;
+        }
+
+        /// <summary>
+        /// The WHERE clause: each filter table restricts the source column named like its first
+        /// column (IN its values); each OtherFilter row restricts the column named by its ID.
+        /// </summary>
+        private string Where(DataSet conditions, DataTable otherFilter)
+        {
+            List<string> clauses = new List<string>();
+            int t = 0;
+            foreach (DataTable table in conditions.Tables)
+            {
+                if (string.Equals(table.TableName, "OutItem", StringComparison.OrdinalIgnoreCase)) continue;
+                if (string.Equals(table.TableName, "OtherFilter", StringComparison.OrdinalIgnoreCase)) continue;
+                if (table.Columns.Count == 0 || table.Rows.Count == 0) continue;
+                string column = ServerDatabase.FindColumn(columns, table.Columns[0].ColumnName);
+                if (column == null) continue;
+                List<object> values = new List<object>();
+                foreach (DataRow row in table.Rows)
+                {
+                    if (row.RowState == DataRowState.Deleted) continue;
+                    object v = row[0];
+                    if (v == DBNull.Value || v == null) continue;
+                    if (v is string) v = ((string)v).Trim();
+                    values.Add(v);
+                }
+                if (values.Count == 0) continue;
+                clauses.Add("s." + ServerDatabase.Quote(column) + " IN (" + Bind("f" + (t++), values) + ")");
+            }
+
+            List<KeyValuePair<string, string>> pairs = new List<KeyValuePair<string, string>>();
+            if (otherFilter != null && otherFilter.Columns.Contains("ID") && otherFilter.Columns.Contains("Data"))
+            {
+                foreach (DataRow row in otherFilter.Rows)
+                {
+                    if (row.RowState == DataRowState.Deleted) continue;
+                    pairs.Add(new KeyValuePair<string, string>(Convert.ToString(row["ID"]).Trim(), Convert.ToString(row["Data"])));
+                }
+            }
+            clauses.AddRange(KeyValueClauses(pairs));
+            return clauses.Count == 0 ? "" : " WHERE " + string.Join(" AND ", clauses.ToArray());
+        }
+
+        /// <summary>
+        /// Clauses for (ID, value) pairs: the column named ID (equality; repeated IDs give IN), or for an
+        /// ID ending in Begin/End the column without that ending (&gt;= / &lt;=); dates compare as
+        /// 'yyyy-MM-dd'. IDs the source has no column for are ignored.
+        /// </summary>
+        internal List<string> KeyValueClauses(List<KeyValuePair<string, string>> pairs)
+        {
+            List<string> clauses = new List<string>();
+            Dictionary<string, List<object>> equal = new Dictionary<string, List<object>>();
+            List<string> equalOrder = new List<string>();
+            int n = 0;
+            foreach (KeyValuePair<string, string> pair in pairs)
+            {
+                string id = pair.Key;
+                string value = pair.Value;
+                if (string.IsNullOrEmpty(id) || string.IsNullOrWhiteSpace(value)) continue;
+                string op;
+                string column = TargetColumn(id, out op);
+                if (column == null) continue;
+                string expr = "s." + ServerDatabase.Quote(column);
+                object bound = value.Trim();
+                if (IsDate(column))
+                {
+                    string iso = ServerDatabase.NormalizeDate(value);
+                    if (iso == null) continue;
+                    bound = iso;
+                    expr = "substr(" + expr + ", 1, 10)";
+                }
+                if (op == "=")
+                {
+                    List<object> list;
+                    if (!equal.TryGetValue(expr, out list))
+                    {
+                        equal[expr] = list = new List<object>();
+                        equalOrder.Add(expr);
+                    }
+                    list.Add(bound);
+                }
+                else
+                {
+                    string name = "@o" + (n++);
+                    parameters[name] = bound;
+                    clauses.Add(expr + " " + op + " " + name);
+                }
+            }
+            foreach (string expr in equalOrder)
+            {
+                clauses.Add(expr + " IN (" + Bind("e" + (n++), equal[expr]) + ")");
+            }
+            return clauses;
+        }
+
+        private string TargetColumn(string id, out string op)
+        {
+            op = "=";
+            string column = ServerDatabase.FindColumn(columns, id);
+            if (column != null) return column;
+            foreach (string ending in new[] { "Begin", "End" })
+            {
+                string rangeOp = ending == "Begin" ? ">=" : "<=";
+                // DateBegin / PostedDateEnd: the column named without the ending.
+                if (id.Length > ending.Length && id.EndsWith(ending, StringComparison.OrdinalIgnoreCase))
+                {
+                    column = ServerDatabase.FindColumn(columns, id.Substring(0, id.Length - ending.Length));
+                    if (column != null)
+                    {
+                        op = rangeOp;
+                        return column;
+                    }
+                }
+                // BeginDate / EndDate / BillBeginDate: the same range on the column named without the word.
+                int at = id.StartsWith(ending, StringComparison.OrdinalIgnoreCase) ? 0 : id.IndexOf(ending, StringComparison.Ordinal);
+                if (at >= 0 && id.Length > ending.Length)
+                {
+                    column = ServerDatabase.FindColumn(columns, id.Remove(at, ending.Length));
+                    if (column != null)
+                    {
+                        op = rangeOp;
+                        return column;
+                    }
+                }
+            }
+            return null;
+        }
+
+        private string Bind(string prefix, List<object> values)
+        {
+            List<string> names = new List<string>();
+            for (int i = 0; i < values.Count; i++)
+            {
+                string name = "@" + prefix + "_" + i;
+                parameters[name] = values[i];
+                names.Add(name);
+            }
+            return string.Join(", ", names.ToArray());
+        }
+
+        private string DeclaredType(string column)
+        {
+            foreach (KeyValuePair<string, string> c in columns)
+            {
+                if (c.Key == column) return (c.Value ?? "").ToUpperInvariant();
+            }
+            return "";
+        }
+
+        /// <summary>Numeric by declared type; for view expressions without one, by the stored values.</summary>
+        internal bool IsNumeric(string column)
+        {
+            bool numeric;
+            if (numericCache.TryGetValue(column, out numeric)) return numeric;
+            string type = DeclaredType(column);
+            if (type.Contains("DATE") || type.Contains("TIME") || type.Contains("CHAR") || type.Contains("TEXT") || type.Contains("CLOB"))
+                numeric = false;
+            else if (type.Contains("INT") || type.Contains("REAL") || type.Contains("FLOA") || type.Contains("DOUB") || type.Contains("NUM") || type.Contains("DEC") || type.Contains("MONEY"))
+                numeric = true;
+            else
+            {
+                DataTable kinds = ServerDatabase.Query(connection,
+                    "SELECT DISTINCT typeof(" + ServerDatabase.Quote(column) + ") FROM " + ServerDatabase.Quote(source) +
+                    " WHERE " + ServerDatabase.Quote(column) + " IS NOT NULL", null);
+                numeric = kinds.Rows.Count > 0;
+                foreach (DataRow row in kinds.Rows)
+                {
+                    string kind = Convert.ToString(row[0]);
+                    if (kind != "integer" && kind != "real") numeric = false;
+                }
+            }
+            numericCache[column] = numeric;
+            return numeric;
+        }
+
+        /// <summary>A date column: declared DATE/TIME, or its values are 'yyyy-MM-dd' text.</summary>
+        internal bool IsDate(string column)
+        {
+            bool date;
+            if (dateCache.TryGetValue(column, out date)) return date;
+            string type = DeclaredType(column);
+            if (type.Contains("DATE") || type.Contains("TIME"))
+                date = true;
+            else
+            {
+                object sample = ServerDatabase.Scalar(connection,
+                    "SELECT " + ServerDatabase.Quote(column) + " FROM " + ServerDatabase.Quote(source) +
+                    " WHERE " + ServerDatabase.Quote(column) + " IS NOT NULL LIMIT 1", null);
+                date = ServerDatabase.LooksLikeDate(sample);
+            }
+            dateCache[column] = date;
+            return date;
+        }
+
+        /// <summary>SELECT * FROM the source restricted by (key, value) pairs; used by the Find agents.</summary>
+        internal DataTable Find(List<KeyValuePair<string, string>> pairs)
+        {
+            List<string> clauses = KeyValueClauses(pairs);
+            string sql = "SELECT * FROM " + ServerDatabase.Quote(source) + " s" +
+                (clauses.Count == 0 ? "" : " WHERE " + string.Join(" AND ", clauses.ToArray()));
+            DataTable table = ServerDatabase.Query(connection, sql, parameters);
+            table.TableName = source;
+            return table;
+        }
+    }
+}
