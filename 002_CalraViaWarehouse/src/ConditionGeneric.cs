@@ -251,6 +251,22 @@ namespace CalraVia.Warehouse
             ConditionGeneric.OutItemAdd(dtOutItem, fieldCaption, fieldName, isAllowAs, isGroup, "输出项目");
         }
         /// <summary>
+        /// 增加输出项目: a plain column under the root row, flagged like the grouping columns
+        /// (isAllowAs and isGroup true).
+        /// </summary>
+        public static void OutItemAdd(DataTable dtOutItem, string fieldCaption, string fieldName)
+        {
+            ConditionGeneric.OutItemAdd(dtOutItem, fieldCaption, fieldName, true, true);
+        }
+        /// <summary>
+        /// 增加输出项目: an aggregate column (MAX, SUM ...) under the root row, so it is not grouped
+        /// on (isGroup false).
+        /// </summary>
+        public static void OutItemAdd(DataTable dtOutItem, string fieldCaption, string fieldName, bool isAllowAs)
+        {
+            ConditionGeneric.OutItemAdd(dtOutItem, fieldCaption, fieldName, isAllowAs, false);
+        }
+        /// <summary>
         /// 增加输出项目，需指明父节点
         /// </summary>
         public static void OutItemAdd(DataTable dtOutItem, string fieldCaption, string fieldName, bool isAllowAs, bool isGroup,string parentID)
@@ -467,7 +483,7 @@ namespace CalraVia.Warehouse
         /// <summary>
         /// 增加货品条件输出项目
         /// </summary>
-        public static void OutItemAddGoodsItem(DataTable dtOutItem, string tablePre, string groupName, string[] items)
+        public static void OutItemAddGoodsItem(DataTable dtOutItem, string tablePre, string groupName, params string[] items)
         {
             HashSet<string> itemSet = new HashSet<string>(items, StringComparer.CurrentCultureIgnoreCase);
 

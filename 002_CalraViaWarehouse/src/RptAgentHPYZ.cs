@@ -8,7 +8,7 @@ using DevExpress.XtraLayout.Utils;
 
 using DorvitecControls;
 using DevExpress.XtraPivotGrid;
-using DorvitecLibWindows;
+using Dorvitec.Windows;
 
 namespace CalraVia.Warehouse
 {

@@ -10,7 +10,7 @@ using DorvitecControls;
 using Torvoza.Controls;
 using Torvoza.Eip;
 using Torvoza.Eip.BusinessControl;
-using Torvoza.Eip.BusinessCommon;
+using static Torvoza.Eip.BusinessCommon;
 using Torvoza.Fgs.Agent;
 using CalraVia.Generic;
 using CalraVia.Define;

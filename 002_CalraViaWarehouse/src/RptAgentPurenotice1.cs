@@ -1,4 +1,4 @@
-using Torvoza.Eip.BusinessCommon;
+using static Torvoza.Eip.BusinessCommon;
 
 namespace CalraVia.Warehouse
 {

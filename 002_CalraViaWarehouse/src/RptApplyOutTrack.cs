@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Torvoza.Eip.BusinessControl;
-using Torvoza.Eip.AccessRightManager;
+using static Torvoza.Eip.AccessRightManager;
 using Torvoza.Controls;
 using DorvitecControls;
 using Dorvitec.Generic;

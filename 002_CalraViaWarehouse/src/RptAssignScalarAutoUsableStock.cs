@@ -12,11 +12,12 @@ using CalraVia.Define;
 using Torvoza.Core;
 using Torvoza.Controls;
 using Torvoza.Lib.Windows;
-using Torvoza.Eip.LanguageManager;
-using Torvoza.Eip.BusinessCommon;
-using Torvoza.Eip.AccessRightManager;
+using static Torvoza.Eip.LanguageManager;
+using static Torvoza.Eip.BusinessCommon;
+using static Torvoza.Eip.AccessRightManager;
 
 using Torvoza.Fgs.Agent;
+using DetailForm = CalraVia.Generic.DetailForm;
 
 namespace CalraVia.Warehouse
 {

@@ -19,6 +19,7 @@ using Torvoza.Eip;
 using CalraVia.Define;
 
 using Torvoza.Controls;
+using DetailForm = CalraVia.Generic.DetailForm;
 
 namespace CalraVia.Warehouse
 {

@@ -14,13 +14,14 @@ using DevExpress.Utils;
 using DorvitecConsole;
 
 using DorvitecControls;
-using Regentsoft.Controls;
-using Regentsoft.Eip;
-using Regentsoft.Eip.AccessRightManager;
-using Regentsoft.Eip.BusinessControl;
-using Regentsoft.Eip.BusinessCommon;
-using Regentsoft.Eip.DefinitionManager;
-using Regentsoft.Fgs.Agent;
+using Torvoza.Controls;
+using Torvoza.Eip;
+using static Torvoza.Eip.AccessRightManager;
+using Torvoza.Eip.BusinessControl;
+using static Torvoza.Eip.BusinessCommon;
+using Torvoza.Eip.DefinitionManager;
+using Torvoza.Fgs.Agent;
+using Regentsoft = Torvoza;
 
 using Dorvitec;
 using Dorvitec.Generic;
@@ -28,7 +29,7 @@ using Dorvitec.GenericBusiness;
 using CalraVia.Component;
 using CalraVia.Define;
 using CalraVia.Generic;
-using CalraVia.WarehouseGeneric;
+using CalraVia.Warehouse;
 
 namespace CalraVia.Warehouse
 {

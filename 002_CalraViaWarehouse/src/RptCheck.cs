@@ -14,7 +14,7 @@ using Dorvitec.GenericBusiness;
 using CalraVia.Define;
 using CalraVia.Generic;
 using CalraVia.Warehouse;
-using CalraVia.WarehouseGeneric;
+using CalraVia.Warehouse;
 
 using Torvoza.Core;
 using Torvoza.Eip;

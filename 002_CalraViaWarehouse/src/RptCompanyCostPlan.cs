@@ -8,11 +8,12 @@ using DevExpress.XtraGrid.Columns;
 using Dorvitec.Generic;
 using CalraVia.Define;
 using CalraVia.Generic;
-using CalraVia.WarehouseGeneric;
+using CalraVia.Warehouse;
 using Torvoza.Fgs.Agent;
 using DorvitecConsole;
 using Torvoza.Common.GenericCommon;
 using DorvitecControls;
+using Report = CalraVia;
 
 namespace CalraVia.Warehouse
 {

@@ -1,3 +1,4 @@
+using Report = CalraVia;
 namespace CalraVia.Warehouse
 {
     partial class RptCostSummary

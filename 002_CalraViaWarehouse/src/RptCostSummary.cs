@@ -5,8 +5,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Dorvitec.Generic;
 using CalraVia.Define;
-using Regentsoft.Core;
-using Regentsoft.Fgs.Agent;
+using Torvoza.Core;
+using Torvoza.Fgs.Agent;
+using Regentsoft = Torvoza;
+using Report = CalraVia;
 
 namespace CalraVia.Warehouse {
     public partial class RptCostSummary : XtraForm {

@@ -19,7 +19,7 @@ namespace CalraVia.Warehouse
     using Torvoza.Core;
     using Torvoza.Eip;
     using Torvoza.Eip.BusinessControl;
-    using Torvoza.Eip.AccessRightManager;
+    using static Torvoza.Eip.AccessRightManager;
     
     public class RptCustPPrice : XtraForm
     {

@@ -13,10 +13,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraPivotGrid;
 using Dorvitec.Generic;
-using BusinessCommon = Torvoza.Eip.BusinessCommon.BusinessCommon;
+using BusinessCommon = Torvoza.Eip.BusinessCommon;
 using CalraVia.Component;
 using CalraVia.Define;
-using CalraVia.WarehouseGeneric;
+using CalraVia.Warehouse;
 using DorvitecControls;
 using CalraVia.Generic;
 

@@ -10,13 +10,13 @@ using CalraVia.Generic;
 using Torvoza.Fgs.Agent;
 
 
-using Torvoza.Eip.LanguageManager;
+using static Torvoza.Eip.LanguageManager;
 using Torvoza.Eip.MessageManager;
 
 using Torvoza.Eip.BusinessControl;
-using Torvoza.Eip.BusinessCommon;
+using static Torvoza.Eip.BusinessCommon;
 using Torvoza.Eip.DefinitionManager;
-using Torvoza.Eip.AccessRightManager;
+using static Torvoza.Eip.AccessRightManager;
 using Torvoza.Common.GenericCommon;
 using DorvitecControls.Grid;
 using CalraVia.Component;

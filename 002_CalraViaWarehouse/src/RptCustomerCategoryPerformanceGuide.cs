@@ -9,7 +9,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 using Reg = DorvitecControls;
 using CalraVia.Component;
 using CalraVia.Define;
-using CalraVia.WarehouseGeneric;
+using CalraVia.Warehouse;
 using CalraVia.Generic;
 using Dorvitec.Generic;
 using Torvoza.Fgs.Agent;

@@ -18,9 +18,9 @@ namespace CalraVia.Warehouse
     using Torvoza.Core;
     using Torvoza.Eip;
     using Torvoza.Eip.BusinessControl;
-    using Torvoza.Eip.AccessRightManager;
-    using Torvoza.Eip.BusinessCommon;
-    using Torvoza.Eip.LanguageManager;
+    using static Torvoza.Eip.AccessRightManager;
+    using static Torvoza.Eip.BusinessCommon;
+    using static Torvoza.Eip.LanguageManager;
     #endregion
 
     /// <summary>

@@ -14,6 +14,7 @@ using Torvoza.Eip.BusinessControl;
 using CalraVia.Component;
 using CalraVia.Define;
 using Dorvitec.Generic;
+using DetailForm = CalraVia.Generic.DetailForm;
 
 namespace CalraVia.Warehouse
 {

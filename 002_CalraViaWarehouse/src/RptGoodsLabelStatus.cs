@@ -24,10 +24,10 @@ using Torvoza.Common.GenericCommon;
 using Torvoza.Common.Exceptions;
 using Torvoza.Core;
 using Torvoza.Eip.BusinessControl;
-using Torvoza.Eip.BusinessCommon;
+using static Torvoza.Eip.BusinessCommon;
 using Torvoza.Fgs.Agent;
 using Torvoza.Fgs.Define;
-using Torvoza.Eip.LanguageManager;
+using static Torvoza.Eip.LanguageManager;
 using Dorvitec.GenericBusiness;
 using CalraVia.Component;
 

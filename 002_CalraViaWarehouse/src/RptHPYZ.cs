@@ -3,6 +3,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using CalraVia.Define;
+using DetailForm = CalraVia.Generic.DetailForm;
 
 namespace CalraVia.Warehouse
 {

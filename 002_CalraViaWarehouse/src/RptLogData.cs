@@ -7,7 +7,7 @@ using DevExpress.XtraEditors.Controls;
 using CalraVia.Define;
 using Dorvitec.Generic;
 using Dorvitec.Common.GenericLib;
-using Torvoza.Eip.BusinessCommon;
+using static Torvoza.Eip.BusinessCommon;
 
 namespace CalraVia.Warehouse
 {

@@ -17,10 +17,10 @@ using CalraVia.Define;
 using CalraVia.Generic;
 using Torvoza.Eip;
 using Dorvitec.Generic;
-using Torvoza.Eip.LanguageManager;
+using static Torvoza.Eip.LanguageManager;
 using Torvoza.Eip.DefinitionManager;
 using Torvoza.Eip.BusinessControl;
-using CalraVia.Commons;
+using CalraVia.Generic;
 using Torvoza.Fgs.Agent;
 
 namespace CalraVia.Warehouse

@@ -24,6 +24,7 @@ namespace CalraVia.Warehouse
     using System.Drawing;
     using System.Windows.Forms;
     using Loc = CalraVia.Generic.Util;
+    using DateEdit = DevExpress.XtraEditors.DateEdit;
     public class RptPDDiffCustomer : XtraForm
     {
         private const string Module_Name = "RptPDDiffCustomer";

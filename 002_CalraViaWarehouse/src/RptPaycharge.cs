@@ -12,6 +12,8 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
+using PopupEditE = CalraVia.Component.PopupEditE;
+using GenericBusiness = Dorvitec.GenericBusiness;
 
 
 namespace CalraVia.Warehouse

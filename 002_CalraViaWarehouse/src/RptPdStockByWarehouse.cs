@@ -12,7 +12,7 @@ namespace CalraVia.Warehouse
     using Torvoza.Eip;
     using Torvoza.Fgs.Agent;
     using DorvitecControls;
-    using DorvitecLibGeneric;
+    using Dorvitec.Generic;
     using System;
     using System.ComponentModel;
     using System.Data;

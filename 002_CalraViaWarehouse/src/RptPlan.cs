@@ -15,7 +15,7 @@ using CalraVia.Generic;
 using Dorvitec.Generic;
 using CalraVia.Component;
 using Torvoza.Eip;
-using Torvoza.Eip.BusinessCommon;
+using static Torvoza.Eip.BusinessCommon;
 using DorvitecControls;
 namespace CalraVia.Warehouse
 {

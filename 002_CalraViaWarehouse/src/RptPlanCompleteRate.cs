@@ -13,7 +13,7 @@ using CalraVia.Component;
 using Torvoza.Eip;
 using Torvoza.Eip.Common;
 using Torvoza.Eip.CommonControl;
-using Torvoza.Eip.BusinessCommon;
+using static Torvoza.Eip.BusinessCommon;
 using DorvitecControls;
 using CalraVia.Generic;
 using CalraVia.Define;

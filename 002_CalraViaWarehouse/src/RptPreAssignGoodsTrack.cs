@@ -11,6 +11,7 @@ using Microsoft.Office.Interop;
 using CalraVia.Define;
 using CalraVia.Component;
 using Torvoza.Eip.BusinessControl.Customer;
+using DetailForm = CalraVia.Generic.DetailForm;
 
 namespace CalraVia.Warehouse
 {

@@ -17,8 +17,8 @@ using Torvoza.Eip.BusinessControl;
 using Torvoza.Eip.SupplySelectFilter;
 using DorvitecControls;
 using Torvoza.Controls;
-using DorvitecLibGenericBusiness;
-using Torvoza.Eip.BusinessCommon;
+using Dorvitec.GenericBusiness;
+using static Torvoza.Eip.BusinessCommon;
 
 namespace CalraVia.Warehouse
 {

@@ -1,3 +1,4 @@
+using Regentsoft = Torvoza;
 namespace CalraVia.Warehouse {
     public class RptPrepayChargeCF : DevExpress.XtraEditors.XtraForm {
         private const string Module_Name = "RptPrepayChargeCF";

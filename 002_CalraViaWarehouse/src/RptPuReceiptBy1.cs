@@ -11,6 +11,7 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using Dorvitec.Generic;
 using Dorvitec.GenericBusiness;
 using CalraVia.Define;
+using DateEdit = CalraVia.Component.DateEdit;
 
 namespace CalraVia.Warehouse
 {

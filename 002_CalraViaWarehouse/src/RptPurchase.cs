@@ -11,6 +11,7 @@ using CalraVia.Define;
 using Torvoza.Controls;
 using Torvoza.Eip;
 using DevExpress.XtraGrid.Views.Grid;
+using SupplySelectFilter = Torvoza.Eip.SupplySelectFilter;
 
 namespace CalraVia.Warehouse
 {

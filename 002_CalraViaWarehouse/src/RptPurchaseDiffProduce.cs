@@ -18,7 +18,7 @@ using DevExpress.XtraGrid.Views.Grid;
 //Common
 using DorvitecControls;
 using Torvoza.Eip.BusinessControl;
-using Torvoza.Eip.LanguageManager;
+using static Torvoza.Eip.LanguageManager;
 using Torvoza.Fgs.Agent;
 //Project
 using Dorvitec.Generic;

@@ -4,11 +4,12 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using DevExpress.XtraEditors;
-using CalraVia.WarehouseGeneric;
+using CalraVia.Warehouse;
 using DevExpress.XtraGrid.Views.Grid;
 using CalraVia.Define;
 using CalraVia.Component;
 using Dorvitec.Generic;
+using DetailForm = CalraVia.Generic.DetailForm;
 
 namespace CalraVia.Warehouse
 {

@@ -9,7 +9,7 @@ using DorvitecControls;
 using CalraVia.Define;
 using CalraVia.Component;
 using CalraVia.Generic;
-using CalraVia.WarehouseGeneric;
+using CalraVia.Warehouse;
 
 namespace CalraVia.Warehouse
 {

@@ -6,6 +6,7 @@ using Torvoza.Fgs.Agent;
 using CalraVia.Define;
 using Dorvitec;
 using System.Data;
+using GenericBusiness = Dorvitec.GenericBusiness;
 
 namespace CalraVia.Warehouse
 {

@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using CalraVia.Define;
 using DevExpress.XtraGrid.Views.Base;
+using Report = CalraVia;
+using DetailForm = CalraVia.Generic.DetailForm;
 
 namespace CalraVia.Warehouse
 {

@@ -9,7 +9,7 @@ using Dorvitec.Generic;
 using Dorvitec.Generic.Define;
 using DorvitecControls;
 using Torvoza.Eip;
-using CalraVia.WarehouseGeneric ;
+using CalraVia.Warehouse;
 
 namespace CalraVia.Warehouse {
     /// <summary>

@@ -16,7 +16,7 @@ using Torvoza.Controls;
 using Torvoza.Eip;
 using Torvoza.Eip.BusinessControl;
 using Torvoza.Fgs.Agent;
-using Torvoza.Eip.AccessRightManager;
+using static Torvoza.Eip.AccessRightManager;
 using DorvitecControls;
 
 using DevExpress.XtraEditors;

@@ -12,6 +12,7 @@ using CalraVia.Component;
 using CalraVia.Define;
 using CalraVia.Generic;
 using Torvoza.Fgs;
+using Agent = Torvoza.Fgs.Agent;
 
 namespace CalraVia.Warehouse
 {

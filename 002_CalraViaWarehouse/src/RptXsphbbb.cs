@@ -7,6 +7,8 @@ using DevExpress.XtraEditors;
 using CalraVia.Component;
 using CalraVia.Define;
 using Dorvitec.Generic;
+using Regentsoft = Torvoza;
+using DetailForm = CalraVia.Generic.DetailForm;
 
 namespace CalraVia.Warehouse
 {

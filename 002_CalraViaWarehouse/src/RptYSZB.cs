@@ -8,7 +8,7 @@ using CalraVia.Generic;
 using CalraVia.Define;
 using CalraVia.Component;
 
-using Torvoza.Eip.AccessRightManager;
+using static Torvoza.Eip.AccessRightManager;
 using Torvoza.Fgs.Agent;
 
 using System.Data;

@@ -15,7 +15,7 @@ using DevExpress.Utils;
 using CalraVia.Generic;
 using RegRpt = CalraVia.Define.ReportHelper;
 using Dorvitec.Generic;
-using CalraVia.Provider.Warehouse;
+using CalraVia.Warehouse;
 #endregion
 namespace CalraVia.Warehouse
 {

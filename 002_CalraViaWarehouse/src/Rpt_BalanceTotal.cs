@@ -7,6 +7,7 @@ using Dorvitec.Generic;
 using CalraVia.Define;
 using DorvitecControls;
 using DevExpress.XtraEditors;
+using DetailForm = CalraVia.Generic.DetailForm;
 
 namespace CalraVia.Warehouse
 {

@@ -9,13 +9,13 @@ using CalraVia.Generic;
 using CalraVia.Define;
 using Torvoza.Fgs.Agent;
 using Dorvitec.Generic;
-using DorvitecLibGeneric.NotifyProcessor;
-using DorvitecLibGenericBusiness;
+using Dorvitec.Generic;
+using Dorvitec.GenericBusiness;
 using CalraVia.Component;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DorvitecControls;
-using DorvitecLibWindows;
+using Dorvitec.Windows;
 
 namespace CalraVia.Warehouse
 {

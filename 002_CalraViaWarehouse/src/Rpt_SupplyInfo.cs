@@ -1,7 +1,7 @@
 using Dorvitec.Generic;
 using CalraVia.Define;
 using CalraVia.Generic;
-using CalraVia.WarehouseGeneric;
+using CalraVia.Warehouse;
 using Torvoza.Fgs.Agent;
 using System;
 using System.Collections.Generic;

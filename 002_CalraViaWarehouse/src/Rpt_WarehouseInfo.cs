@@ -11,7 +11,7 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraBars.Docking;
-using DorvitecLibWindows;
+using Dorvitec.Windows;
 namespace CalraVia.Warehouse
 {
     /// <summary>

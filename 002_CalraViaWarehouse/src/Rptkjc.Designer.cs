@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using CalraVia.Generic;
+using Regentsoft = Torvoza;
 
 namespace CalraVia.Warehouse
 {

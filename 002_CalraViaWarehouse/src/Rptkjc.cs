@@ -5,9 +5,10 @@ using DevExpress.XtraEditors;
 using CalraVia.Component;
 using System.Data;
 using CalraVia.Define;
-using DorvitecLibGeneric;
-using Regentsoft.Fgs.Agent;
-using Regentsoft.Eip;
+using Dorvitec.Generic;
+using Torvoza.Fgs.Agent;
+using Torvoza.Eip;
+using Regentsoft = Torvoza;
 
 namespace CalraVia.Warehouse
 {

@@ -4,15 +4,16 @@ namespace CalraVia.Warehouse
     using DevExpress.Utils;
     using DevExpress.XtraBars.Docking;
     using DevExpress.XtraEditors;
-    using Report.Define;
+    using CalraVia.Define;
     using CalraVia.Generic;
     using DorvitecControls;
-    using DorvitecLibGeneric;
-    using DorvitecLibWindows;
+    using Dorvitec.Generic;
+    using Dorvitec.Windows;
     using System;
     using System.ComponentModel;
     using System.Data;
     using System.Windows.Forms;
+    using DateEdit = DevExpress.XtraEditors.DateEdit;
 
     public class Rptshikebiao : XtraForm
     {

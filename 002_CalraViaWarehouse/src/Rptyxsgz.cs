@@ -16,6 +16,7 @@ namespace CalraVia.Warehouse
     using System.Drawing;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
+    using DateEdit = DevExpress.XtraEditors.DateEdit;
 
     public class Rptyxsgz : XtraForm
     {

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DorvitecConsole.Generic;
-using DorvitecLibWindows;
+using Dorvitec.Windows;
 using Torvoza.Controls;
 using Torvoza.Core;
 using Torvoza.Eip;

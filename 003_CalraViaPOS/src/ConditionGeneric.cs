@@ -131,6 +131,15 @@ namespace CalraVia.POS
         }
 
         /// <summary>
+        /// Adds a plain column under the root row, flagged like the grouping columns (isAllowAs and
+        /// isGroup true), as the Warehouse copy does.
+        /// </summary>
+        public static void OutItemAdd(DataTable dtOutItem, string fieldCaption, string fieldName)
+        {
+            OutItemAdd(dtOutItem, fieldCaption, fieldName, true, true);
+        }
+
+        /// <summary>
         /// Group header rows pass an empty fieldName and an empty parentID, which puts them at the
         /// top level beside the root; their own caption then becomes the parentID of the items that
         /// follow.
@@ -197,7 +206,7 @@ namespace CalraVia.POS
         /// <param name="tablePre">报表名前缀</param>
         /// <param name="groupName">组名</param>
         /// <param name="items">过滤字段名称</param>
-        public static void OutItemAddCustItem(DataTable dtOutItem, string tablePre, string groupName, string[] items)
+        public static void OutItemAddCustItem(DataTable dtOutItem, string tablePre, string groupName, params string[] items)
         {
             //使用HashSet结构来做大小写忽略的set操作
             HashSet<string> hashFilter = new HashSet<string>(items, StringComparer.CurrentCultureIgnoreCase);
@@ -314,7 +323,7 @@ namespace CalraVia.POS
             return result;
         }
 
-        public static void OutItemAddGoodsItem(DataTable dtOutItem, string tablePre, string groupName, string[] items)
+        public static void OutItemAddGoodsItem(DataTable dtOutItem, string tablePre, string groupName, params string[] items)
         {
             //使用HashSet结构来做大小写忽略的set操作
             HashSet<string> hashFilter = new HashSet<string>(items, StringComparer.CurrentCultureIgnoreCase);
@@ -731,6 +740,22 @@ namespace CalraVia.POS
             dtFilter.Rows.Add(new object[] { id, data });
 
 
+        }
+
+        /// <summary>
+        /// 设置日期默认值: the same defaults as CalraVia.Warehouse.ConditionGeneric, which does the work.
+        /// </summary>
+        public static void SetDateTimeControl(CalraVia.Component.DateEdit dateBegin, CalraVia.Component.DateEdit dateEnd, bool isInitialize = false)
+        {
+            CalraVia.Warehouse.ConditionGeneric.SetDateTimeControl(dateBegin, dateEnd, isInitialize);
+        }
+
+        /// <summary>
+        /// 设置日期默认值 (DevExpress date editors, which have no check box).
+        /// </summary>
+        public static void SetDateTimeControl(DevExpress.XtraEditors.DateEdit dateBegin, DevExpress.XtraEditors.DateEdit dateEnd, bool isInitialize = false)
+        {
+            CalraVia.Warehouse.ConditionGeneric.SetDateTimeControl(dateBegin, dateEnd, isInitialize);
         }
         /// <summary>
         /// 小数处理

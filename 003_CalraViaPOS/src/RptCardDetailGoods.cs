@@ -15,6 +15,7 @@ using DevExpress.Utils;
 using CalraVia.Define;
 using CalraVia.Generic;
 using Agent = Torvoza.Fgs.Agent;
+using GenericBusiness = Dorvitec.GenericBusiness;
 
 namespace CalraVia.POS
 {

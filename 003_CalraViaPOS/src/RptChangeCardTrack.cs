@@ -9,7 +9,7 @@ using DevExpress.XtraBars;
 using CalraVia.Warehouse;
 
 using Torvoza.Fgs.Agent;
-using Torvoza.Eip.AccessRightManager;
+using static Torvoza.Eip.AccessRightManager;
 using Dorvitec.Generic;
 using CalraVia.Component;
 

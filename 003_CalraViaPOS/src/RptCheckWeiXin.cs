@@ -3,6 +3,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using System.Drawing;
 using System.Windows.Forms;
 using CalraVia.Define;
+using Report = CalraVia;
 
 namespace CalraVia.POS
 {

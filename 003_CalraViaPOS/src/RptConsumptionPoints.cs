@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using CalraVia.Define;
 using CalraVia.Warehouse;
+using Report = CalraVia;
 
 namespace CalraVia.POS
 {

@@ -21,12 +21,13 @@ using CalraVia.Generic;
 using CalraVia.Component;
 
 using DorvitecControls;
-using DorvitecLibGeneric.ExceptionMannager;
+using Dorvitec.Generic;
 
-using Regentsoft.Eip.BusinessControl;
-using Regentsoft.Eip.BusinessCommon;
-using Regentsoft.Controls;
-using Regentsoft.Eip.Controls;
+using Torvoza.Eip.BusinessControl;
+using static Torvoza.Eip.BusinessCommon;
+using Torvoza.Controls;
+using Torvoza.Eip.Controls;
+using Regentsoft = Torvoza;
 
 namespace CalraVia.POS
 {

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DorvitecConsole;
 using CalraVia.Warehouse;
-using DorvitecLibGeneric;
+using Dorvitec.Generic;
 using Torvoza.Fgs.Agent;
 using CalraVia.Define;
 using System.Drawing;

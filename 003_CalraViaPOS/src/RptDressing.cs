@@ -16,6 +16,7 @@ using DevExpress.XtraEditors;
 using Dorvitec.Generic;
 
 using R = Dorvitec;
+using Report = CalraVia;
 #endregion
 namespace CalraVia.POS
 {
@@ -206,7 +207,7 @@ namespace CalraVia.POS
             // from dtAll.
             DataTable dtExport = dtAll.Clone();
 
-            DataTable dtSaved = Torvoza.Fgs.Agent.Report.GetSavedOutItem(R.Report.Define.ReportHelper.Operator, Module_Name);
+            DataTable dtSaved = Torvoza.Fgs.Agent.Report.GetSavedOutItem(CalraVia.Define.ReportHelper.Operator, Module_Name);
             foreach (DataRow row in dtSaved.Rows)
             {
                 // Saved output items are matched by ID against the Caption column of the saved
@@ -302,13 +303,13 @@ namespace CalraVia.POS
                 // at least one output column.
                 if (popupEditE1.ResultValue == null)
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show("请选择输出项目", R.Report.Define.ReportHelper.Generic_Tip, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    DevExpress.XtraEditors.XtraMessageBox.Show("请选择输出项目", CalraVia.Define.ReportHelper.Generic_Tip, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.popupEditE1.Focus();
                     return;
                 }
                 if (((DataTable)popupEditE1.ResultValue).Rows.Count == 0)
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show("请选择输出项目", R.Report.Define.ReportHelper.Generic_Tip, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    DevExpress.XtraEditors.XtraMessageBox.Show("请选择输出项目", CalraVia.Define.ReportHelper.Generic_Tip, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.popupEditE1.Focus();
                     return;
                 }
@@ -316,7 +317,7 @@ namespace CalraVia.POS
                 DataTable outItems = (DataTable)popupEditE1.ResultValue;
 
                 DataSet dataSetCondition = this.getConditonDataSet();
-                DataSet data = Torvoza.Fgs.Agent.Report.GetRptData(Module_Name, dataSetCondition, R.Report.Define.ReportHelper.Operator);
+                DataSet data = Torvoza.Fgs.Agent.Report.GetRptData(Module_Name, dataSetCondition, CalraVia.Define.ReportHelper.Operator);
                 this.queryPanel1.GridControl.XlsHeader.Clear();
                 // The Excel header repeats the filters as shown on screen, with an unchecked date
                 // left blank.
@@ -341,7 +342,7 @@ namespace CalraVia.POS
             {
                 // Any failure, from the server call included, is reported as a message box rather
                 // than closing the form.
-                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, R.Report.Define.ReportHelper.Generic_Tip, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, CalraVia.Define.ReportHelper.Generic_Tip, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -545,7 +546,7 @@ namespace CalraVia.POS
             this.popupEditE1.Caption = "";
             this.popupEditE1.DataTable1 = null;
             this.popupEditE1.DataTable2 = null;
-            this.popupEditE1.DataValueType = R.Report.Define.ReportHelper.DataValueType.Code;
+            this.popupEditE1.DataValueType = CalraVia.Define.ReportHelper.DataValueType.Code;
             this.popupEditE1.KeyName = "";
             this.popupEditE1.Location = new System.Drawing.Point(78, 84);
             this.popupEditE1.Module = null;

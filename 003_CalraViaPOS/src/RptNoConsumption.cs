@@ -14,10 +14,10 @@ using CalraVia.Define;
 using CalraVia.Component;
 using CalraVia.Warehouse;
 using Dorvitec.Generic;
-using DorvitecLibGenericBusiness;
-using DorvitecLibGeneric;
+using Dorvitec.GenericBusiness;
+using Dorvitec.Generic;
 using DorvitecConsole.DorvitecGeneric;
-using DorvitecLibWindows.DorvitecWindows;
+using Dorvitec.Windows;
 using Torvoza.Fgs.Agent;
 
 namespace CalraVia.POS

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
 using CalraVia.Define;
+using Report = CalraVia;
 
 namespace CalraVia.POS
 {

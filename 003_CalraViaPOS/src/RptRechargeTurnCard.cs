@@ -12,7 +12,7 @@ using Torvoza.Controls;
 using Torvoza.Eip.Controls;
 using Torvoza.Fgs.Agent;
 using Dorvitec.GenericBusiness;
-using Torvoza.Eip.BusinessCommon;
+using static Torvoza.Eip.BusinessCommon;
 using CalraVia.Define;
 
 namespace CalraVia.POS

@@ -10,6 +10,7 @@ using Torvoza.Fgs.Agent;
 using CalraVia.Define;
 using CalraVia.Generic;
 using CalraVia.Warehouse;
+using Report = CalraVia;
 namespace CalraVia.POS
 {
     /// <summary>

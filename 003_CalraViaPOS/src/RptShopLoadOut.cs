@@ -7,9 +7,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Printing;
 
-using DorvitecLibWindows;
-using DorvitecLibGeneric;
-using DorvitecLibGenericBusiness;
+using Dorvitec.Windows;
+using Dorvitec.Generic;
+using Dorvitec.GenericBusiness;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using Torvoza.Eip;
@@ -23,6 +23,7 @@ using Dorvitec.Generic;
 using Dorvitec.GenericBusiness;
 using CalraVia.Generic;
 using CalraVia.Define;
+using XtraMessageBox = DevExpress.XtraEditors.XtraMessageBox;
 
 namespace CalraVia.POS
 {

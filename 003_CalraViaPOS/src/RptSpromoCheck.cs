@@ -14,7 +14,7 @@ using Torvoza.Core;
 using DorvitecControls;
 using DorvitecConsole;
 using Dorvitec.Generic;
-using CalraVia.Warehouse.FilterColumn;
+using CalraVia.Warehouse;
 
 
 namespace CalraVia.POS

@@ -17,7 +17,7 @@ using DevExpress.XtraBars.Customization;
 using Torvoza.Eip;
 using Torvoza.Eip.BusinessControl;
 using Torvoza.Common.GenericCommon;
-using Torvoza.Eip.BusinessCommon;
+using static Torvoza.Eip.BusinessCommon;
 
 namespace CalraVia.POS
 {

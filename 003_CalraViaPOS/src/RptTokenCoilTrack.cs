@@ -13,8 +13,8 @@ using CalraVia.Define;
 using CalraVia.Warehouse;
 using Torvoza.Common.GenericCommon;
 using Torvoza.Eip;
-using Torvoza.Eip.AccessRightManager;
-using Torvoza.Eip.BusinessCommon;
+using static Torvoza.Eip.AccessRightManager;
+using static Torvoza.Eip.BusinessCommon;
 using Torvoza.Eip.Controls;
 using Torvoza.Fgs.Agent;
 

@@ -8,7 +8,7 @@ using DevExpress.XtraEditors;
 using Dorvitec.Generic;
 using CalraVia.Define;
 using CalraVia.Warehouse;
-using Torvoza.Eip.BusinessCommon;
+using static Torvoza.Eip.BusinessCommon;
 using Torvoza.Fgs.Agent;
 using DevExpress.Utils;
 using Torvoza.Eip;

@@ -12,8 +12,9 @@ using CalraVia.Define;
 using Torvoza.Fgs.Agent;
 using Torvoza.Eip.BusinessControl;
 using Torvoza.Eip;
-using Torvoza.Eip.BusinessCommon;
+using static Torvoza.Eip.BusinessCommon;
 using Dorvitec.GenericBusiness.Util;
+using Rpt_Detail = CalraVia.Warehouse.Rpt_Detail;
 
 namespace CalraVia.POS
 {

@@ -5,7 +5,7 @@ using DevExpress.XtraEditors;
 using CalraVia.Define;
 using CalraVia.Generic;
 using CalraVia.Warehouse;
-using Torvoza.Eip.BusinessCommon;
+using static Torvoza.Eip.BusinessCommon;
 using Torvoza.Fgs.Agent;
 
 namespace CalraVia.POS

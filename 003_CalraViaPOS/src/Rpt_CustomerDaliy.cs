@@ -18,7 +18,8 @@ using System.Data;
 using DevExpress.Data;
 using System.IO;
 using Torvoza.Eip.Controls;
-using Torvoza.Eip.AccessRightManager;
+using GenericBusiness = Dorvitec.GenericBusiness;
+using static Torvoza.Eip.AccessRightManager;
 
 namespace CalraVia.POS
 {

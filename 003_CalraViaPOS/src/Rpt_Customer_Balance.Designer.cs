@@ -11,6 +11,7 @@ using DorvitecControls;
 using CalraVia.Component;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
+using DateEdit = CalraVia.Component.DateEdit;
 namespace CalraVia.POS
 {
 public partial class Rpt_Customer_Balance : DevExpress.XtraEditors.XtraForm

@@ -5,6 +5,7 @@ using DevExpress.XtraEditors;
 using CalraVia.Generic;
 using CalraVia.Define;
 using CalraVia.Component;
+using GenericBusiness = Dorvitec.GenericBusiness;
 
 namespace CalraVia.POS
 {

@@ -8,6 +8,7 @@ using DevExpress.XtraBars.Docking;
 using CalraVia.Generic;
 using CalraVia.Define;
 using CalraVia.Component;
+using Report = CalraVia;
 
 namespace CalraVia.POS
 {

@@ -11,6 +11,7 @@ using Dorvitec.GenericBusiness;
 using CalraVia.Component;
 using CalraVia.Define;
 using CalraVia.Generic;
+using DateEdit = CalraVia.Component.DateEdit;
 
 namespace CalraVia.POS
 {

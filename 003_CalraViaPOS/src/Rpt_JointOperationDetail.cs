@@ -6,6 +6,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using CalraVia.Define;
+using Regentsoft = Torvoza;
+using Report = CalraVia;
 
 namespace CalraVia.POS
 {

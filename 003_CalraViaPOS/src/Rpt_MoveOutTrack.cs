@@ -15,7 +15,7 @@ using CalraVia.Warehouse;
 using Dorvitec.SystemControl;
 using Torvoza.Fgs.Agent;
 using DevExpress.Utils;
-using Torvoza.Eip.AccessRightManager;
+using static Torvoza.Eip.AccessRightManager;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Base;
 

@@ -46,25 +46,25 @@ namespace CalraVia.POS
             PropertyCollection localeProps = CalraVia.Generic.Util.GetLocaleStrings("Rpt_Rpt_RenoticeTrack");
             this.Text = CalraVia.Generic.Util.GetItem(localeProps, "Title", this.Text);
             //过滤器
-            dockPanel1.Text = Torvoza.Eip.ConditionGeneric.GetCaption(ConditionGeneric.Module.Condition, dockPanel1.Text);
-            dockPanel2.Text = Torvoza.Eip.ConditionGeneric.GetCaption(ConditionGeneric.Module.OtherCondition, dockPanel2.Text);
+            dockPanel1.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.Condition, dockPanel1.Text);
+            dockPanel2.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.OtherCondition, dockPanel2.Text);
 
-            lblBillId.Text = Torvoza.Eip.ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.BillId, lblBillId.Text);
-            lblMaker.Text = Torvoza.Eip.ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.Maker, lblMaker.Text);            
-            lblBeginDate.Text = Torvoza.Eip.ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.BeginDate, lblBeginDate.Text);
-            lblEndDate.Text = Torvoza.Eip.ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.EndDate, lblEndDate.Text);
-            lblPostedBeginDate.Text = Torvoza.Eip.ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.PostedBeginDate, lblPostedBeginDate.Text);
-            lblPostedEndDate.Text = Torvoza.Eip.ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.PostedEndDate, lblPostedEndDate.Text);
-            lblInputBeginDate.Text = Torvoza.Eip.ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.InputBeginDate, lblInputBeginDate.Text);
-            lblInputEndDate.Text = Torvoza.Eip.ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.InputEndDate, lblInputEndDate.Text);
-            lblGoods.Text = Torvoza.Eip.ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.Goods, lblGoods.Text);
-            bmsWarehouse.Caption = Torvoza.Eip.ConditionGeneric.GetPemCaption(ConditionGeneric.Module.Warehouse, bmsWarehouse.Caption);
-            pemGoods.Caption = Torvoza.Eip.ConditionGeneric.GetPemCaption(ConditionGeneric.Module.Goods, pemGoods.Caption);
-            lblOutput.Text = Torvoza.Eip.ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.Output, lblOutput.Text);
-            popupEditE1.Caption = Torvoza.Eip.ConditionGeneric.GetPemCaption(ConditionGeneric.Module.Output, popupEditE1.Caption);
-            rgPost.Properties.Items[0].Description = Torvoza.Eip.ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.All, rgPost.Properties.Items[0].Description);
-            rgPost.Properties.Items[1].Description = Torvoza.Eip.ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.Posted, rgPost.Properties.Items[1].Description);
-            rgPost.Properties.Items[2].Description = Torvoza.Eip.ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.Unposted, rgPost.Properties.Items[2].Description);  
+            lblBillId.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.BillId, lblBillId.Text);
+            lblMaker.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.Maker, lblMaker.Text);            
+            lblBeginDate.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.BeginDate, lblBeginDate.Text);
+            lblEndDate.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.EndDate, lblEndDate.Text);
+            lblPostedBeginDate.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.PostedBeginDate, lblPostedBeginDate.Text);
+            lblPostedEndDate.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.PostedEndDate, lblPostedEndDate.Text);
+            lblInputBeginDate.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.InputBeginDate, lblInputBeginDate.Text);
+            lblInputEndDate.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.InputEndDate, lblInputEndDate.Text);
+            lblGoods.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.Goods, lblGoods.Text);
+            bmsWarehouse.Caption = ConditionGeneric.GetPemCaption(ConditionGeneric.Module.Warehouse, bmsWarehouse.Caption);
+            pemGoods.Caption = ConditionGeneric.GetPemCaption(ConditionGeneric.Module.Goods, pemGoods.Caption);
+            lblOutput.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.Output, lblOutput.Text);
+            popupEditE1.Caption = ConditionGeneric.GetPemCaption(ConditionGeneric.Module.Output, popupEditE1.Caption);
+            rgPost.Properties.Items[0].Description = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.All, rgPost.Properties.Items[0].Description);
+            rgPost.Properties.Items[1].Description = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.Posted, rgPost.Properties.Items[1].Description);
+            rgPost.Properties.Items[2].Description = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.Unposted, rgPost.Properties.Items[2].Description);  
         }
 
         //窗体初始化
@@ -102,7 +102,7 @@ namespace CalraVia.POS
 
         private void initializeExportItem()
         {
-            System.Data.DataTable dataTableDst = Torvoza.Eip.ConditionGeneric.CreateOutItemTable();
+            System.Data.DataTable dataTableDst = ConditionGeneric.CreateOutItemTable();
 
             ConditionGeneric.OutItemAdd(dataTableDst, "退通知单号", "a.RenoticeID", true, true);
             ConditionGeneric.OutItemAdd(dataTableDst, "手工单号", "os.Manual_ID", true, true);
@@ -159,7 +159,7 @@ namespace CalraVia.POS
             }
             // UnitPrice is excluded from the goods fields because the tag price is added above
             // only under its right.
-            Torvoza.Eip.ConditionGeneric.OutItemAddGoodsItem(dataTableDst, "g.", "货品资料", new string[] { "UnitPrice" });
+            ConditionGeneric.OutItemAddGoodsItem(dataTableDst, "g.", "货品资料", new string[] { "UnitPrice" });
 
             // Clone copies only the schema, so the chosen list starts empty but has the same
             // columns as the available list.

@@ -8,6 +8,7 @@ using CalraVia.Define;
 using CalraVia.Generic;
 using CalraVia.Component;
 using Dorvitec.GenericBusiness;
+using GenericBusiness = Dorvitec.GenericBusiness;
 
 namespace CalraVia.POS
 {

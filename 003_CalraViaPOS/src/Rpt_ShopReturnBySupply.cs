@@ -4,15 +4,16 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Reflection;
 using CalraVia.Define;
-using Torvoza.Eip.AccessRightManager;
+using static Torvoza.Eip.AccessRightManager;
 using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors;
 using CalraVia.Component;
 using Dorvitec.GenericBusiness;
 using Dorvitec.Generic;
-using DorvitecLibGenericBusiness;
+using Dorvitec.GenericBusiness;
 using CalraVia.Generic;
 using CalraVia.Warehouse;
+using DateEdit = CalraVia.Component.DateEdit;
 
 namespace CalraVia.POS
 {

@@ -9,11 +9,13 @@ using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 
 using Dorvitec.Generic;
-using DorvitecLibWindows;
+using Dorvitec.Windows;
 using DorvitecControls;
 using DorvitecConsole;
 using CalraVia.Define;
 using CalraVia.Generic;
+using Rpt_Detail = CalraVia.Warehouse.Rpt_Detail;
+using XtraMessageBox = DevExpress.XtraEditors.XtraMessageBox;
 
 namespace CalraVia.POS
 {

@@ -7,6 +7,7 @@ using CalraVia.Component;
 using CalraVia.Define;
 using CalraVia.Generic;
 using DevExpress.XtraEditors;
+using DateEdit = CalraVia.Component.DateEdit;
 
 namespace CalraVia.POS
 {

@@ -562,3 +562,6 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 }
+
+// Stand-in for Microsoft Office's core interop namespace: imported (as an unused alias) by a report screen, no type used.
+namespace Microsoft.Office.Core { public static class OfficeCoreNamespace { } }

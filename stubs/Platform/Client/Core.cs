@@ -1,5 +1,4 @@
-// Stand-in for the ERP platform's Torvoza.Core conversion helpers (ConvertService and the extension
-// methods the report code calls on object and DataTable). Written from the callers.
+// Stand-in for the ERP platform's Torvoza.Core conversion helpers (ConvertService). Written from the callers.
 using System;
 using System.Data;
 using System.Globalization;
@@ -43,34 +42,6 @@ namespace Torvoza.Core
             DateTime dt;
             if (DateTime.TryParse(value.ToString(), out dt)) return dt;
             return DateTime.MinValue;
-        }
-    }
-
-    public static class ExtensionMethods
-    {
-        public static string ConvertToString(this object value)
-        {
-            return ConvertService.ConvertToString(value);
-        }
-
-        public static bool ConvertToBool(this object value)
-        {
-            return ConvertService.ConvertToBool(value);
-        }
-
-        /// <summary>First row that matches the filter, or null when none does (or the table is null).</summary>
-        public static DataRow GetDataRowByDataTableSelect(this DataTable table, string filter)
-        {
-            if (table == null) return null;
-            DataRow[] rows = table.Select(filter);
-            return rows.Length > 0 ? rows[0] : null;
-        }
-
-        /// <summary>Copy of a DataTable held in an object (null stays null).</summary>
-        public static DataTable Copy(this object value)
-        {
-            DataTable table = value as DataTable;
-            return table == null ? null : table.Copy();
         }
     }
 }

@@ -45,3 +45,4 @@ namespace DorvitecWarehouse { public static class DorvitecWarehouseNamespace { }
 namespace DorvitecWindows { public static class DorvitecWindowsNamespace { } }
 namespace DorvitecWindows.Grid { public static class DorvitecWindowsGridNamespace { } }
 namespace bms.report.common { public static class ReportCommonNamespace { } }
+namespace SP.Windows.Form { public static class FormNamespace { } }
