@@ -5,7 +5,7 @@ using System.Data;
 
 using CalraVia.Define;
 using CalraVia.Generic;
-using DorvitecLibWindows;
+using Dorvitec.Windows;
 using DevExpress.XtraEditors;
 
 
