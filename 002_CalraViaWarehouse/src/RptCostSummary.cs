@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Dorvitec.Generic;
 using CalraVia.Define;
+using CalraVia.Generic;
 using Torvoza.Core;
 using Torvoza.Fgs.Agent;
 using Regentsoft = Torvoza;

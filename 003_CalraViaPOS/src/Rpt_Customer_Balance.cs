@@ -77,7 +77,7 @@ namespace CalraVia.POS
             popupEditE1.Module = Module_Name;
 
             this.initializeExportItem();
-            queryPanel1.ExportButtonVisible = Generic.RightAddList.IsHaveModuleRightStatic("AllowToExcel");
+            queryPanel1.ExportButtonVisible = Dorvitec.Generic.RightAddList.IsHaveModuleRightStatic("AllowToExcel");
         }
 
         private void initializeExportItem()

@@ -369,6 +369,39 @@ namespace Torvoza.Eip
     /// Filter shown in the goods picker's dialog: a goods number / name search that narrows the
     /// goods list and reports the new list through DatsSourceChanged.
     /// </summary>
+    /// <summary>Filter of the quota (AssignScalar) picker: lists the quotas of the warehouse it is given.</summary>
+    public class AssignScalarSelectFilter : UserControl
+    {
+        private DataTable dataSource;
+        private string warehouseNo;
+
+        public event EventHandler<EventArgs> DatsSourceChanged;
+
+        public DataTable DataSource
+        {
+            get { return dataSource; }
+        }
+
+        /// <summary>Setting the warehouse reloads the quota list of that warehouse.</summary>
+        public string WarehouseNo
+        {
+            get { return warehouseNo; }
+            set
+            {
+                warehouseNo = value;
+                dataSource = Torvoza.Fgs.Agent.Generic.GetDataTable("AssignScalar", "Warehouse_No", value ?? "");
+                EventHandler<EventArgs> handler = DatsSourceChanged;
+                if (handler != null) handler(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>Column captions of the quota list.</summary>
+        public Dictionary<string, string> GetGridCaption()
+        {
+            return new Dictionary<string, string> { { "AssignScalarID", "额度编号" }, { "Warehouse_No", "仓库编号" }, { "Remark", "说明" }, { "Quantity", "数量" } };
+        }
+    }
+
     public class GoodsSelectFilter : UserControl
     {
         private readonly TextBox txtGoods = new TextBox();
