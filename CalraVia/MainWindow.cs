@@ -45,17 +45,30 @@ namespace CalraVia
                 MessageBox.Show("没有报表 " + name, Text);
                 return null;
             }
-            Form screen = (Form)Activator.CreateInstance(type);
+            Form screen = (Form)Create(type);
             screen.Show(this);
             return screen;
+        }
+
+        /// <summary>
+        /// A screen the host opens with its context (e.g. the shift handover of a shop) gets the signed-in shop for a
+        /// customer/shop parameter and empty text for the others, so that its own defaults apply.
+        /// </summary>
+        private static object Create(Type type)
+        {
+            if (type.GetConstructor(Type.EmptyTypes) != null) return Activator.CreateInstance(type);
+            ConstructorInfo ctor = type.GetConstructors().First(c => c.GetParameters().All(p => p.ParameterType == typeof(string)));
+            return ctor.Invoke(ctor.GetParameters().Select(p => (object)(p.Name.IndexOf("Customer", StringComparison.OrdinalIgnoreCase) >= 0
+                || p.Name.IndexOf("Shop", StringComparison.OrdinalIgnoreCase) >= 0 && p.Name.IndexOf("Date", StringComparison.OrdinalIgnoreCase) < 0
+                ? Torvoza.Common.GlobalObject.ShopID : "")).ToArray());
         }
 
         private static Dictionary<string, Type> FindScreens(params Assembly[] assemblies)
         {
             const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
             return assemblies.SelectMany(a => a.GetTypes())
-                .Where(t => typeof(Form).IsAssignableFrom(t) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null
-                    && t.GetField("Module_Name", all) != null)
+                .Where(t => typeof(Form).IsAssignableFrom(t) && !t.IsAbstract && t.GetField("Module_Name", all) != null
+                    && t.GetConstructors().Any(c => c.GetParameters().All(p => p.ParameterType == typeof(string))))
                 .ToDictionary(t => t.Name, t => t);
         }
     }

@@ -66,7 +66,8 @@ namespace DevExpress.Utils
 
         internal void ApplyTo(Control c)
         {
-            if (!backColor.IsEmpty && Options.UseBackColor) c.BackColor = backColor;
+            // A see-through back colour leaves the control's own (WinForms editors refuse transparency).
+            if (!backColor.IsEmpty && Options.UseBackColor && backColor.A == 255) c.BackColor = backColor;
             if (!foreColor.IsEmpty && Options.UseForeColor) c.ForeColor = foreColor;
             if (font != null && Options.UseFont) c.Font = font;
         }
