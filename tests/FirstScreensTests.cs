@@ -46,6 +46,31 @@ namespace CalraVia.Tests
         }
 
         [Fact]
+        public void RptStock_ExportsTheGridWithItsHeaderToTheSpreadsheetTheUserNames()
+        {
+            Form form = Ui.Open("RptStock");
+            Ui.SetConditions(form, "popupEditE1=货号,数量;chkSize=1;bmsWarehouse=W01");
+            DataTable rows = Ui.Query(form);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+            Ui.WhileModal<Form, bool>(() => Ui.Click(form, "Export"), dialog =>
+            {
+                Ui.All(dialog).OfType<ComboBox>().First(c => c.Text == "Book1.xls").Text = file;
+                Ui.All(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                return true;
+            });
+            form.Close();
+
+            NPOI.SS.UserModel.ISheet sheet;
+            using (var stream = System.IO.File.OpenRead(file)) sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheetAt(0);
+            string[] lines = Enumerable.Range(0, sheet.LastRowNum + 1).Select(i => sheet.GetRow(i))
+                .Select(r => r == null ? "" : string.Join("|", r.Cells.Select(c => c.ToString()))).ToArray();
+            Assert.StartsWith("店铺:", lines[0]);
+            int header = Array.IndexOf(lines, "货号|数量");
+            Assert.True(header > 0, string.Join("\n", lines));
+            Assert.Equal(rows.Rows.Cast<DataRow>().Select(r => r["货号"] + "|" + r["数量"]), lines.Skip(header + 1).Take(rows.Rows.Count));
+        }
+
+        [Fact]
         public void RptStock_RefusesBarcodeWithSizesAcross()
         {
             Form form = Ui.Open("RptStock");
