@@ -169,6 +169,8 @@ namespace Torvoza.Fgs.Agent
             }
             data.TableName = "ReportData";
             result.Tables.Add(data);
+            // Size reports always carry their size classes (some drill-downs copy the table whatever the layout).
+            if (sizeTable == null && sizeClassExpr != null && sizeColumn != null) sizeTable = SizeClassTable(sizeClassExpr, where);
             if (sizeTable != null) result.Tables.Add(sizeTable);
             return result;
         }
@@ -372,7 +374,12 @@ namespace Torvoza.Fgs.Agent
                         equal[expr] = list = new List<object>();
                         equalOrder.Add(expr);
                     }
-                    list.Add(bound);
+                    // A quoted list ('期货','补货') is the client's SQL-ready list of values: each one counts.
+                    string text = bound as string;
+                    if (text != null && text.Length > 1 && text[0] == '\'' && text[text.Length - 1] == '\'')
+                        foreach (string part in text.Substring(1, text.Length - 2).Split(new[] { "','" }, StringSplitOptions.None)) list.Add(part.Replace("''", "'"));
+                    else
+                        list.Add(bound);
                 }
                 else
                 {
