@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace CalraVia
 {
     /// <summary>
-    /// Lists the report screens of 002 and 003 (every form that declares a Module_Name) and opens the chosen one.
+    /// Lists the report screens of 002 and 003 (every form that declares a Module_Name, some spell it _Module_Name) and opens the chosen one.
     /// </summary>
     public class MainWindow : Form
     {
@@ -67,7 +67,7 @@ namespace CalraVia
         {
             const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
             return assemblies.SelectMany(a => a.GetTypes())
-                .Where(t => typeof(Form).IsAssignableFrom(t) && !t.IsAbstract && t.GetField("Module_Name", all) != null
+                .Where(t => typeof(Form).IsAssignableFrom(t) && !t.IsAbstract && t.GetFields(all).Any(f => f.Name.TrimStart('_') == "Module_Name")
                     && t.GetConstructors().Any(c => c.GetParameters().All(p => p.ParameterType == typeof(string))))
                 .ToDictionary(t => t.Name, t => t);
         }
