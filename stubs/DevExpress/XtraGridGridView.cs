@@ -626,6 +626,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             List<string> path = new List<string>();
             for (GridBand b = bc != null ? bc.OwnerBand : null; b != null; b = b.ParentBand)
                 if (!string.IsNullOrEmpty(b.Caption)) path.Insert(0, b.Caption);
+            // A band that only repeats its column's caption adds no header line.
+            if (path.Count > 0 && path[path.Count - 1] == c.GetCaption()) path.RemoveAt(path.Count - 1);
             return path.Count == 0 ? c.GetCaption() : string.Join(" / ", path.ToArray()) + "\n" + c.GetCaption();
         }
     }
