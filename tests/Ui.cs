@@ -143,6 +143,9 @@ namespace CalraVia.Tests
             Dictionary<Control, object> before = grids.ToDictionary(g => g, Source);
             int messages = Messages.Count;
             Button query = All(form).OfType<Button>().First(b => b.Name == "Query" || b.Name == "btnQuery");
+            // A screen that queries on a worker thread disables its panel until the last query is through.
+            Func<bool> idle = () => { for (Control c = query; c != null; c = c.Parent) if (!c.Enabled) return false; return true; };
+            Pump(idle);
             query.PerformClick();
             Control changed = null;
             Pump(() =>
@@ -150,6 +153,7 @@ namespace CalraVia.Tests
                 changed = grids.FirstOrDefault(g => Source(g) != null && !ReferenceEquals(Source(g), before[g]));
                 return changed != null || Messages.Count > messages;
             }, 20000);
+            Pump(idle);
             if (changed == null) return null;
             object source = Source(changed);
             return source is DataView ? ((DataView)source).ToTable() : source as DataTable;
