@@ -1,0 +1,62 @@
+-- Customer_Accept (Rpt_Customer_Accept, 店铺收货): shop receipts of warehouse deliveries. Customer -> Customer_ID,
+-- Goods -> Goods_No, Warehouse -> Warehouse_No, dateBegin/End -> Date, postDate*, inputDate*, billID, maker, posted.
+CREATE TABLE Customer_Accept_Rows (
+    BillNo TEXT, Date TEXT, Customer_ID TEXT, Customer2_ID TEXT, Warehouse_No TEXT, Supply_No TEXT, Goods_No TEXT,
+    ColorID TEXT, Size TEXT, VIP TEXT, Employee_ID TEXT, Qty INTEGER, Posted INTEGER, Maker TEXT);
+
+INSERT INTO Customer_Accept_Rows (BillNo, Date, Customer_ID, Customer2_ID, Warehouse_No, Supply_No, Goods_No, ColorID, Size, VIP, Employee_ID, Qty, Posted, Maker) VALUES
+    ('A01', '2024-05-02', 'C01', 'C02', 'W01', 'S01', 'G1001', '01', 'M', 'V0001', 'E01', 3, 1, 'admin'),
+    ('A02', '2024-05-06', 'C01', 'C03', 'W01', 'S01', 'G1002', '02', 'L', 'V0002', 'E02', 2, 1, 'admin'),
+    ('A03', '2024-05-10', 'C02', 'C01', 'W02', 'S02', 'G2001', '03', '30', 'V0003', 'E03', 4, 1, 'clerk'),
+    ('A04', '2024-05-15', 'C02', 'C04', 'W02', 'S02', 'G2002', '01', '32', 'V0003', 'E03', 1, 0, 'clerk'),
+    ('A05', '2024-05-20', 'C03', 'C01', 'W01', 'S03', 'G3001', '04', 'F', 'V0004', 'E04', 5, 1, 'admin'),
+    ('A06', '2024-05-25', 'C03', 'C02', 'W03', 'S01', 'G1001', '01', 'S', 'V0004', 'E04', 2, 0, 'clerk'),
+    ('A07', '2024-06-03', 'C04', 'C03', 'W01', 'S02', 'G2001', '03', '28', 'V0001', 'E02', 6, 1, 'admin'),
+    ('A08', '2024-06-08', 'C01', 'C04', 'W02', 'S03', 'G3001', '04', 'F', 'V0002', 'E01', 1, 1, 'admin');
+
+CREATE VIEW Customer_Accept AS
+SELECT
+    r.BillNo AS 收货单号,
+    r.Date AS 日期,
+    r.Warehouse_No AS 仓库编号,
+    w.Warehouse_Na AS 仓库名称,
+    r.Customer_ID AS 店铺编号,
+    c.Abbrev AS 店铺简称,
+    r.Goods_No AS 货号,
+    g.Goods_Name AS 货品名称,
+    cl.Color AS 颜色说明,
+    r.Size AS 尺码,
+    r.Qty AS 数量,
+    r.Qty * g.UnitPrice AS 吊牌额,
+    ROUND(r.Qty * g.UnitPrice * 0.6, 2) AS 结算额,
+    r.Customer_ID AS Customer_ID,
+    r.Goods_No AS Goods_No,
+    r.Date AS Date,
+    CASE WHEN r.Posted = 1 THEN date(r.Date, '+1 day') END AS postDate,
+    r.Date AS inputDate,
+    r.Posted AS Posted,
+    r.BillNo AS BillID,
+    r.Maker AS Maker,
+    r.Warehouse_No AS Warehouse_No
+FROM Customer_Accept_Rows r
+JOIN Goods g ON g.Goods_No = r.Goods_No
+LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID
+LEFT JOIN Warehouse w ON w.Warehouse_No = r.Warehouse_No
+LEFT JOIN Color cl ON cl.ColorID = r.ColorID;
+
+-- Output items the server offers (GetExportItemDataSet).
+INSERT INTO ReportOutItem (Module, Position, ID, ParentID, FieldName, FieldCaption, IsAllowAs, IsGroup) VALUES
+    ('Customer_Accept', 0, '输出项目', '', '', '输出项目', 0, 0),
+    ('Customer_Accept', 1, '输出项目收货单号', '输出项目', '收货单号', '收货单号', 1, 1),
+    ('Customer_Accept', 2, '输出项目日期', '输出项目', '日期', '日期', 1, 1),
+    ('Customer_Accept', 3, '输出项目仓库编号', '输出项目', '仓库编号', '仓库编号', 1, 1),
+    ('Customer_Accept', 4, '输出项目仓库名称', '输出项目', '仓库名称', '仓库名称', 1, 1),
+    ('Customer_Accept', 5, '输出项目店铺编号', '输出项目', '店铺编号', '店铺编号', 1, 1),
+    ('Customer_Accept', 6, '输出项目店铺简称', '输出项目', '店铺简称', '店铺简称', 1, 1),
+    ('Customer_Accept', 7, '输出项目货号', '输出项目', '货号', '货号', 1, 1),
+    ('Customer_Accept', 8, '输出项目货品名称', '输出项目', '货品名称', '货品名称', 1, 1),
+    ('Customer_Accept', 9, '输出项目颜色说明', '输出项目', '颜色说明', '颜色说明', 1, 1),
+    ('Customer_Accept', 10, '输出项目尺码', '输出项目', '尺码', '尺码', 1, 1),
+    ('Customer_Accept', 11, '输出项目数量', '输出项目', '数量', '数量', 1, 0),
+    ('Customer_Accept', 12, '输出项目吊牌额', '输出项目', '吊牌额', '吊牌额', 1, 0),
+    ('Customer_Accept', 13, '输出项目结算额', '输出项目', '结算额', '结算额', 1, 0);

@@ -1,0 +1,49 @@
+-- VipConsume_Qyery (Rpt_VipConsume_Qyery, VIP消费查询): VIP purchases. CustomerVip -> VIP, Goods -> Goods_No,
+-- dateBegin/End -> Date.
+CREATE TABLE VipConsume_Qyery_Rows (
+    BillNo TEXT, Date TEXT, Customer_ID TEXT, Customer2_ID TEXT, Warehouse_No TEXT, Supply_No TEXT, Goods_No TEXT,
+    ColorID TEXT, Size TEXT, VIP TEXT, Employee_ID TEXT, Qty INTEGER, Posted INTEGER, Maker TEXT);
+
+INSERT INTO VipConsume_Qyery_Rows (BillNo, Date, Customer_ID, Customer2_ID, Warehouse_No, Supply_No, Goods_No, ColorID, Size, VIP, Employee_ID, Qty, Posted, Maker) VALUES
+    ('C01', '2024-05-02', 'C01', 'C02', 'W01', 'S01', 'G1001', '01', 'M', 'V0001', 'E01', 3, 1, 'admin'),
+    ('C02', '2024-05-06', 'C01', 'C03', 'W01', 'S01', 'G1002', '02', 'L', 'V0002', 'E02', 2, 1, 'admin'),
+    ('C03', '2024-05-10', 'C02', 'C01', 'W02', 'S02', 'G2001', '03', '30', 'V0003', 'E03', 4, 1, 'clerk'),
+    ('C04', '2024-05-15', 'C02', 'C04', 'W02', 'S02', 'G2002', '01', '32', 'V0003', 'E03', 1, 0, 'clerk'),
+    ('C05', '2024-05-20', 'C03', 'C01', 'W01', 'S03', 'G3001', '04', 'F', 'V0004', 'E04', 5, 1, 'admin'),
+    ('C06', '2024-05-25', 'C03', 'C02', 'W03', 'S01', 'G1001', '01', 'S', 'V0004', 'E04', 2, 0, 'clerk'),
+    ('C07', '2024-06-03', 'C04', 'C03', 'W01', 'S02', 'G2001', '03', '28', 'V0001', 'E02', 6, 1, 'admin'),
+    ('C08', '2024-06-08', 'C01', 'C04', 'W02', 'S03', 'G3001', '04', 'F', 'V0002', 'E01', 1, 1, 'admin');
+
+CREATE VIEW VipConsume_Qyery AS
+SELECT
+    r.VIP AS 卡号,
+    v.VipName AS VIP姓名,
+    r.Date AS 日期,
+    r.Customer_ID AS 店铺编号,
+    c.Abbrev AS 店铺简称,
+    r.Goods_No AS 货号,
+    g.Goods_Name AS 货品名称,
+    r.Qty AS 数量,
+    r.Qty * g.UnitPrice AS 吊牌额,
+    ROUND(r.Qty * g.UnitPrice * 0.8, 2) AS 生意额,
+    r.VIP AS VIP,
+    r.Goods_No AS Goods_No,
+    r.Date AS Date
+FROM VipConsume_Qyery_Rows r
+JOIN Goods g ON g.Goods_No = r.Goods_No
+LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID
+LEFT JOIN CustomerVip v ON v.VIP = r.VIP;
+
+-- Output items the server offers (GetExportItemDataSet).
+INSERT INTO ReportOutItem (Module, Position, ID, ParentID, FieldName, FieldCaption, IsAllowAs, IsGroup) VALUES
+    ('VipConsume_Qyery', 0, '输出项目', '', '', '输出项目', 0, 0),
+    ('VipConsume_Qyery', 1, '输出项目卡号', '输出项目', '卡号', '卡号', 1, 1),
+    ('VipConsume_Qyery', 2, '输出项目VIP姓名', '输出项目', 'VIP姓名', 'VIP姓名', 1, 1),
+    ('VipConsume_Qyery', 3, '输出项目日期', '输出项目', '日期', '日期', 1, 1),
+    ('VipConsume_Qyery', 4, '输出项目店铺编号', '输出项目', '店铺编号', '店铺编号', 1, 1),
+    ('VipConsume_Qyery', 5, '输出项目店铺简称', '输出项目', '店铺简称', '店铺简称', 1, 1),
+    ('VipConsume_Qyery', 6, '输出项目货号', '输出项目', '货号', '货号', 1, 1),
+    ('VipConsume_Qyery', 7, '输出项目货品名称', '输出项目', '货品名称', '货品名称', 1, 1),
+    ('VipConsume_Qyery', 8, '输出项目数量', '输出项目', '数量', '数量', 1, 0),
+    ('VipConsume_Qyery', 9, '输出项目吊牌额', '输出项目', '吊牌额', '吊牌额', 1, 0),
+    ('VipConsume_Qyery', 10, '输出项目生意额', '输出项目', '生意额', '生意额', 1, 0);
