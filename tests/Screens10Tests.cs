@@ -19,35 +19,6 @@ namespace CalraVia.Tests
             return string.Join(",", table.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[column])).Distinct().OrderBy(s => s, StringComparer.Ordinal));
         }
 
-        /// <summary>
-        /// Ui.QueryScreen, except that a key for a PopupEditM2 picker is typed into its edit box (EditText), as a user
-        /// types it, and a PopupEditS picker gets the key its dialog hands back (ResultValue); Ui.SetConditions sets
-        /// the user control's own Text, which neither picker reads.
-        /// </summary>
-        private static DataTable QueryScreen(string screen, string conditions)
-        {
-            Form form = Ui.Open(screen);
-            try
-            {
-                string rest = "";
-                foreach (string pair in conditions.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
-                {
-                    string name = pair.Substring(0, pair.IndexOf('='));
-                    string value = pair.Substring(pair.IndexOf('=') + 1);
-                    Control control = form.Controls.Find(name, true).FirstOrDefault();
-                    if (control is CalraVia.Component.PopupEditM2) ((CalraVia.Component.PopupEditM2)control).EditText = value;
-                    else if (control is CalraVia.Component.PopupEditS) ((CalraVia.Component.PopupEditS)control).ResultValue = value;
-                    else rest += pair + ";";
-                }
-                Ui.SetConditions(form, rest);
-                return Ui.Query(form);
-            }
-            finally
-            {
-                form.Close();
-            }
-        }
-
         [Theory]
         [InlineData("Rpt_BuAdvice", "popupWarehouse=W01;pemCustomer=C01;" + May + ";popupEditE1=店铺编号,货号,建议补货数量", "货号", "G1001,G1002")]
         [InlineData("Rpt_CheckProfit", "pemGoods=G2001;DateBegin=2024-05-01;DateEnd=2024-05-31;popupEditE1=店铺编号,生意额,利润额", "店铺编号", "C02")]
@@ -68,7 +39,7 @@ namespace CalraVia.Tests
         [InlineData("Rpt_PDDiffCustomer", "datePD=2024-06-30;popupEditE1=店铺编号,货号,差异数量", "店铺编号", "C01,C04")]
         [InlineData("Rpt_RenoticeTrack", "bmsWarehouse=W02;" + MayJune + ";postDateBegin=;postDateEnd=;inputDateBegin=;inputDateEnd=;popupEditE1=退通知单号,货号,数量", "退通知单号", "N03,N04,N08")]
         [InlineData("Rpt_SalesMan_SaleByScale", "cTreCustomer=C02;" + May + ";popupEditE1=营业员编号,日期,分摊生意额", "日期", "2024-05-10")]
-        [InlineData("Rpt_SalesmanAchievement", "bmsGoods=G3001;" + MayJune + ";popupEditE1=营业员编号,货号,数量", "营业员编号", "E01,E04")]
+        [InlineData("Rpt_SalesmanAchievement", "bmsGoods=G3001;pemBuisnessMan=E04;" + MayJune + ";popupEditE1=营业员编号,货号,数量", "营业员编号", "E04")]
         [InlineData("Rpt_ScBackstore", "bmsGoods=G1001;" + May + ";" + NoOtherDates + ";popupEditE1=退仓单号,货号,数量", "退仓单号", "W01,W06")]
         [InlineData("Rpt_ShopMoney", "cTreCustomer=C03;" + May + ";popupEditE1=单号,生意额", "单号", "K05,K06")]
         [InlineData("Rpt_ShopReceiveBySupply", "pemSupplier=S02;" + MayJune + ";" + NoOtherDates + ";popupEditE1=收货单号,货号,数量", "收货单号", "A03,A04,A07")]
@@ -82,14 +53,14 @@ namespace CalraVia.Tests
         [InlineData("RptCheckAlipayDetail", "bmsCustomer=C04;" + MayJune + ";popupEditE1=核销单号,支付宝金额", "核销单号", "Z07")]
         public void Screen_QueriesRowsOfItsConditions(string screen, string conditions, string column, string expected)
         {
-            DataTable rows = QueryScreen(screen, conditions);
+            DataTable rows = Ui.QueryScreen(screen, conditions);
             Assert.True(rows != null, screen + ": no rows; messages: " + string.Join(" | ", Ui.Messages));
             Assert.Equal(expected, Distinct(rows, column));
         }
         [Fact]
         public void Rpt_BuAdvice_AsksForTheWarehouse()
         {
-            Assert.Null(QueryScreen("Rpt_BuAdvice", "pemCustomer=C01;" + May + ";popupEditE1=货号,建议补货数量"));
+            Assert.Null(Ui.QueryScreen("Rpt_BuAdvice", "pemCustomer=C01;" + May + ";popupEditE1=货号,建议补货数量"));
             Assert.Contains("仓库不能为空!", Ui.Messages);
         }
 
@@ -154,6 +125,23 @@ namespace CalraVia.Tests
             Assert.Equal("V03,V04,Z03,Z04", bills);
             Assert.Equal("G2001", goods);
             form.Close();
+        }
+
+        [Fact]
+        public void Rpt_JiaoJieBan_OpensForTheSignedInShopAndQueriesTheChosenShift()
+        {
+            Torvoza.Common.GlobalObject.ShopID = "C01";
+            try
+            {
+                Form form = Ui.Open("Rpt_JiaoJieBan");
+                Ui.SetConditions(form, "deShopDate=2024-05-10;cbxUserShift=#1");
+                Assert.Equal("E02", Distinct(Ui.Query(form), "Employee_ID"));
+                form.Close();
+            }
+            finally
+            {
+                Torvoza.Common.GlobalObject.ShopID = "";
+            }
         }
     }
 }

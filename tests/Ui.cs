@@ -162,7 +162,8 @@ namespace CalraVia.Tests
         /// <summary>
         /// Sets a screen's conditions as a user would, from "name=value" pairs separated by ';': check boxes take 1/0,
         /// date editors yyyy-MM-dd (an empty value clears a CalraVia date editor's check box), radio groups and
-        /// combo boxes an index (#n) or a text, pickers the keys typed into them (comma-separated), output-item pickers
+        /// combo boxes an index (#n) or a text, pickers the keys typed into them (comma-separated; one key for a PopupEditM2, the chosen key for a PopupEditS),
+        /// output-item pickers
         /// the captions to choose ("*" for all).
         /// </summary>
         public static void SetConditions(Form form, string conditions)
@@ -175,6 +176,10 @@ namespace CalraVia.Tests
                 Control control = Find<Control>(form, name);
                 if (control is CalraVia.Component.PopupEditE)
                     ChooseOutput(control, value == "*" ? new string[0] : value.Split(','));
+                else if (control is CalraVia.Component.PopupEditM2)
+                    ((CalraVia.Component.PopupEditM2)control).EditText = value;
+                else if (control is CalraVia.Component.PopupEditS)
+                    ((CalraVia.Component.PopupEditS)control).ResultValue = value;
                 else if (control is CalraVia.Component.DateEdit)
                 {
                     CalraVia.Component.DateEdit date = (CalraVia.Component.DateEdit)control;

@@ -144,8 +144,8 @@ namespace CalraVia.Generic
         }
 
         /// <summary>
-        /// Master table of a picker module; customer pickers all list Customer, the salesman
-        /// picker lists Employee, the others list the table of the module's name.
+        /// Master table of a picker module; customer pickers all list Customer, the others
+        /// list the table (or view) of the module's name.
         /// </summary>
         public static string GetPickerTable(string module)
         {
@@ -158,8 +158,6 @@ namespace CalraVia.Generic
                     return "Customer";
                 case "CustomerVIP":
                     return "CustomerVip";
-                case "SalesMan":
-                    return "Employee";
                 default:
                     return module;
             }

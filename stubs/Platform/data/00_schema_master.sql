@@ -19,6 +19,8 @@ CREATE TABLE CustomerVip (
     Tel TEXT, MobileTel TEXT, vipGrade TEXT, Discount NUMERIC(18,2), BegainDate TEXT, ExpireDate TEXT,
     Address TEXT, Email TEXT, type TEXT);
 CREATE TABLE Employee (Employee_ID TEXT PRIMARY KEY, Name TEXT, Customer_ID TEXT, Post TEXT);
+-- The salesman picker's list (module SalesMan): screens read its key under the caption 营业员编号.
+CREATE VIEW SalesMan AS SELECT Employee_ID AS 营业员编号, Name AS 营业员名称, Customer_ID AS 店铺编号 FROM Employee;
 
 -- Operators and rights: AllRights = 1 marks an operator holding every right.
 CREATE TABLE Operators (UserNo TEXT PRIMARY KEY, UserName TEXT, AllRights INTEGER NOT NULL DEFAULT 0);

@@ -98,6 +98,6 @@ INSERT INTO vn_VipCheckHis (Vip, CheckID, CheckDate, Customer_ID, Abbrev, Quanti
 
 INSERT INTO CustomerHStock (Customer_ID, HStockDate) VALUES ('C01', '2024-03-31'), ('C01', '2024-04-30'), ('C02', '2024-04-30');
 INSERT INTO ShopClass (Customer_ID, ShopDate, UserShift, Employee_ID, Name, Quantity, Amount) VALUES
-    ('C01', '2024-05-10', '早班', 'E01', '赵丽', 5, 820),
-    ('C01', '2024-05-10', '晚班', 'E02', '孙伟', 3, 497),
-    ('C02', '2024-05-10', '早班', 'E03', '周婷', 4, 676);
+    ('C01', '2024-05-10', 'A', 'E01', '赵丽', 5, 820),
+    ('C01', '2024-05-10', 'B', 'E02', '孙伟', 3, 497),
+    ('C02', '2024-05-10', 'A', 'E03', '周婷', 4, 676);
