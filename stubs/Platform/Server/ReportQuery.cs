@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Text.RegularExpressions;
 using System.Globalization;
 using System.Text;
 using Mono.Data.Sqlite;
@@ -298,8 +299,9 @@ namespace Torvoza.Fgs.Agent
         }
 
         /// <summary>
-        /// The WHERE clause: each filter table restricts the source column named like its first
-        /// column (IN its values); each OtherFilter row restricts the column named by its ID.
+        /// The WHERE clause: each filter table restricts the source column named like the table
+        /// without "Filter", else like its first column (IN its values); each OtherFilter row
+        /// restricts the column named by its ID.
         /// </summary>
         private string Where(DataSet conditions, DataTable otherFilter)
         {
@@ -310,7 +312,10 @@ namespace Torvoza.Fgs.Agent
                 if (string.Equals(table.TableName, "OutItem", StringComparison.OrdinalIgnoreCase)) continue;
                 if (string.Equals(table.TableName, "OtherFilter", StringComparison.OrdinalIgnoreCase)) continue;
                 if (table.Columns.Count == 0 || table.Rows.Count == 0) continue;
-                string column = ServerDatabase.FindColumn(columns, table.Columns[0].ColumnName);
+                // Two pickers of one kind (InWarehouseFilter / OutWarehouseFilter ...) share their key's name, so a
+                // column named like the table without "Filter" (InWarehouse) comes first.
+                string own = Regex.Replace(table.TableName, "Filter", "", RegexOptions.IgnoreCase);
+                string column = (own.Length > 0 ? ServerDatabase.FindColumn(columns, own) : null) ?? ServerDatabase.FindColumn(columns, table.Columns[0].ColumnName);
                 if (column == null) continue;
                 List<object> values = new List<object>();
                 foreach (DataRow row in table.Rows)
