@@ -86,7 +86,7 @@ namespace CalraVia.Define
         public const string FilterTextName = "FilterText";
 
         private static string _operator = string.Empty;
-        private static string _locale = "C";
+        private static string _locale = string.Empty;
         private static PropertyCollection propertyForBaseLocale;
 
         /// <summary>
@@ -99,7 +99,8 @@ namespace CalraVia.Define
         }
 
         /// <summary>
-        /// Current locale code; "C" unless the start program sets another.
+        /// Current locale code: empty for the Chinese texts the screens are written in; the screens switch
+        /// to their English texts for "C" (and a few for "E").
         /// </summary>
         public static string Locale
         {
