@@ -419,7 +419,7 @@ namespace Torvoza.Fgs.Agent
                     }
                 }
                 // BeginDate / EndDate / BillBeginDate: the same range on the column named without the word.
-                int at = id.StartsWith(ending, StringComparison.OrdinalIgnoreCase) ? 0 : id.IndexOf(ending, StringComparison.Ordinal);
+                int at = id.StartsWith(ending, StringComparison.OrdinalIgnoreCase) ? 0 : id.IndexOf(ending, StringComparison.OrdinalIgnoreCase);
                 if (at >= 0 && id.Length > ending.Length)
                 {
                     column = ServerDatabase.FindColumn(columns, id.Remove(at, ending.Length));
