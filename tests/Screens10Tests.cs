@@ -26,8 +26,10 @@ namespace CalraVia.Tests
         [InlineData("Rpt_Customer_Back", "pemCustomer=C02;rgPost=#1;" + MayJune + ";" + NoOtherDates + ";popupEditE1=退货单号,数量", "退货单号", "R03")]
         [InlineData("Rpt_Customer_Balance", "pemGoods=G1001;" + May + ";" + NoOtherDates + ";popupEditE1=盘点单号,盈亏数量", "盘点单号", "P01,P06")]
         [InlineData("Rpt_Customer_IO", "pemCustomer=C03;" + May + ";popupEditE1=货号,期末数量", "货号", "G1001,G3001")]
-        [InlineData("Rpt_Customer_MoveIn", "pemCustomer1=C01;" + MayJune + ";" + NoOtherDates + ";popupEditE1=调拨单号,调入店铺编号,数量", "调拨单号", "I03,I05")]
+        [InlineData("Rpt_Customer_MoveIn", "pemCustomer1=C01;" + MayJune + ";" + NoOtherDates + ";popupEditE1=调拨单号,调入店铺编号,数量", "调拨单号", "I01,I02,I08")]
+        [InlineData("Rpt_Customer_MoveIn", "pemCustomer2=C01;" + MayJune + ";" + NoOtherDates + ";popupEditE1=调拨单号,调入店铺编号,数量", "调拨单号", "I03,I05")]
         [InlineData("Rpt_Customer_MoveOut", "pemCustomer1=C01;" + MayJune + ";" + NoOtherDates + ";popupEditE1=调拨单号,调出店铺编号,数量", "调拨单号", "O01,O02,O08")]
+        [InlineData("Rpt_Customer_MoveOut", "pemCustomer2=C04;" + MayJune + ";" + NoOtherDates + ";popupEditE1=调拨单号,调出店铺编号,数量", "调拨单号", "O04,O08")]
         [InlineData("Rpt_Customer_Sale", "txtMaker=clerk;" + MayJune + ";" + NoOtherDates + ";popupEditE1=销售单号,生意额", "销售单号", "S03,S04,S06")]
         [InlineData("Rpt_Customer_Stock", "pemGoods=G3001;popupEditE1=店铺编号,货号,库存数量", "店铺编号", "C01,C03")]
         [InlineData("Rpt_Customer_Stocktake", "pemCustomer=C02;" + May + ";" + NoOtherDates + ";popupEditE1=盘点单号,盘点数量", "盘点单号", "D03,D04")]
@@ -36,6 +38,7 @@ namespace CalraVia.Tests
         [InlineData("Rpt_JointOperationDetail", "cTreCustomer=C01;detBeginDate=2024-05-01;detEndDate=2024-06-30;popupEditE1=单号,货号,联营结算额", "单号", "J01,J02,J08")]
         [InlineData("Rpt_JointOperationGather", "detBeginDate=2024-05-01;detEndDate=2024-05-31;popupEditE1=店铺编号,本期销售,应收余额", "店铺编号", "C01,C02,C03")]
         [InlineData("Rpt_MoveOutTrack", "cTreCustomer1=C02;" + MayJune + ";postDateBegin=;postDateEnd=;inputDateBegin=;inputDateEnd=;popupEditE1=调出单号,货号,尺码,数量", "调出单号", "M03,M04")]
+        [InlineData("Rpt_MoveOutTrack", "cTreCustomer2=C01;" + MayJune + ";postDateBegin=;postDateEnd=;inputDateBegin=;inputDateEnd=;popupEditE1=调出单号,调入店铺编号,数量", "调出单号", "M03,M05")]
         [InlineData("Rpt_PDDiffCustomer", "datePD=2024-06-30;popupEditE1=店铺编号,货号,差异数量", "店铺编号", "C01,C04")]
         [InlineData("Rpt_RenoticeTrack", "bmsWarehouse=W02;" + MayJune + ";postDateBegin=;postDateEnd=;inputDateBegin=;inputDateEnd=;popupEditE1=退通知单号,货号,数量", "退通知单号", "N03,N04,N08")]
         [InlineData("Rpt_SalesMan_SaleByScale", "cTreCustomer=C02;" + May + ";popupEditE1=营业员编号,日期,分摊生意额", "日期", "2024-05-10")]
@@ -142,6 +145,104 @@ namespace CalraVia.Tests
             {
                 Torvoza.Common.GlobalObject.ShopID = "";
             }
+        }
+
+        /// <summary>Chooses rows of a PopupEditM3 by key in its two-list dialog, as a user does.</summary>
+        private static void PickRows(Form form, string name, params string[] keys)
+        {
+            DevExpress.XtraEditors.ButtonEdit edit = Ui.All(Ui.Find<Control>(form, name)).OfType<DevExpress.XtraEditors.ButtonEdit>().First();
+            Ui.WhileModal<CalraVia.Component.FormMultiSelect2, bool>(() => edit.PerformClick(edit.Properties.Buttons[0]), dialog =>
+            {
+                DataGridView available = Ui.All(dialog).OfType<DataGridView>().First();
+                available.ClearSelection();
+                foreach (DataGridViewRow row in available.Rows) row.Selected = keys.Contains(Convert.ToString(row.Cells[0].Value));
+                Ui.All(dialog).OfType<Button>().First(b => b.Text == ">").PerformClick();
+                Ui.All(dialog).OfType<Button>().First(b => b.Text == "确定").PerformClick();
+                return true;
+            });
+        }
+
+        [Fact]
+        public void RptCardDetailGoods_KeepsTheChosenPayments()
+        {
+            Form form = Ui.Open("RptCardDetailGoods");
+            Ui.SetConditions(form, MayJune + ";popupEditE1=年份");
+            PickRows(form, "ccbePayment", "01", "03");
+            DataTable rows = Ui.Query(form);
+            Assert.Equal("D01,D03,D05,D07", Distinct(rows, "单号"));
+            Assert.Equal("储值卡,现金", Distinct(rows, "付款方式"));
+            form.Close();
+        }
+
+        [Fact]
+        public void Rpt_JiaoJieBan_PrintPreviewsTheChosenShift_AndAsksForAShop()
+        {
+            Torvoza.Common.GlobalObject.ShopID = "C01";
+            try
+            {
+                Form form = Ui.Open("Rpt_JiaoJieBan");
+                Ui.SetConditions(form, "deShopDate=2024-05-10;cbxUserShift=#1");
+                // Under Mono without an installed printer the pages themselves can't be laid out (PageSettings.PaperSize
+                // throws InvalidPrinterException), so the preview is checked as opened on the shift's document.
+                string document = Ui.WhileModal<PrintPreviewDialog, string>(() => Ui.Click(form, "btnPrint"),
+                    dialog => dialog.Text + "/" + dialog.Document.DocumentName);
+                Assert.Equal("打印/ShopClass", document);
+                Assert.Empty(Ui.Messages);
+
+                Ui.SetConditions(form, "popupCustomer=");
+                Ui.Click(form, "btnPrint");
+                Assert.Contains("请输入店铺。", Ui.Messages);
+                form.Close();
+            }
+            finally
+            {
+                Torvoza.Common.GlobalObject.ShopID = "";
+            }
+        }
+
+        [Fact]
+        public void Rpt_CheckProfit_QueriesWithTheChineseLocale_AndRenamesTheExpenseForEnglish()
+        {
+            Assert.Equal("", CalraVia.Define.ReportHelper.Locale);
+            DataTable rows = Ui.QueryScreen("Rpt_CheckProfit", "cTreCustomer=C01;DateBegin=2024-05-01;DateEnd=2024-06-30;popupEditE1=店铺编号,经营费用,利润额");
+            Assert.Equal(new[] { "店铺编号", "经营费用", "利润额" }, rows.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(120m, Convert.ToDecimal(rows.Rows[0]["经营费用"]));
+
+            CalraVia.Define.ReportHelper.Locale = "C";
+            try
+            {
+                rows = Ui.QueryScreen("Rpt_CheckProfit", "cTreCustomer=C01;DateBegin=2024-05-01;DateEnd=2024-06-30;popupEditE1=店铺编号,经营费用,利润额");
+                Assert.Equal(new[] { "店铺编号", "Manage Fee", "利润额" }, rows.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            }
+            finally
+            {
+                CalraVia.Define.ReportHelper.Locale = "";
+            }
+        }
+
+        [Fact]
+        public void Rpt_MoveOutTrack_ExportsTheGridWithItsHeader()
+        {
+            Form form = Ui.Open("Rpt_MoveOutTrack");
+            Ui.SetConditions(form, "cTreCustomer1=C01;" + MayJune + ";postDateBegin=;postDateEnd=;inputDateBegin=;inputDateEnd=;popupEditE1=调出单号,数量");
+            DataTable rows = Ui.Query(form);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+            Ui.WhileModal<Form, bool>(() => Ui.Click(form, "Export"), dialog =>
+            {
+                Ui.All(dialog).OfType<ComboBox>().First(c => c.Text == "Book1.xls").Text = file;
+                Ui.All(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                return true;
+            });
+            form.Close();
+
+            NPOI.SS.UserModel.ISheet sheet;
+            using (var stream = System.IO.File.OpenRead(file)) sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheetAt(0);
+            string[] lines = Enumerable.Range(0, sheet.LastRowNum + 1).Select(i => sheet.GetRow(i))
+                .Select(r => r == null ? "" : string.Join("|", r.Cells.Select(c => c.ToString()))).ToArray();
+            Assert.StartsWith("调出店铺:", lines[0]);
+            int header = Array.IndexOf(lines, "调出单号|数量");
+            Assert.True(header > 0, string.Join("\n", lines));
+            Assert.Equal(new[] { "M01|3", "M02|2", "M08|1" }, lines.Skip(header + 1).Take(rows.Rows.Count));
         }
     }
 }

@@ -1,5 +1,5 @@
--- Customer_MoveIn (Rpt_Customer_MoveIn, 店铺调入): moves into shops. Customer (and Customer2) -> Customer_ID = the shop
--- moving in; Goods -> Goods_No, dateBegin/End -> Date, postDate*, inputDate*, billID, maker, posted.
+-- Customer_MoveIn (Rpt_Customer_MoveIn, 店铺调入): moves into shops. Customer (the 调入渠道 picker) -> Customer = the shop
+-- moving in, Customer2 (the 调出渠道 picker) -> Customer2 = the shop moving out; Goods -> Goods_No, dateBegin/End -> Date, postDate*, inputDate*, billID, maker, posted.
 CREATE TABLE Customer_MoveIn_Rows (
     BillNo TEXT, Date TEXT, Customer_ID TEXT, Customer2_ID TEXT, Warehouse_No TEXT, Supply_No TEXT, Goods_No TEXT,
     ColorID TEXT, Size TEXT, VIP TEXT, Employee_ID TEXT, Qty INTEGER, Posted INTEGER, Maker TEXT);
@@ -29,6 +29,8 @@ SELECT
     r.Qty AS 数量,
     r.Qty * g.UnitPrice AS 吊牌额,
     r.Customer2_ID AS Customer_ID,
+    r.Customer2_ID AS Customer,
+    r.Customer_ID AS Customer2,
     r.Goods_No AS Goods_No,
     r.Date AS Date,
     CASE WHEN r.Posted = 1 THEN date(r.Date, '+1 day') END AS postDate,

@@ -1,5 +1,5 @@
 -- RptCardDetailGoods (卡消费货品明细): goods paid by card. CustomerFilter -> Customer_ID, DateBegin/End -> Date
--- (Payment arrives as a quoted list and has no column). The card columns are always returned.
+-- Payment (a quoted list of RetailPayment keys: '01','03') -> Payment. The card columns are always returned.
 -- Output captions whose data the master tables do not hold (店铺法人, VIP身高 ...) come back empty.
 CREATE TABLE RptCardDetailGoods_Rows (
     BillNo TEXT, Date TEXT, Customer_ID TEXT, Customer2_ID TEXT, Warehouse_No TEXT, Supply_No TEXT, Goods_No TEXT,
@@ -15,12 +15,17 @@ INSERT INTO RptCardDetailGoods_Rows (BillNo, Date, Customer_ID, Customer2_ID, Wa
     ('D07', '2024-06-03', 'C04', 'C03', 'W01', 'S02', 'G2001', '03', '28', 'V0001', 'E02', 6, 1, 'admin'),
     ('D08', '2024-06-08', 'C01', 'C04', 'W02', 'S03', 'G3001', '04', 'F', 'V0002', 'E01', 1, 1, 'admin');
 
+-- The payment picker's list (module RetailPayment; its field shows column 2, the short name).
+CREATE TABLE IF NOT EXISTS RetailPayment (Payment_ID TEXT PRIMARY KEY, Payment_Name TEXT, Payment_Abbrev TEXT);
+INSERT OR IGNORE INTO RetailPayment (Payment_ID, Payment_Name, Payment_Abbrev) VALUES
+    ('01', '储值卡', '储值'), ('02', '礼品卡', '礼品'), ('03', '现金', '现金');
+
 CREATE VIEW RptCardDetailGoods AS
 SELECT
     r.BillNo AS 单号,
     r.Date AS 日期,
     r.Customer_ID AS 店铺编号,
-    CASE WHEN r.Qty > 2 THEN '储值卡' ELSE '礼品卡' END AS 付款方式,
+    (SELECT p.Payment_Name FROM RetailPayment p WHERE p.Payment_ID = CASE WHEN r.Qty >= 5 THEN '03' WHEN r.Qty > 2 THEN '01' ELSE '02' END) AS 付款方式,
     'K' || r.VIP AS 卡号,
     r.Goods_No AS 货号,
     r.Qty AS 数量,
@@ -122,7 +127,8 @@ SELECT
     CAST(NULL AS TEXT) AS 货品属性,
     CAST(NULL AS TEXT) AS 货品性质,
     r.Customer_ID AS Customer_ID,
-    r.Date AS Date
+    r.Date AS Date,
+    CASE WHEN r.Qty >= 5 THEN '03' WHEN r.Qty > 2 THEN '01' ELSE '02' END AS Payment
 FROM RptCardDetailGoods_Rows r
 JOIN Goods g ON g.Goods_No = r.Goods_No
 LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID

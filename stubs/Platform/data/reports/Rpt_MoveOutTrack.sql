@@ -1,5 +1,5 @@
--- Rpt_MoveOutTrack (店铺调拨跟踪): move-outs from a shop (Customer1Filter/Customer2Filter -> Customer_ID, the
--- shop moving out) to another shop; DateBegin/End -> Date, PostedDate*, InputDate*, BillID, Operator, Posted.
+-- Rpt_MoveOutTrack (店铺调拨跟踪): move-outs from a shop (Customer1Filter -> Customer1, the shop moving out;
+-- Customer2Filter -> Customer2, the shop moving in) to another shop; DateBegin/End -> Date, PostedDate*, InputDate*, BillID, Operator, Posted.
 -- Sizes go across (尺码 + 数量). Recipe: RptStock.sql.
 -- Output captions whose data the master tables do not hold (店铺法人, VIP身高 ...) come back empty.
 CREATE TABLE Rpt_MoveOutTrack_Rows (
@@ -95,6 +95,8 @@ SELECT
     CAST(NULL AS TEXT) AS 货品属性,
     CAST(NULL AS TEXT) AS 货品性质,
     r.Customer_ID AS Customer_ID,
+    r.Customer_ID AS Customer1,
+    r.Customer2_ID AS Customer2,
     r.Goods_No AS Goods_No,
     r.Date AS Date,
     CASE WHEN r.Posted = 1 THEN date(r.Date, '+1 day') END AS PostedDate,
