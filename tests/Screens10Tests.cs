@@ -74,7 +74,7 @@ namespace CalraVia.Tests
             Ui.Click(form, "btnInquire");
             Assert.Contains("请输入店铺", Ui.Messages);
 
-            Ui.SetConditions(form, "cTreCustomer=C01");
+            Ui.SetConditions(form, "cTreCustomer=C01;deFrom=2024-05-01;deTo=2024-05-31");
             Ui.Click(form, "btnInquire");
             DataTable lines = (DataTable)Ui.Find<DorvitecControls.DorvitecGridControl>(form, "gridControlEx1").DataSource;
             DataTable totals = (DataTable)Ui.Find<CalraVia.Component.GridControlEx>(form, "gridControlEx2").DataSource;
@@ -82,6 +82,11 @@ namespace CalraVia.Tests
             Assert.Contains("S1", lines.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal("C01", Distinct(totals, "店铺编号"));
             Assert.Equal(6m, totals.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["本月累计销售$数量"])));
+
+            Ui.SetConditions(form, "deFrom=2024-05-05");
+            Ui.Click(form, "btnInquire");
+            lines = (DataTable)Ui.Find<DorvitecControls.DorvitecGridControl>(form, "gridControlEx1").DataSource;
+            Assert.Equal("G1001,G2001,G3001", Distinct(lines, "货号"));
             form.Close();
         }
 

@@ -345,7 +345,7 @@ namespace Torvoza.Fgs.Agent
 
         /// <summary>
         /// Clauses for (ID, value) pairs: the column named ID (equality; repeated IDs give IN), or for an
-        /// ID ending in Begin/End the column without that ending (&gt;= / &lt;=); dates compare as
+        /// ID ending in Begin/End (or From/To) the column without that ending (&gt;= / &lt;=); dates compare as
         /// 'yyyy-MM-dd'. IDs the source has no column for are ignored.
         /// </summary>
         internal List<string> KeyValueClauses(List<KeyValuePair<string, string>> pairs)
@@ -405,9 +405,9 @@ namespace Torvoza.Fgs.Agent
             op = "=";
             string column = ServerDatabase.FindColumn(columns, id);
             if (column != null) return column;
-            foreach (string ending in new[] { "Begin", "End" })
+            foreach (string ending in new[] { "Begin", "End", "From", "To" })
             {
-                string rangeOp = ending == "Begin" ? ">=" : "<=";
+                string rangeOp = ending == "Begin" || ending == "From" ? ">=" : "<=";
                 // DateBegin / PostedDateEnd: the column named without the ending.
                 if (id.Length > ending.Length && id.EndsWith(ending, StringComparison.OrdinalIgnoreCase))
                 {
@@ -419,6 +419,7 @@ namespace Torvoza.Fgs.Agent
                     }
                 }
                 // BeginDate / EndDate / BillBeginDate: the same range on the column named without the word.
+                if (ending == "From" || ending == "To") continue; // dateFrom / dateTo: only as an ending
                 int at = id.StartsWith(ending, StringComparison.OrdinalIgnoreCase) ? 0 : id.IndexOf(ending, StringComparison.OrdinalIgnoreCase);
                 if (at >= 0 && id.Length > ending.Length)
                 {
