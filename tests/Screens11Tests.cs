@@ -29,6 +29,7 @@ namespace CalraVia.Tests
         [InlineData("RptDressing", May + "popupEditE1=货号,尺码,数量;rgPost=#2", "货号", "G3001")]
         [InlineData("RptNoConsumption", "popupEditE1=VIP等级;dateBegin=2024-05-20;dateEnd=2024-06-30", "会员号", "V0004")]
         [InlineData("RptOrdersPro2", "popupEditE1=店铺编号,货号,数量;pemCustomer=C01", "货号", "G1001,G2001")]
+        [InlineData("RptOrdersPro2", "popupEditE1=店铺编号,货号,订货类型;pemCustomer=C02;checkEditQi=0", "订货类型", "补货")]
         [InlineData("RptPointsSearch", "popupEditE1=VIP等级;dateEnd=2024-05-05", "会员号", "V0001,V0002")]
         [InlineData("RptRechargeTurnCard", "popupEditE1=单据编号,转出卡$金额;dateBillBegin=2024-05-01;dateBillEnd=2024-05-31;rgPost=#2", "单据编号", "Z0004")]
         [InlineData("RptShopApplyOutTrack", May + "popupEditE1=调出通知单号,货号,调出通知单数;pemGoods=G1001", "调出通知单号", "A0001")]
@@ -50,6 +51,12 @@ namespace CalraVia.Tests
         [InlineData("RptVipMonthConsume", "popupEditE1=VIP姓名;seYear=2024;bmsVip=V0002", "VIP姓名", "李强")]
         [InlineData("RptVipReCallBar", May + "popupEditE1=姓名,积分余额;bmsVip=V0001,V0002", "姓名", "张敏,李强")]
         [InlineData("RptZYZDRJ", May + "popupEditE1=日期,店铺编号,日结明细;customerTreeIn=C03", "日期", "2024-05-25")]
+        // The second shop picker of the screens that send two customer tables.
+        [InlineData("RptShopApplyOutTrack", May + "popupEditE1=调出通知单号,调入店铺编号;cTreCustomerIn=C01", "调出通知单号", "A0003,A0005")]
+        [InlineData("RptShopLoadIn", May + "popupEditE1=调入单号,调出店铺编号;customerTreeOut=C01", "调入单号", "I0003,I0005")]
+        [InlineData("RptShopLoadOut", May + "popupEditE1=调出单号,调入店铺编号;customerTreeIn=C01", "调出单号", "T0003,T0005")]
+        [InlineData("RptDiscountTicketTrack", "popupEditE1=电子券单号,发放店铺;ctrSendCardCust=C01", "电子券单号", "T0003,T0005")]
+        [InlineData("RptTokenCoilTrack", "popupEditE1=代用券号,发放店铺编号;deCheckDateBegin=2024-05-01;deCheckDateEnd=2024-05-31;ctrSendCardCust=C01", "代用券号", "Q0003,Q0005")]
         public void Screen_QueriesRowsThatFollowItsConditions(string screen, string conditions, string column, string expected)
         {
             DataTable rows = Ui.QueryScreen(screen, conditions);
@@ -107,6 +114,154 @@ namespace CalraVia.Tests
             rows = Ui.Query(form);
             form.Close();
             Assert.Equal("已电话回访", Values(rows, "回访备注"));
+        }
+
+        private static string[] Items(DevExpress.XtraEditors.CheckedComboBoxEdit list)
+        {
+            return Enumerable.Range(0, list.Properties.Items.Count).Select(i => list.Properties.Items[i].Description).ToArray();
+        }
+
+        private static void CheckOnly(DevExpress.XtraEditors.CheckedComboBoxEdit list, string description)
+        {
+            for (int i = 0; i < list.Properties.Items.Count; i++)
+                list.Properties.Items[i].CheckState = list.Properties.Items[i].Description == description ? CheckState.Checked : CheckState.Unchecked;
+        }
+
+        [Fact]
+        public void RptShopApplyOutTrack_SumsTheTotalsOfEachNoticeAndListsItsSizes()
+        {
+            DataTable rows = Ui.QueryScreen("RptShopApplyOutTrack", May + "popupEditE1=调出通知单号,调出通知单数,实际调出数,实际调出差异数;cTreCustomerOut=C02");
+            Assert.Equal(new[] { "A0003:3/3/0", "A0004:2/0/-2" }, rows.Rows.Cast<DataRow>().Select(r =>
+                r["调出通知单号"] + ":" + Convert.ToDecimal(r["调出通知单数"]) + "/" + Convert.ToDecimal(r["实际调出数"]) + "/" + Convert.ToDecimal(r["实际调出差异数"])).ToArray());
+
+            rows = Ui.QueryScreen("RptShopApplyOutTrack", May + "popupEditE1=调出通知单号,货号,尺码,调出通知单数;checkBoxIsVertical=1;pemGoods=G1001");
+            Assert.Equal(new[] { "A0001:M=2", "A0001:L=1" }, rows.Rows.Cast<DataRow>().Select(r =>
+                r["调出通知单号"] + ":" + r["尺码"] + "=" + Convert.ToDecimal(r["调出通知单数"])).ToArray());
+        }
+
+        [Fact]
+        public void RptSpromoGoodsMatch_ListsTheTypesAndSourcesAndQueriesTheCheckedOnes()
+        {
+            Form form = Ui.Open("RptSpromoGoodsMatch");
+            var types = Ui.Find<DevExpress.XtraEditors.CheckedComboBoxEdit>(form, "checkedComboBoxEdit1");
+            var sources = Ui.Find<DevExpress.XtraEditors.CheckedComboBoxEdit>(form, "checkedComboBoxEdit2");
+            Assert.Equal(new[] { "满减", "折扣", "赠品" }, Items(types));
+            Assert.True(sources.Visible);
+            Assert.Equal(new[] { "门店", "线上商城", "小程序" }, Items(sources));
+
+            Ui.SetConditions(form, May + "popupEditE1=促销单号,销售数量");
+            CheckOnly(types, "折扣");
+            Assert.Equal("SP0001,SP0002,SP0005", Values(Ui.Query(form), "促销单号"));
+            CheckOnly(sources, "门店");
+            DataTable rows = Ui.Query(form);
+            form.Close();
+            Assert.Equal("SP0005", Values(rows, "促销单号"));
+        }
+
+        [Fact]
+        public void RptSPromoRet_QueriesOnlyThePromotionTypesLeftChecked()
+        {
+            Form form = Ui.Open("RptSPromoRet");
+            var types = Ui.Find<DevExpress.XtraEditors.CheckedComboBoxEdit>(form, "checkedComboBoxEdit1");
+            Assert.Equal(new[] { "满减", "折扣", "赠品" }, Items(types));
+            Assert.All(Enumerable.Range(0, types.Properties.Items.Count), i => Assert.Equal(CheckState.Checked, types.Properties.Items[i].CheckState));
+
+            Ui.SetConditions(form, May + "popupEditE1=促销单号");
+            Assert.Equal("SP0001,SP0002,SP0003,SP0004,SP0005", Values(Ui.Query(form), "促销单号"));
+            CheckOnly(types, "折扣");
+            DataTable rows = Ui.Query(form);
+            form.Close();
+            Assert.Equal("SP0002,SP0005", Values(rows, "促销单号"));
+        }
+
+        [Fact]
+        public void RptSPromoType_OffersTheYearOnlyToAnOperatorHoldingAgoodsYear()
+        {
+            Func<string[]> offered = () =>
+            {
+                Form form = Ui.Open("RptSPromoType");
+                DataTable items = Ui.Find<CalraVia.Component.PopupEditE>(form, "popupEditE1").DataTable1;
+                form.Close();
+                return items.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["FieldCaption"])).ToArray();
+            };
+            Assert.Contains("年份", offered());
+            Program.SignIn("clerk");
+            try
+            {
+                string[] items = offered();
+                Assert.DoesNotContain("年份", items);
+                Assert.Contains("系列", items);
+            }
+            finally
+            {
+                Program.SignIn("admin");
+            }
+            DataTable rows = Ui.QueryScreen("RptSPromoType", May + "popupEditE1=店铺编号,年份;customerTreeIn=C03");
+            Assert.Equal("C03", Values(rows, "店铺编号"));
+            Assert.NotEqual("", Values(rows, "年份"));
+        }
+
+        [Fact(Skip = "The stand-in's BusinessControlComm.InitWarehouseMultiSelectControl ignores its checkRight argument (stubs/Platform/Client/Eip.cs)")]
+        public void RptShopTinBy1AndRptShopDealereturn_ListTheWarehousesTheirOptionAllows()
+        {
+            // CheckReceiveControlWareRight = 1: the receiving screen lists only the clerk's warehouses (RightWarehouse);
+            // CheckReturnControlWareRight = 0: the return screen lists every warehouse.
+            Func<string, string> listed = screen =>
+            {
+                Form form = Ui.Open(screen);
+                DataTable list = Ui.Find<Torvoza.Controls.SelectButtonEdit>(form, "bmsWarehouse").SelectProperties.DataSource;
+                form.Close();
+                return Values(list, "Warehouse_No");
+            };
+            Program.SignIn("clerk");
+            try
+            {
+                Assert.Equal("W01", listed("RptShopTinBy1"));
+                Assert.Equal("W01,W02,W03", listed("RptShopDealereturn"));
+            }
+            finally
+            {
+                Program.SignIn("admin");
+            }
+        }
+
+        [Fact]
+        public void RptJoinInGrossProfit_AsksForTheShopInAMessageBox()
+        {
+            Form form = Ui.Open("RptJoinInGrossProfit");
+            Ui.SetConditions(form, May + "popupEditE1=品牌");
+            Button query = Ui.All(form).OfType<Button>().First(b => b.Name == "Query" || b.Name == "btnQuery");
+            string[] shown = Ui.WhileModal<Form, string[]>(() => query.PerformClick(), box => new[] { box.Text }
+                .Concat(box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box))).ToArray());
+            form.Close();
+            Assert.Equal("提示", shown[0]);
+            Assert.Contains("请输入店铺", shown);
+        }
+
+        [Fact]
+        public void RptShopApplyOutTrack_ExportsTheGridToTheSpreadsheetTheUserNames()
+        {
+            Form form = Ui.Open("RptShopApplyOutTrack");
+            Ui.SetConditions(form, May + "popupEditE1=调出通知单号,调出通知单数;cTreCustomerOut=C01");
+            DataTable rows = Ui.Query(form);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+            Ui.WhileModal<Form, bool>(() => Ui.Click(form, "Export"), dialog =>
+            {
+                Ui.All(dialog).OfType<ComboBox>().First(c => c.Text == "Book1.xls").Text = file;
+                Ui.All(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                return true;
+            });
+            form.Close();
+
+            NPOI.SS.UserModel.ISheet sheet;
+            using (var stream = System.IO.File.OpenRead(file)) sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheetAt(0);
+            string[] lines = Enumerable.Range(0, sheet.LastRowNum + 1).Select(i => sheet.GetRow(i))
+                .Select(r => r == null ? "" : string.Join("|", r.Cells.Select(c => c.ToString()))).ToArray();
+            Assert.StartsWith("调出店铺:", lines[0]);
+            int header = Array.IndexOf(lines, "调出通知单号|调出通知单数");
+            Assert.True(header > 0, string.Join("\n", lines));
+            Assert.Equal(new[] { "A0001|3", "A0002|1" }, lines.Skip(header + 1).Take(rows.Rows.Count));
         }
     }
 }

@@ -1,6 +1,6 @@
 -- RptDiscountTicketTrack (电子折扣券跟踪): e-discount tickets, sent by one shop (Customer2_ID) and used in
--- another (Customer_ID). CustomerFilter and SendCustomerFilter both restrict Customer_ID (the engine filters a table's first
--- column); start_date/end_date have no column here and are ignored by the stand-in.
+-- another (Customer_ID). CustomerFilter restricts Customer_ID (the using shop), SendCustomerFilter SendCustomer (the
+-- sending shop); start_date/end_date have no column here and are ignored by the stand-in.
 -- Recipe: RptStock.sql. Rows reuse the master codes; the view has a column per output caption.
 CREATE TABLE RptDiscountTicketTrack_Rows (
     BillID TEXT, Date TEXT, InputDate TEXT, PostedDate TEXT, Customer_ID TEXT, Customer2_ID TEXT, VIP TEXT,
@@ -120,6 +120,7 @@ SELECT
     NULL AS "货品属性",
     NULL AS "货品性质",
     r.Customer_ID AS Customer_ID,
+    r.Customer2_ID AS SendCustomer,
     r.VIP AS VIP,
     r.Goods_No AS Goods_No,
     r.Warehouse_No AS Warehouse_No,

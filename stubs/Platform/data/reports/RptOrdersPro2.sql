@@ -1,5 +1,5 @@
 -- RptOrdersPro2 (订货进度): shop orders against warehouse stock; Warehouse/Customer/Goods pickers.
--- Type (a quoted list of order types) has no column and is ignored.
+-- Type (a quoted list of the checked order types: '期货','补货',...) restricts the column Type (= 订货类型).
 -- Recipe: RptStock.sql. Rows reuse the master codes; the view has a column per output caption.
 CREATE TABLE RptOrdersPro2_Rows (
     BillID TEXT, Date TEXT, InputDate TEXT, PostedDate TEXT, Customer_ID TEXT, Customer2_ID TEXT, VIP TEXT,
@@ -138,7 +138,8 @@ SELECT
     r.Goods_No AS Goods_No,
     r.Warehouse_No AS Warehouse_No,
     g.Size_Class AS Size_Class,
-    r.Date AS Date
+    r.Date AS Date,
+    CASE WHEN r.Posted = 1 THEN '期货' ELSE '补货' END AS Type
 FROM RptOrdersPro2_Rows r
 LEFT JOIN Goods g ON g.Goods_No = r.Goods_No
 LEFT JOIN Color cl ON cl.ColorID = r.ColorID

@@ -1,5 +1,5 @@
 -- RptSPromoRet (促销退货): promotion bills with the returns made under them; BillBeginDate/BillEndDate -> BillDate,
--- BillID, PostUser.
+-- BillID, PostUser; the SPromoExType table (the checked promotion types) restricts SPromoTypeID, one type per bill.
 -- Recipe: RptStock.sql. Rows reuse the master codes; the view has a column per output caption.
 CREATE TABLE RptSPromoRet_Rows (
     BillID TEXT, Date TEXT, InputDate TEXT, PostedDate TEXT, Customer_ID TEXT, Customer2_ID TEXT, VIP TEXT,
@@ -47,7 +47,8 @@ SELECT
     r.Date AS Date,
     r.Date AS BillDate,
     r.BillID AS BillID,
-    r.Operator AS PostUser
+    r.Operator AS PostUser,
+    1 + (CAST(substr(r.BillID, 3) AS INTEGER) - 1) % 3 AS SPromoTypeID
 FROM RptSPromoRet_Rows r
 LEFT JOIN Goods g ON g.Goods_No = r.Goods_No
 LEFT JOIN Color cl ON cl.ColorID = r.ColorID

@@ -1,6 +1,6 @@
 -- RptShopApplyOutTrack (店铺调拨申请跟踪): transfer notices from shop Customer_ID (调出) to Customer2_ID (调入),
--- with the transfer-out and transfer-in that followed. ToutShopFilter and TinShopFilter both name Customer_ID, so both
--- restrict the 调出 shop here.
+-- with the transfer-out and transfer-in that followed. ToutShopFilter restricts ToutShop (the 调出 shop) and
+-- TinShopFilter TinShop (the 调入 shop).
 -- Recipe: RptStock.sql. Rows reuse the master codes; the view has a column per output caption.
 CREATE TABLE RptShopApplyOutTrack_Rows (
     BillID TEXT, Date TEXT, InputDate TEXT, PostedDate TEXT, Customer_ID TEXT, Customer2_ID TEXT, VIP TEXT,
@@ -45,6 +45,8 @@ SELECT
     r.Operator AS "调出单审核人",
     r.Operator AS "调入单审核人",
     r.Customer_ID AS Customer_ID,
+    r.Customer_ID AS ToutShop,
+    r.Customer2_ID AS TinShop,
     r.VIP AS VIP,
     r.Goods_No AS Goods_No,
     r.Warehouse_No AS Warehouse_No,

@@ -1,4 +1,5 @@
 -- RptShopLoadIn (店铺调入): transfers into the shop Customer_ID (TinShop) from Customer2_ID (ToutShop).
+-- CustomerFilterIn restricts CustomerIn (the 调入 shop), CustomerFilterOut CustomerOut (the 调出 shop).
 -- Recipe: RptStock.sql. Rows reuse the master codes; the view has a column per output caption.
 CREATE TABLE RptShopLoadIn_Rows (
     BillID TEXT, Date TEXT, InputDate TEXT, PostedDate TEXT, Customer_ID TEXT, Customer2_ID TEXT, VIP TEXT,
@@ -140,6 +141,8 @@ SELECT
     NULL AS "货品属性",
     NULL AS "货品性质",
     r.Customer_ID AS Customer_ID,
+    r.Customer_ID AS CustomerIn,
+    r.Customer2_ID AS CustomerOut,
     r.VIP AS VIP,
     r.Goods_No AS Goods_No,
     r.Warehouse_No AS Warehouse_No,

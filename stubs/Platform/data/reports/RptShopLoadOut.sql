@@ -1,4 +1,5 @@
 -- RptShopLoadOut (店铺调出): transfers out of the shop Customer_ID (ToutShop) to Customer2_ID (TinShop).
+-- CustomerFilterOut restricts CustomerOut (the 调出 shop), CustomerFilterIn CustomerIn (the 调入 shop).
 -- Recipe: RptStock.sql. Rows reuse the master codes; the view has a column per output caption.
 CREATE TABLE RptShopLoadOut_Rows (
     BillID TEXT, Date TEXT, InputDate TEXT, PostedDate TEXT, Customer_ID TEXT, Customer2_ID TEXT, VIP TEXT,
@@ -22,9 +23,9 @@ SELECT
     'M-' || r.BillID AS "手工单号",
     r.Date AS "调出日期",
     r.Customer2_ID AS "调入店铺编号",
-    ct.Abbrev AS "调入店铺简称",
+    ou.Abbrev AS "调入店铺简称",
     r.Customer_ID AS "调出店铺编号",
-    ou.Abbrev AS "调出店铺简称",
+    ct.Abbrev AS "调出店铺简称",
     r.InputDate AS "录入日期",
     r.Goods_No AS "货号",
     g.Goods_Name AS "货品名称",
@@ -191,6 +192,8 @@ SELECT
     NULL AS "货品属性",
     NULL AS "货品性质",
     r.Customer_ID AS Customer_ID,
+    r.Customer_ID AS CustomerOut,
+    r.Customer2_ID AS CustomerIn,
     r.VIP AS VIP,
     r.Goods_No AS Goods_No,
     r.Warehouse_No AS Warehouse_No,

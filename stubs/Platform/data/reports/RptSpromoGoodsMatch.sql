@@ -1,5 +1,6 @@
 -- RptSpromoGoodsMatch (促销货品匹配): sales per promotion bill and source; DateBegin/DateEnd -> Date, BillID
--- (the promotion bill), PostUser.
+-- (the promotion bill), PostUser; the SPromoType table (checked types of SPromoExType) restricts SPromoTypeID, the
+-- SpromoexSource table (checked sources of dictspromoexsource) SourceID.
 -- Recipe: RptStock.sql. Rows reuse the master codes; the view has a column per output caption.
 CREATE TABLE RptSpromoGoodsMatch_Rows (
     BillID TEXT, Date TEXT, InputDate TEXT, PostedDate TEXT, Customer_ID TEXT, Customer2_ID TEXT, VIP TEXT,
@@ -139,7 +140,9 @@ SELECT
     g.Size_Class AS Size_Class,
     r.Date AS Date,
     r.BillID AS BillID,
-    r.Operator AS PostUser
+    r.Operator AS PostUser,
+    1 + r.Quantity % 3 AS SPromoTypeID,
+    1 + r.Quantity % 2 AS SourceID
 FROM RptSpromoGoodsMatch_Rows r
 LEFT JOIN Goods g ON g.Goods_No = r.Goods_No
 LEFT JOIN Color cl ON cl.ColorID = r.ColorID

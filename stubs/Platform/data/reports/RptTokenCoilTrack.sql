@@ -1,4 +1,5 @@
--- RptTokenCoilTrack (代用券跟踪): vouchers sent by shop Customer2_ID and used in Customer_ID; State (状态),
+-- RptTokenCoilTrack (代用券跟踪): vouchers sent by shop Customer2_ID (SendCustomer, SendCustomerFilter) and used in
+-- Customer_ID (CustomerFilter); State (状态),
 -- TakeEffectDt and CheckDate ranges, TokenCoilID (from/to). The TokenCoil/DiscountTicket kind rows have no column (ignored).
 -- Recipe: RptStock.sql. Rows reuse the master codes; the view has a column per output caption.
 CREATE TABLE RptTokenCoilTrack_Rows (
@@ -45,6 +46,7 @@ SELECT
     r.Remark AS "代用券说明",
     r.Quantity * g.UnitPrice AS "原折让额",
     r.Customer_ID AS Customer_ID,
+    r.Customer2_ID AS SendCustomer,
     r.VIP AS VIP,
     r.Goods_No AS Goods_No,
     r.Warehouse_No AS Warehouse_No,
