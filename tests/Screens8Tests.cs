@@ -15,7 +15,8 @@ namespace CalraVia.Tests
         [InlineData("RptCustPPrice", "bmsGoods=G2001", 2)]
         [InlineData("RptCustRPrice", "popupEditE1=店铺编号,货号,渠道结算价;bmsGoods=G1001,G1002", 3)]
         [InlineData("RptDepositBalance", "popupEditE1=订金收入ID,金额;dateBegin=2024-05-01;dateEnd=2024-05-31", 3)]
-                [InlineData("RptGoodsIntegrateAnalysis", "popupEditE1=年份;bmsGoods=G1001,G2001", 2)]
+        [InlineData("RptFICost", "popupEditE1=货号,数量;cmbBillType=#7;dateBegin=2024-05-01;dateEnd=2024-06-30;pesCostAccount=CA01", 1)]
+        [InlineData("RptGoodsIntegrateAnalysis", "popupEditE1=年份;bmsGoods=G1001,G2001", 2)]
         [InlineData("RptGoodsLabelStatus", "bmsGoods=G1001;InputDateBegin=2024-05-01;InputDateEnd=2024-06-30", 3)]
         [InlineData("RptGoodsLabelTrack", "popupEditE1=年份;txtLabel=L000001;dateBegin=2024-05-01;dateEnd=2024-06-30", 2)]
         [InlineData("RptGSCheck", "popupEditE1=货号,数量;checkBoxIsVertical=1;dateBegin=2024-05-01;dateEnd=2024-06-30", 4)]
@@ -44,7 +45,8 @@ namespace CalraVia.Tests
         [InlineData("RptPrepayCharge", "popupEditE1=单据编号,金额;bmsSupply=S02", 2)]
         [InlineData("RptPrepayChargeCF", "popupEditE1=单据编号,金额;bmsSupply=S02", 2)]
         [InlineData("RptPreReceiptTrack", "popupEditE1=来货方编号;cetShowSize=0;dateBegin=2024-05-01;dateEnd=2024-05-31", 2)]
-                [InlineData("RptPurchase", "popupEditE1=单据编号,数量;chkVerticalSize=1;dateBegin=2024-05-01;dateEnd=2024-06-30;postDateBegin=;postDateEnd=;inputDateBegin=;inputDateEnd=;bmsSupply=S01", 3)]
+        [InlineData("RptProcCostPriceCom", "bssGoods=G2001;dateEnd=2024-05-31;popupCompany=CV02", 2)]
+        [InlineData("RptPurchase", "popupEditE1=单据编号,数量;chkVerticalSize=1;dateBegin=2024-05-01;dateEnd=2024-06-30;postDateBegin=;postDateEnd=;inputDateBegin=;inputDateEnd=;bmsSupply=S01", 3)]
         [InlineData("RptPurchaseDiffProduce", "popupEditE1=供应商编号,货号;checkBoxIsVertical=1;bmsSupply=S02", 2)]
         [InlineData("RptPurchaseDiffProduceByBill", "popupEditE1=采购单号,货号;checkBoxIsVertical=1;dePurchaseDateBegin=2024-01-01;dePurchaseDateEnd=2024-02-15", 4)]
         public void Screen_QueriesRowsOfItsConditions(string screen, string conditions, int rows)
@@ -57,27 +59,6 @@ namespace CalraVia.Tests
         private static string[] Column(DataTable table, string column)
         {
             return table.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[column])).ToArray();
-        }
-
-        // The cost account / company pickers (PopupEditS) hand back the picked key as ResultValue.
-        [Theory]
-        [InlineData("RptFICost", "pesCostAccount", "CA01", "popupEditE1=货号,数量;cmbBillType=#7;dateBegin=2024-05-01;dateEnd=2024-06-30", 1)]
-        [InlineData("RptProcCostPriceCom", "popupCompany", "CV02", "bssGoods=G2001;dateEnd=2024-05-31", 2)]
-        public void Screen_WithPickedAccount_QueriesItsRows(string screen, string picker, string key, string conditions, int rows)
-        {
-            Form form = Ui.Open(screen);
-            try
-            {
-                Ui.SetConditions(form, conditions);
-                Ui.Find<CalraVia.Component.PopupEditS>(form, picker).ResultValue = key;
-                DataTable result = Ui.Query(form);
-                Assert.True(result != null, screen + ": no rows, messages: " + string.Join(" | ", Ui.Messages));
-                Assert.Equal(rows, result.Rows.Count);
-            }
-            finally
-            {
-                form.Close();
-            }
         }
 
         [Fact]
@@ -107,6 +88,220 @@ namespace CalraVia.Tests
                 () => UiGrid.DoubleClickCell(panel.GridControl, 0, "采购$数量"),
                 detail => Column((DataTable)detail.GridControl.DataSource, "单据编号"));
             Assert.Equal(new[] { "B0003", "B0003" }, bills);
+            form.Close();
+        }
+
+        [Fact]
+        public void RptGoodsIntegrateAnalysis_DrillsDownFromAPurchaseCellToTheGoodsBills()
+        {
+            Form form = Ui.Open("RptGoodsIntegrateAnalysis");
+            Ui.SetConditions(form, "popupEditE1=年份;bmsGoods=G1001,G2001");
+            DataTable rows = Ui.Query(form);
+            Assert.Equal(new[] { "G1001", "G2001" }, Column(rows, "货号"));
+            DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
+            DataTable detail = Ui.WhileModal<CalraVia.Generic.DetailForm, DataTable>(
+                () => UiGrid.DoubleClickCell(panel.GridControl, 1, "采购$数量"),
+                d => (DataTable)d.GridControl.DataSource);
+            Assert.Equal(new[] { "G2001", "G2001" }, Column(detail, "货号"));
+            Assert.Equal(new[] { "30", "32" }, Column(detail, "尺码").OrderBy(x => x, StringComparer.Ordinal).ToArray());
+            Assert.Equal(new[] { "Purchase" }, Column(detail, "类型").Distinct().ToArray());
+            form.Close();
+        }
+
+        [Fact]
+        public void RptHPYZ_DrillsDownFromAFigureToTheBillsOfTheRowsGoodsAndColour()
+        {
+            Form form = Ui.Open("RptHPYZ");
+            Ui.SetConditions(form, "popupEditE1=货号,颜色编号,采购数;bmsGoods=G1001");
+            DataTable rows = Ui.Query(form);
+            Assert.Equal(new[] { "G1001|01", "G1001|02" }, rows.Rows.Cast<DataRow>().Select(r => r["货号"] + "|" + r["颜色编号"]).ToArray());
+            DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
+            DataTable detail = Ui.WhileModal<CalraVia.Generic.DetailForm, DataTable>(
+                () => UiGrid.DoubleClickCell(panel.GridControl, 1, "采购数"),
+                d => (DataTable)d.GridControl.DataSource);
+            Assert.Equal(new[] { "B0006" }, Column(detail, "单据编号"));
+            Assert.Equal(new[] { "02" }, Column(detail, "颜色编号"));
+            Assert.Equal(new[] { "采购数" }, Column(detail, "类型"));
+            form.Close();
+        }
+
+        [Fact]
+        public void RptPurchaseDiffProduceByBill_DrillsDownFromTheArrivalBandToTheRowsLines()
+        {
+            Form form = Ui.Open("RptPurchaseDiffProduceByBill");
+            Ui.SetConditions(form, "popupEditE1=采购单号,供应商编号,货号,颜色编号;checkBoxIsVertical=1;dePurchaseDateBegin=2024-01-01;dePurchaseDateEnd=2024-02-15");
+            DataTable rows = Ui.Query(form);
+            Assert.Equal(new[] { "G1001", "G1002", "G2001", "G2002" }, Column(rows, "货号"));
+            DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
+            DataTable detail = Ui.WhileModal<CalraVia.Generic.DetailForm, DataTable>(
+                () => UiGrid.DoubleClickCell(panel.GridControl, 2, "到货通知$数量"),
+                d => (DataTable)d.GridControl.DataSource);
+            Assert.Equal(new[] { "P0002" }, Column(detail, "单据编号"));
+            Assert.Equal(new[] { "S02|G2001|03|30|12" }, detail.Rows.Cast<DataRow>()
+                .Select(r => r["供应商编号"] + "|" + r["货号"] + "|" + r["颜色编号"] + "|" + r["尺码"] + "|" + r["数量"]).ToArray());
+            form.Close();
+        }
+
+        /// <summary>The pivot as the grid shows it, once the pivot has drawn its latest change.</summary>
+        private static DataTable PivotShown(Control pivot)
+        {
+            Ui.Pump(() => false, 300);
+            return (DataTable)Ui.All(pivot).OfType<DataGridView>().First().DataSource;
+        }
+
+        private static string[] Lines(DataTable table)
+        {
+            return table.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))).ToArray();
+        }
+
+        [Fact]
+        public void Rptkjc_PivotShowsStockByTheFieldsPutInItsAreas_AndExportsIt()
+        {
+            Form form = Ui.Open("Rptkjc");
+            Ui.SetConditions(form, "popupEditE1=货号,存货单位,数量;dateEnd=2024-05-31");
+            DataTable rows = Ui.Query(form);
+            Assert.Equal(3, rows.Rows.Count);
+            CalraVia.Component.PivotQueryPanel panel = Ui.Find<CalraVia.Component.PivotQueryPanel>(form, "queryPanel1");
+            DevExpress.XtraPivotGrid.PivotGridControl pivot = panel.GridControl;
+            Assert.Equal(DevExpress.XtraPivotGrid.PivotArea.DataArea, pivot.Fields["数量"].Area);
+            Assert.Equal(DevExpress.XtraPivotGrid.PivotArea.FilterArea, pivot.Fields["存货单位"].Area);
+            Assert.Equal(new[] { "28" }, Lines(PivotShown(pivot)));
+
+            pivot.Fields["存货单位"].Area = DevExpress.XtraPivotGrid.PivotArea.RowArea;
+            pivot.Fields["货号"].Area = DevExpress.XtraPivotGrid.PivotArea.ColumnArea;
+            DataTable shown = PivotShown(pivot);
+            Assert.Equal(new[] { "存货单位", "G1001", "G1002", "G2001" }, shown.Columns.Cast<DataColumn>().Take(4).Select(c => c.ColumnName).ToArray());
+            Assert.Equal(new[] { "华南仓|||9|9", "总仓|15|4||19" }, Lines(shown).Take(2).ToArray());
+            Assert.EndsWith("|15|4|9|28", Lines(shown)[2]);
+
+            string[] before = System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.xls");
+            // The pivot export writes a temporary workbook and then asks the system to open it.
+            Ui.Click(panel, "btnExport");
+            string file = System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.xls").Except(before)
+                .Single(f => System.Text.RegularExpressions.Regex.IsMatch(System.IO.Path.GetFileName(f), "^[0-9a-f]{32}\\.xls$"));
+            form.Close();
+            NPOI.SS.UserModel.ISheet sheet;
+            using (var stream = System.IO.File.OpenRead(file)) sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheetAt(0);
+            string[] lines = Enumerable.Range(0, sheet.LastRowNum + 1).Select(i => sheet.GetRow(i))
+                .Select(r => r == null ? "" : string.Join("|", r.Cells.Select(c => c.ToString()))).ToArray();
+            Assert.StartsWith("存货单位|G1001|G1002|G2001", lines[0]);
+            Assert.Equal("总仓|15|4||19", lines[2]);
+        }
+
+        [Fact]
+        public void Rptlsxc_PivotShowsSalesByShopArea()
+        {
+            Form form = Ui.Open("Rptlsxc");
+            Ui.SetConditions(form, "popupEditE1=店铺区域,货号,销售数;dateBegin=2024-05-01;dateEnd=2024-06-30");
+            DataTable rows = Ui.Query(form);
+            Assert.True(rows != null, string.Join(" | ", Ui.Messages));
+            CalraVia.Component.PivotQueryPanel panel = Ui.Find<CalraVia.Component.PivotQueryPanel>(form, "queryPanel1");
+            DevExpress.XtraPivotGrid.PivotGridControl pivot = panel.GridControl;
+            pivot.Fields["店铺区域"].Area = DevExpress.XtraPivotGrid.PivotArea.RowArea;
+            string[] shown = Lines(PivotShown(pivot));
+            Assert.Equal(new[] { "华东|28", "华南|17" }, shown.Take(2).ToArray());
+            Assert.EndsWith("|45", shown[2]);
+
+            Ui.SetConditions(form, "dateEnd=2024-05-31");
+            Ui.Query(form);
+            pivot.Fields["店铺区域"].Area = DevExpress.XtraPivotGrid.PivotArea.RowArea;
+            Assert.Equal(new[] { "华东|28" }, Lines(PivotShown(pivot)).Take(1).ToArray());
+            form.Close();
+        }
+
+        [Fact]
+        public void RptOrder_ListsTheOrderModesAndNarrowsByModeAndOrderType()
+        {
+            Form form = Ui.Open("RptOrder");
+            ComboBox mode = Ui.Find<ComboBox>(form, "comboBoxMode");
+            Assert.Equal(new[] { "期货", "补货", "铺货", "买断" }, Column((DataTable)mode.DataSource, "Mode"));
+            Ui.SetConditions(form, "popupEditE1=单号,数量;checkBoxIsVertical=1;dateBegin=2024-05-01;dateEnd=2024-06-30;postDateBegin=;postDateEnd=;inputDateBegin=;inputDateEnd=");
+            Assert.Equal(new[] { "B0001", "B0006" }, Column(Ui.Query(form), "单号"));
+            mode.SelectedIndex = 1;
+            Assert.Equal(new[] { "B0002", "B0003" }, Column(Ui.Query(form), "单号"));
+            Ui.SetConditions(form, "comboBoxMode=");
+            Assert.Equal(new[] { "B0001", "B0002", "B0003", "B0004", "B0005", "B0006" }, Column(Ui.Query(form), "单号"));
+            Ui.SetConditions(form, "checkEditQi=0;checkEditBu=0");
+            Assert.Equal(new[] { "B0004", "B0005" }, Column(Ui.Query(form), "单号"));
+            form.Close();
+        }
+
+        [Fact]
+        public void RptOrderLogOweByBill_PickerListsTheOrdersOfTheConditions_AndThePickedOrderNarrowsTheRows()
+        {
+            Form form = Ui.Open("RptOrderLogOweByBill");
+            Ui.SetConditions(form, "popupEditE1=订货单号,数量;chkVerticalSize=1;dateBegin=2024-03-01;dateEnd=2024-04-30");
+            Torvoza.Controls.ButtonEditMultiSelect orders = Ui.Find<Torvoza.Controls.ButtonEditMultiSelect>(form, "bmsOrder");
+            Func<string[]> listed = () => Ui.WhileModal<Form, string[]>(() => orders.ShowSelectDialog(),
+                dialog => Column((DataTable)orders.SelectProperties.DataSource, "OrderID"));
+            Assert.Equal(new[] { "O0001", "O0002", "O0003" }, listed());
+            Ui.SetConditions(form, "checkEditBu=0");
+            Assert.Equal(new[] { "O0001", "O0003" }, listed());
+            // The report itself lists unposted orders too (O0004); the picker lists posted ones only.
+            Assert.Equal(new[] { "O0001", "O0003", "O0004" }, Column(Ui.Query(form), "订货单号"));
+            Ui.SetConditions(form, "bmsOrder=O0003");
+            Assert.Equal(new[] { "O0003" }, Column(Ui.Query(form), "订货单号"));
+            form.Close();
+        }
+
+        [Fact]
+        public void RptHPYZ_RefusesTheStockSalesRatioWithoutItsSources()
+        {
+            Assert.Null(Ui.QueryScreen("RptHPYZ", "popupEditE1=货号,库销比"));
+            Assert.Contains("输出库销比时必须同时输出自营库存,仓库库存,销售", Ui.Messages);
+        }
+
+        [Fact]
+        public void Rptkjc_RefusesAQueryWithoutOutputItems()
+        {
+            Form form = Ui.Open("Rptkjc");
+            DevExpress.XtraEditors.ButtonEdit edit = Ui.All(Ui.Find<Control>(form, "popupEditE1")).OfType<DevExpress.XtraEditors.ButtonEdit>().First();
+            // All chosen items back, then OK: nothing chosen.
+            Ui.WhileModal<Form, bool>(() => edit.PerformClick(edit.Properties.Buttons[0]), dialog =>
+            {
+                Ui.All(dialog).OfType<Button>().First(b => b.Text == "<<").PerformClick();
+                Ui.All(dialog).OfType<Button>().First(b => b.Text == "确定").PerformClick();
+                return true;
+            });
+            Assert.Null(Ui.Query(form));
+            Assert.Contains("请选择输出项目", Ui.Messages);
+            form.Close();
+        }
+
+        // The purchase column is offered because the prepayment table has Purchase_ID (IsExistColumn).
+        [Theory]
+        [InlineData("RptPrepayCharge")]
+        [InlineData("RptPrepayChargeCF")]
+        public void PrepayCharge_OffersThePurchaseColumnOfItsBills(string screen)
+        {
+            DataTable rows = Ui.QueryScreen(screen, "popupEditE1=采购单,金额;bmsSupply=S01,S02");
+            Assert.Equal(new[] { "P0001", "P0002" }, Column(rows, "采购单").Distinct().ToArray());
+        }
+
+        [Fact]
+        public void RptGSCheck_CheckTypesNarrowTheSales()
+        {
+            string conditions = "popupEditE1=销售类型,数量;checkBoxIsVertical=1;dateBegin=2024-05-01;dateEnd=2024-06-30";
+            // The screen starts with every type but 线上发货 chosen.
+            Assert.Equal(new[] { "正常销售", "预售直发" }, Column(Ui.QueryScreen("RptGSCheck", conditions), "销售类型").OrderBy(x => x, StringComparer.Ordinal).ToArray());
+            DataTable two = Ui.QueryScreen("RptGSCheck", conditions + ";chkCheckType=预售直发,线上发货");
+            Assert.Equal(new[] { "线上发货|2", "预售直发|8" }, two.Rows.Cast<DataRow>().Select(r => r["销售类型"] + "|" + Convert.ToDecimal(r["数量"])).OrderBy(x => x, StringComparer.Ordinal).ToArray());
+        }
+
+        [Fact]
+        public void RptLogData_ListsItsChoicesFromTheLog_AndTheChosenOnesNarrowTheEntries()
+        {
+            Form form = Ui.Open("RptLogData");
+            Torvoza.Controls.ButtonEditCheckedMultiSelect action = Ui.Find<Torvoza.Controls.ButtonEditCheckedMultiSelect>(form, "chkAction");
+            Assert.Equal(new[] { "审核", "新增", "查询", "登录" }, Column((DataTable)action.SelectProperties.DataSource, "Action").OrderBy(x => x, StringComparer.Ordinal).ToArray());
+            DevExpress.XtraEditors.ComboBoxEdit logType = Ui.Find<DevExpress.XtraEditors.ComboBoxEdit>(form, "cboLogTypeID");
+            Assert.Equal(new[] { "登录", "单据", "报表" }, logType.Properties.Items.Cast<object>().Select(Convert.ToString).ToArray());
+            Ui.SetConditions(form, "deLogTimeBegin=2024-05-01;deLogTimeEnd=2024-05-31");
+            Assert.Equal(4, Ui.Query(form).Rows.Count);
+            Ui.SetConditions(form, "chkAction=审核");
+            Assert.Equal(new[] { "审核采购单 P0001" }, Column(Ui.Query(form), "日志内容"));
+            Ui.SetConditions(form, "chkAction=;chkSource=POS");
+            Assert.Equal(new[] { "新增零售单" }, Column(Ui.Query(form), "日志内容"));
             form.Close();
         }
     }

@@ -1,5 +1,6 @@
 -- RptGoodsIntegrateAnalysis: 货品综合分析: per goods the order, purchase, receipt, delivery, retail and stock figures (bands).
 -- Generated from the screen's output items (by H8); recipe: RptStock.sql.
+-- 尺码 is no output item; it makes the answer carry the SizeClass table the drill-down copies.
 CREATE TABLE RptGoodsIntegrateAnalysis_Rows (
     BillNo TEXT, ManualNo TEXT, Date TEXT, PostedDate TEXT, InputDate TEXT, DeliverDate TEXT,
     Customer_ID TEXT, Warehouse_No TEXT, Supply_No TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT,
@@ -28,6 +29,7 @@ SELECT
     g.Brand AS 品牌,
     g.Sex AS 性别,
     g.Size_Class AS 尺码类别,
+    f.Size AS 尺码,
     g.Input_Date AS 货品录入日期,
     (SELECT x.Supply_Na FROM Supply x WHERE x.Supply_No = g.Supply_No) AS 货品供应商名称,
     g.CostPrice AS 进货价,

@@ -1,5 +1,6 @@
 -- RptHPYZ: 货品一览: per goods/colour the purchase, receipt, delivery, sales and stock figures; 19 drill-down kinds.
 -- Generated from the screen's output items (by H8); recipe: RptStock.sql.
+-- 尺码 is no output item; it makes the answer carry the SizeClass table the drill-down copies.
 CREATE TABLE RptHPYZ_Rows (
     BillNo TEXT, ManualNo TEXT, Date TEXT, PostedDate TEXT, InputDate TEXT, DeliverDate TEXT,
     Customer_ID TEXT, Warehouse_No TEXT, Supply_No TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT,
@@ -24,6 +25,7 @@ SELECT
     cl.Color AS 颜色说明,
     CASE f.ColorID WHEN '01' THEN '深色' WHEN '03' THEN '深色' ELSE '浅色' END AS 色系,
     f.Long AS 内长,
+    f.Size AS 尺码,
     g.UnitPrice AS 吊牌价,
     f.Date AS 首次销售日期,
     f.InputDate AS 计划上市日期,

@@ -53,7 +53,8 @@ SELECT
     (SELECT x.Supply_Na FROM Supply x WHERE x.Supply_No = g.Supply_No) AS 货品供应商名称,
     g.CostPrice AS 进货价,
     f.Goods_No AS Goods_No,
-    f.Customer_ID AS Customer_ID
+    f.Customer_ID AS Customer_ID,
+    f.Kind AS OrderType
 FROM RptKHCH_Rows f
 JOIN Goods g ON g.Goods_No = f.Goods_No
 LEFT JOIN Customer c ON c.Customer_ID = f.Customer_ID

@@ -84,7 +84,8 @@ SELECT
     f.Kind AS Mode,
     f.Goods_No AS Goods_No,
     f.Customer_ID AS Customer_ID,
-    f.Date AS Date
+    f.Date AS Date,
+    f.Kind AS Type
 FROM RptOrder_Rows f
 JOIN Goods g ON g.Goods_No = f.Goods_No
 LEFT JOIN Customer c ON c.Customer_ID = f.Customer_ID

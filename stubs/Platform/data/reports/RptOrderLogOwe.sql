@@ -51,7 +51,8 @@ SELECT
     g.CostPrice AS 进货价,
     f.Goods_No AS Goods_No,
     f.Customer_ID AS Customer_ID,
-    f.Warehouse_No AS Warehouse_No
+    f.Warehouse_No AS Warehouse_No,
+    f.Kind AS OrderType
 FROM RptOrderLogOwe_Rows f
 JOIN Goods g ON g.Goods_No = f.Goods_No
 LEFT JOIN Customer c ON c.Customer_ID = f.Customer_ID

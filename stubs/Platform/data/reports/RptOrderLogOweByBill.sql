@@ -58,7 +58,8 @@ SELECT
     f.Goods_No AS Goods_No,
     f.Customer_ID AS Customer_ID,
     f.Warehouse_No AS Warehouse_No,
-    f.Date AS Date
+    f.Date AS Date,
+    f.Kind AS OrderType
 FROM RptOrderLogOweByBill_Rows f
 JOIN Goods g ON g.Goods_No = f.Goods_No
 LEFT JOIN Customer c ON c.Customer_ID = f.Customer_ID

@@ -64,7 +64,8 @@ SELECT
     f.DeliverDate AS DeliveryDate,
     f.Goods_No AS Goods_No,
     f.Customer_ID AS Customer_ID,
-    f.Warehouse_No AS Warehouse_No
+    f.Warehouse_No AS Warehouse_No,
+    f.Kind AS Type
 FROM RptOrdersPro1_Rows f
 JOIN Goods g ON g.Goods_No = f.Goods_No
 LEFT JOIN Customer c ON c.Customer_ID = f.Customer_ID

@@ -31,6 +31,7 @@ SELECT
     f.PostUser AS 审核人,
     '工商银行' AS 开户银行,
     '6222' || f.Supply_No AS 账号,
+    CASE f.Supply_No WHEN 'S01' THEN 'P0001' WHEN 'S02' THEN 'P0002' ELSE 'P0003' END AS 采购单,
     f.Supply_No AS Supply_No
 FROM RptPrepayCharge_Rows f
 JOIN Goods g ON g.Goods_No = f.Goods_No
@@ -38,3 +39,9 @@ LEFT JOIN Customer c ON c.Customer_ID = f.Customer_ID
 LEFT JOIN Warehouse w ON w.Warehouse_No = f.Warehouse_No
 LEFT JOIN Supply s ON s.Supply_No = f.Supply_No
 LEFT JOIN Color cl ON cl.ColorID = f.ColorID;
+
+-- The prepayment bills with the purchase order they pay (the screen offers 采购单 only when PrepayCharge has Purchase_ID).
+CREATE VIEW PrepayCharge AS
+SELECT f.BillNo AS PrepayCharge_ID, f.Supply_No AS Supply_No, f.Date AS PrepayCharge_Date, f.Price * 10 AS Amount,
+    CASE f.Supply_No WHEN 'S01' THEN 'P0001' WHEN 'S02' THEN 'P0002' ELSE 'P0003' END AS Purchase_ID
+FROM RptPrepayCharge_Rows f;

@@ -29,6 +29,7 @@ SELECT
     f.Remark AS 说明,
     f.PostedDate AS 审核日期,
     f.PostUser AS 审核人,
+    CASE f.Supply_No WHEN 'S01' THEN 'P0001' WHEN 'S02' THEN 'P0002' ELSE 'P0003' END AS 采购单,
     f.Supply_No AS Supply_No
 FROM RptPrepayChargeCF_Rows f
 JOIN Goods g ON g.Goods_No = f.Goods_No
@@ -36,3 +37,9 @@ LEFT JOIN Customer c ON c.Customer_ID = f.Customer_ID
 LEFT JOIN Warehouse w ON w.Warehouse_No = f.Warehouse_No
 LEFT JOIN Supply s ON s.Supply_No = f.Supply_No
 LEFT JOIN Color cl ON cl.ColorID = f.ColorID;
+
+-- The prepayment bills with the purchase order they pay (the screen offers 采购单 only when PrepayChargeCf has Purchase_ID).
+CREATE VIEW PrepayChargeCf AS
+SELECT f.BillNo AS PrepayCharge_ID, f.Supply_No AS Supply_No, f.Date AS PrepayCharge_Date, f.Price * 10 AS Amount,
+    CASE f.Supply_No WHEN 'S01' THEN 'P0001' WHEN 'S02' THEN 'P0002' ELSE 'P0003' END AS Purchase_ID
+FROM RptPrepayChargeCF_Rows f;
