@@ -201,7 +201,7 @@ namespace CalraVia.Tests
             Assert.NotEqual("", Values(rows, "年份"));
         }
 
-        [Fact(Skip = "The stand-in's BusinessControlComm.InitWarehouseMultiSelectControl ignores its checkRight argument (stubs/Platform/Client/Eip.cs)")]
+        [Fact]
         public void RptShopTinBy1AndRptShopDealereturn_ListTheWarehousesTheirOptionAllows()
         {
             // CheckReceiveControlWareRight = 1: the receiving screen lists only the clerk's warehouses (RightWarehouse);
@@ -213,6 +213,7 @@ namespace CalraVia.Tests
                 form.Close();
                 return Values(list, "Warehouse_No");
             };
+            Ui.Messages.Clear(); // the test database and the default sign-in are set up before signing in as clerk
             Program.SignIn("clerk");
             try
             {

@@ -90,9 +90,23 @@ namespace Torvoza.Eip
             InitPicker(control, "Warehouse", appendFilter);
         }
 
+        /// <summary>With checkRight the list keeps only the warehouses the signed-in operator has a right to.</summary>
         public static void InitWarehouseMultiSelectControl(SelectButtonEdit control, bool isUseRight, DataSet appendFilter, bool checkRight)
         {
             InitPicker(control, "Warehouse", appendFilter);
+            DataTable list = control.SelectProperties.DataSource;
+            if (!checkRight || list == null) return;
+            DataSet asked = new DataSet();
+            asked.Tables.Add(list.Copy());
+            DataTable rights = Torvoza.Fgs.Agent.Warehouse.GetRightListByWarehouse(asked, false).Tables[0];
+            DataTable allowed = list.Clone();
+            foreach (DataRow row in list.Rows)
+            {
+                string user = Torvoza.Common.GlobalObject.UserID.Replace("'", "''");
+                string warehouse = Convert.ToString(row[0]).Replace("'", "''");
+                if (rights.Select("UserNo = '" + user + "' AND Warehouse_No = '" + warehouse + "'").Length > 0) allowed.ImportRow(row);
+            }
+            control.SelectProperties.DataSource = allowed;
         }
 
         public static void InitWarehouseSingleSelectControl(SelectButtonEdit control, bool isUseRight)
