@@ -295,13 +295,15 @@ namespace CalraVia.Tests
             Torvoza.Controls.ButtonEditCheckedMultiSelect action = Ui.Find<Torvoza.Controls.ButtonEditCheckedMultiSelect>(form, "chkAction");
             Assert.Equal(new[] { "审核", "新增", "查询", "登录" }, Column((DataTable)action.SelectProperties.DataSource, "Action").OrderBy(x => x, StringComparer.Ordinal).ToArray());
             DevExpress.XtraEditors.ComboBoxEdit logType = Ui.Find<DevExpress.XtraEditors.ComboBoxEdit>(form, "cboLogTypeID");
-            Assert.Equal(new[] { "登录", "单据", "报表" }, logType.Properties.Items.Cast<object>().Select(Convert.ToString).ToArray());
+            Assert.Equal(new[] { "消息", "错误" }, logType.Properties.Items.Cast<object>().Select(Convert.ToString).ToArray());
             Ui.SetConditions(form, "deLogTimeBegin=2024-05-01;deLogTimeEnd=2024-05-31");
             Assert.Equal(4, Ui.Query(form).Rows.Count);
             Ui.SetConditions(form, "chkAction=审核");
             Assert.Equal(new[] { "审核采购单 P0001" }, Column(Ui.Query(form), "日志内容"));
             Ui.SetConditions(form, "chkAction=;chkSource=POS");
             Assert.Equal(new[] { "新增零售单" }, Column(Ui.Query(form), "日志内容"));
+            Ui.SetConditions(form, "chkSource=;cboLogTypeID=错误");
+            Assert.Equal(new[] { "库存查询超时" }, Column(Ui.Query(form), "日志内容"));
             form.Close();
         }
     }

@@ -60,12 +60,12 @@ INSERT INTO Options (OptionID, OptionValue, Remark) VALUES
     ('ReportBeginDateRule', '', '报表开始日期规则: Month / Year / 空'),
     ('ReportMinDate', '', '报表最早日期');
 
-INSERT INTO DictLogType (ID, LogType) VALUES ('1', '登录'), ('2', '单据'), ('3', '报表');
+INSERT INTO DictLogType (ID, LogType) VALUES ('0', '消息'), ('1', '错误');
 INSERT INTO LogData (LogID, LogDate, Source, Module, Action, Location, LogType, UserNo, Message) VALUES
-    (1, '2024-05-06 09:01:00', '客户端', '系统', '登录', '总部', '1', 'admin', '登录成功'),
-    (2, '2024-05-06 09:15:00', '客户端', '采购单', '审核', '总部', '2', 'admin', '审核采购单 P0001'),
-    (3, '2024-05-07 10:20:00', '客户端', 'RptStock', '查询', '总仓', '3', 'clerk', '库存查询'),
-    (4, '2024-05-08 14:05:00', 'POS', '零售单', '新增', '西湖店', '2', 'clerk', '新增零售单');
+    (1, '2024-05-06 09:01:00', '客户端', '系统', '登录', '总部', '0', 'admin', '登录成功'),
+    (2, '2024-05-06 09:15:00', '客户端', '采购单', '审核', '总部', '0', 'admin', '审核采购单 P0001'),
+    (3, '2024-05-07 10:20:00', '客户端', 'RptStock', '查询', '总仓', '1', 'clerk', '库存查询超时'),
+    (4, '2024-05-08 14:05:00', 'POS', '零售单', '新增', '西湖店', '0', 'clerk', '新增零售单');
 
 INSERT INTO GoodsLabel (LabelNo, Goods_No, ColorID, Long, Size, Customer_ID, Warehouse_No, Status) VALUES
     ('L000001', 'G1001', '01', '', 'M', 'C01', NULL, '在店'),

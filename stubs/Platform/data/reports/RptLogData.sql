@@ -1,5 +1,5 @@
 -- RptLogData: 日志查询: the log entries of LogData (fixed columns, no output items). Filters: dateBegin/dateEnd
--- -> date, Source/Module/Action/Location (one checked: OtherFilter; several: a filter table named like the
+-- -> date, LogTypeID (0 消息, 1 错误), Source/Module/Action/Location (one checked: OtherFilter; several: a filter table named like the
 -- column), User, BillNo, Message (equality). Recipe: RptStock.sql.
 CREATE VIEW RptLogData AS
 SELECT
@@ -18,6 +18,7 @@ SELECT
     l.Location AS Location,
     l.UserNo AS User,
     l.Message AS Message,
+    l.LogType AS LogTypeID,
     l.LogDate AS date
 FROM LogData l
 LEFT JOIN DictLogType t ON t.ID = l.LogType;
