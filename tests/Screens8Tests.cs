@@ -42,8 +42,8 @@ namespace CalraVia.Tests
         [InlineData("RptPlan", "popupEditE1=货号,成本价;bmsGoods=G1001,G3001", 2)]
         [InlineData("RptPlanCompleteRate", "popupEditE1=店铺区域;txtYear=2024", 4)]
         [InlineData("RptPreAssignGoodsTrack", "popupEditE1=年份;chkSize=1;dateBegin=2024-05-01;dateEnd=2024-05-31", 3)]
-        [InlineData("RptPrepayCharge", "popupEditE1=单据编号,金额;bmsSupply=S02", 2)]
-        [InlineData("RptPrepayChargeCF", "popupEditE1=单据编号,金额;bmsSupply=S02", 2)]
+        [InlineData("RptPrepayCharge", "popupEditE1=单据编号,金额;bmsSupply=S02;dateBegin=2024-06-01;dateEnd=2024-06-30", 1)]
+        [InlineData("RptPrepayChargeCF", "popupEditE1=单据编号,金额;bmsSupply=S02;dateBegin=2024-06-01;dateEnd=2024-06-30", 1)]
         [InlineData("RptPreReceiptTrack", "popupEditE1=来货方编号;cetShowSize=0;dateBegin=2024-05-01;dateEnd=2024-05-31", 2)]
         [InlineData("RptProcCostPriceCom", "bssGoods=G2001;dateEnd=2024-05-31;popupCompany=CV02", 2)]
         [InlineData("RptPurchase", "popupEditE1=单据编号,数量;chkVerticalSize=1;dateBegin=2024-05-01;dateEnd=2024-06-30;postDateBegin=;postDateEnd=;inputDateBegin=;inputDateEnd=;bmsSupply=S01", 3)]
@@ -274,7 +274,7 @@ namespace CalraVia.Tests
         [InlineData("RptPrepayChargeCF")]
         public void PrepayCharge_OffersThePurchaseColumnOfItsBills(string screen)
         {
-            DataTable rows = Ui.QueryScreen(screen, "popupEditE1=采购单,金额;bmsSupply=S01,S02");
+            DataTable rows = Ui.QueryScreen(screen, "popupEditE1=采购单,金额;bmsSupply=S01,S02;dateBegin=2024-05-01;dateEnd=2024-06-30");
             Assert.Equal(new[] { "P0001", "P0002" }, Column(rows, "采购单").Distinct().ToArray());
         }
 

@@ -306,12 +306,22 @@ namespace Torvoza.Fgs.Agent
         private string Where(DataSet conditions, DataTable otherFilter)
         {
             List<string> clauses = new List<string>();
+            List<KeyValuePair<string, string>> pairs = new List<KeyValuePair<string, string>>();
             int t = 0;
             foreach (DataTable table in conditions.Tables)
             {
                 if (string.Equals(table.TableName, "OutItem", StringComparison.OrdinalIgnoreCase)) continue;
                 if (string.Equals(table.TableName, "OtherFilter", StringComparison.OrdinalIgnoreCase)) continue;
                 if (table.Columns.Count == 0 || table.Rows.Count == 0) continue;
+                // A range table (TimeFilter: ID Begin/End, value) bounds the column named like the table without
+                // "Filter", as the OtherFilter IDs TimeBegin / TimeEnd would.
+                if (table.Columns.Count == 2 && IsRangeTable(table))
+                {
+                    string stem = Regex.Replace(table.TableName, "Filter", "", RegexOptions.IgnoreCase);
+                    foreach (DataRow row in table.Rows)
+                        if (row.RowState != DataRowState.Deleted) pairs.Add(new KeyValuePair<string, string>(stem + Convert.ToString(row[0]).Trim(), Convert.ToString(row[1])));
+                    continue;
+                }
                 // Two pickers of one kind (InWarehouseFilter / OutWarehouseFilter ...) share their key's name, so a
                 // column named like the table without "Filter" (InWarehouse) comes first.
                 string own = Regex.Replace(table.TableName, "Filter", "", RegexOptions.IgnoreCase);
@@ -330,7 +340,6 @@ namespace Torvoza.Fgs.Agent
                 clauses.Add("s." + ServerDatabase.Quote(column) + " IN (" + Bind("f" + (t++), values) + ")");
             }
 
-            List<KeyValuePair<string, string>> pairs = new List<KeyValuePair<string, string>>();
             if (otherFilter != null && otherFilter.Columns.Contains("ID") && otherFilter.Columns.Contains("Data"))
             {
                 foreach (DataRow row in otherFilter.Rows)
@@ -398,6 +407,17 @@ namespace Torvoza.Fgs.Agent
                 clauses.Add(expr + " IN (" + Bind("e" + (n++), equal[expr]) + ")");
             }
             return clauses;
+        }
+
+        private static bool IsRangeTable(DataTable table)
+        {
+            foreach (DataRow row in table.Rows)
+            {
+                if (row.RowState == DataRowState.Deleted) continue;
+                string id = Convert.ToString(row[0]).Trim();
+                if (!id.Equals("Begin", StringComparison.OrdinalIgnoreCase) && !id.Equals("End", StringComparison.OrdinalIgnoreCase)) return false;
+            }
+            return true;
         }
 
         private string TargetColumn(string id, out string op)

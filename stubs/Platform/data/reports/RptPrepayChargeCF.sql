@@ -30,7 +30,8 @@ SELECT
     f.PostedDate AS 审核日期,
     f.PostUser AS 审核人,
     CASE f.Supply_No WHEN 'S01' THEN 'P0001' WHEN 'S02' THEN 'P0002' ELSE 'P0003' END AS 采购单,
-    f.Supply_No AS Supply_No
+    f.Supply_No AS Supply_No,
+    f.Date AS Time
 FROM RptPrepayChargeCF_Rows f
 JOIN Goods g ON g.Goods_No = f.Goods_No
 LEFT JOIN Customer c ON c.Customer_ID = f.Customer_ID
