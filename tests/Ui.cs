@@ -103,7 +103,7 @@ namespace CalraVia.Tests
 
         /// <summary>
         /// Chooses output items in an output-item picker's dialog as a user does: all back, then the items whose
-        /// caption is given (all items when none is given) across, then OK.
+        /// caption is given across (all items for null), then OK.
         /// </summary>
         public static void ChooseOutput(Control picker, params string[] captions)
         {
@@ -113,8 +113,8 @@ namespace CalraVia.Tests
                 ListBox available = All(dialog).OfType<ListBox>().First();
                 Button move = All(dialog).OfType<Button>().First(b => b.Text == ">");
                 All(dialog).OfType<Button>().First(b => b.Text == "<<").PerformClick();
-                if (captions.Length == 0) All(dialog).OfType<Button>().First(b => b.Text == ">>").PerformClick();
-                foreach (string caption in captions)
+                if (captions == null) All(dialog).OfType<Button>().First(b => b.Text == ">>").PerformClick();
+                foreach (string caption in captions ?? new string[0])
                 {
                     available.ClearSelected();
                     int index = available.Items.Cast<object>().ToList().FindIndex(item => item.ToString() == caption || item.ToString().EndsWith("." + caption));
@@ -164,7 +164,7 @@ namespace CalraVia.Tests
         /// date editors yyyy-MM-dd (an empty value clears a CalraVia date editor's check box), radio groups and
         /// combo boxes an index (#n) or a text, pickers the keys typed into them (comma-separated; one key for a PopupEditM2, the chosen key for a PopupEditS),
         /// output-item pickers
-        /// the captions to choose ("*" for all).
+        /// the captions to choose ("*" for all, empty for none).
         /// </summary>
         public static void SetConditions(Form form, string conditions)
         {
@@ -175,7 +175,7 @@ namespace CalraVia.Tests
                 string value = pair.Substring(eq + 1).Trim();
                 Control control = Find<Control>(form, name);
                 if (control is CalraVia.Component.PopupEditE)
-                    ChooseOutput(control, value == "*" ? new string[0] : value.Split(','));
+                    ChooseOutput(control, value == "*" ? null : value.Length == 0 ? new string[0] : value.Split(','));
                 else if (control is CalraVia.Component.PopupEditM2)
                     ((CalraVia.Component.PopupEditM2)control).EditText = value;
                 else if (control is CalraVia.Component.PopupEditS)
