@@ -84,5 +84,167 @@ namespace CalraVia.Tests
             Assert.Equal(new[] { "B001", "B002", "B007" }, Column(rows, "单号").Distinct().OrderBy(s => s).ToArray());
             form.Close();
         }
+
+        private static DataTable Detail(Form form)
+        {
+            return (DataTable)((CalraVia.Generic.DetailForm)form).GridControl.DataSource;
+        }
+
+        private static string[] Rows(DataTable table, params string[] columns)
+        {
+            return table.Rows.Cast<DataRow>().Select(r => string.Join("|", columns.Select(c => Convert.ToString(r[c])))).ToArray();
+        }
+
+        /// <summary>Queries an opened screen, then double-clicks a cell of the row whose column has the value, reading the modal form it opens.</summary>
+        private static TResult DrillDown<TForm, TResult>(Form form, string keyColumn, string key, string column, Func<TForm, TResult> read) where TForm : Form
+        {
+            DataTable rows = Ui.Query(form);
+            Assert.True(rows != null, string.Join(" | ", Ui.Messages));
+            int row = Array.IndexOf(Column(rows, keyColumn), key);
+            Assert.True(row >= 0, key + " not in " + string.Join(",", Column(rows, keyColumn)));
+            DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
+            return Ui.WhileModal<TForm, TResult>(() => UiGrid.DoubleClickCell(panel.GridControl, row, column), read);
+        }
+
+        [Fact]
+        public void RptScalarOrderOwe_ShippedFigureOpensTheOrdersShippedLines()
+        {
+            Form form = Ui.Open("RptScalarOrderOwe");
+            Ui.SetConditions(form, "popupEditE1=订单,货号,颜色,尺码;bssWarehouse=W02");
+            DataTable detail = DrillDown<CalraVia.Generic.DetailForm, DataTable>(form, "订单", "B003", "出货数", Detail);
+            form.Close();
+            Assert.Equal(new[] { "B003|W02|G2001|28|15" }, Rows(detail, "订单", "仓库编号", "货号", "尺码", "数量"));
+        }
+
+        [Fact]
+        public void RptZPrice_BillNumberOpensItsLinesWithThePricesTheUserMaySee()
+        {
+            Form form = Ui.Open("RptZPrice");
+            Ui.SetConditions(form, "popupEditE1=货号,单号;" + Year + ";bmsCustomer=C02");
+            DataTable detail = DrillDown<CalraVia.Generic.DetailForm, DataTable>(form, "单号", "B002", "单号", Detail);
+            form.Close();
+            Assert.Equal(new[] { "B002|G1002|L" }, Rows(detail, "单号", "货号", "尺码"));
+            Assert.True(detail.Rows[0]["零售价"] != DBNull.Value && detail.Rows[0]["结算价"] != DBNull.Value);
+        }
+
+        [Fact]
+        public void RptWJCC_EX_FactoryReceiptFigureOpensThoseReceipts()
+        {
+            Form form = Ui.Open("RptWJCC_EX");
+            Ui.SetConditions(form, "popupEditE1=仓库编号,货号,颜色编号,内长;" + Year + ";bmsWarehouse=W01");
+            DataTable detail = DrillDown<CalraVia.Generic.DetailForm, DataTable>(form, "颜色编号", "01", "厂家来货$数量", Detail);
+            form.Close();
+            Assert.Equal(new[] { "B001|G1001|S|10", "B001|G1001|M|20" }, Rows(detail, "单号", "货号", "尺码", "数量"));
+        }
+
+        [Fact]
+        public void RptZTKCWare_InTransitFigureWithoutWarehouseColumnSendsTheZippedWarehouseFilter()
+        {
+            Form form = Ui.Open("RptZTKCWare");
+            Ui.SetConditions(form, "popupEditE1=货号;dateEnd=2024-12-31;bmsWarehouse=W02");
+            DataTable detail = DrillDown<CalraVia.Warehouse.Rpt_Detail, DataTable>(form, "货号", "G2001", "在途库存$数量", d => d.DataSource);
+            form.Close();
+            Assert.Equal(new[] { "B004|W02|G2001|30|12" }, Rows(detail, "单号", "仓库编号", "货号", "尺码", "数量"));
+        }
+
+        [Fact]
+        public void RptZTKCCust_InTransitFigureOpensTheShopsGoodsInTransit()
+        {
+            Form form = Ui.Open("RptZTKCCust");
+            Ui.SetConditions(form, "popupEditE1=店铺编号,货号;dateEnd=2024-12-31;cTreCustomer=C03");
+            DataTable detail = DrillDown<CalraVia.Warehouse.Rpt_Detail, DataTable>(form, "货号", "G2002", "在途库存$数量", d => d.DataSource);
+            form.Close();
+            Assert.Equal(new[] { "B005|G2002|32|6" }, Rows(detail, "单号", "货号", "尺码", "数量"));
+        }
+
+        [Fact]
+        public void RptStockLabelByWarehouse_DoubleClickListsTheLabelsOfThatItemInThatWarehouse()
+        {
+            Form form = Ui.Open("RptStockLabelByWarehouse");
+            Ui.SetConditions(form, "bmsWarehouse=W01");
+            DataTable rows = Ui.Query(form);
+            Assert.True(rows != null, string.Join(" | ", Ui.Messages));
+            int row = Rows(rows, "货号", "尺码").ToList().IndexOf("G1001|M");
+            Assert.True(row >= 0);
+            DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
+            DataTable detail = Ui.WhileModal<CalraVia.Generic.DetailForm, DataTable>(() => UiGrid.DoubleClickCell(panel.GridControl, row, "货号"), Detail);
+            form.Close();
+            Assert.Equal(new[] { "G1001|L000002|W01" }, Rows(detail, "货号", "可用标签", "所属仓库"));
+        }
+
+        [Fact]
+        public void RptZYZDLSFX_SharesAreEachShopsPartOfTheGrandTotals()
+        {
+            DataTable rows = Ui.QueryScreen("RptZYZDLSFX", "popupEditE1=店铺编号,库存$吊牌额,库存$吊牌额占比,毛利,毛利占比;DateBegin=2024-01-01;DateEnd=2024-12-31");
+            Assert.True(rows != null, string.Join(" | ", Ui.Messages));
+            Assert.Equal(new[] { "C01", "C02", "C03", "C04" }, Column(rows, "店铺编号"));
+            foreach (string item in new[] { "库存$吊牌额", "毛利" })
+            {
+                decimal total = rows.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r[item]));
+                foreach (DataRow row in rows.Rows)
+                    Assert.Equal(Convert.ToDecimal(row[item]) / total, Convert.ToDecimal(row[item + "占比"]), 4);
+                Assert.Equal(1m, rows.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r[item + "占比"])), 4);
+            }
+        }
+
+        [Fact]
+        public void RptPuReceiptBy1_MaterialPriceItemsFollowTheOption()
+        {
+            DataTable rows = Ui.QueryScreen("RptPuReceiptBy1", "popupEditE1=货号,物料价,物料金额;" + Year + ";" + NoPostInput + ";bmsWarehouse=W02");
+            Assert.True(rows != null, string.Join(" | ", Ui.Messages));
+            foreach (DataRow row in rows.Rows)
+            {
+                decimal price = Convert.ToDecimal(Torvoza.Fgs.Agent.ServerDatabase.Query("SELECT MaterialPrice FROM Goods WHERE Goods_No = @p0", row["货号"]).Rows[0][0]);
+                Assert.Equal(price, Convert.ToDecimal(row["物料价"]));
+            }
+
+            Torvoza.Fgs.Agent.ServerDatabase.Query("UPDATE Options SET OptionValue = '0' WHERE OptionID = 'EnableMaterialPrice'");
+            try
+            {
+                Form form = Ui.Open("RptPuReceiptBy1");
+                CalraVia.Component.PopupEditE picker = Ui.Find<CalraVia.Component.PopupEditE>(form, "popupEditE1");
+                string[] offered = Column(picker.DataTable1, "FieldCaption").Concat(Column(picker.DataTable2, "FieldCaption")).ToArray();
+                form.Close();
+                Assert.DoesNotContain("物料价", offered);
+                Assert.Contains("货号", offered);
+            }
+            finally
+            {
+                Torvoza.Fgs.Agent.ServerDatabase.Query("UPDATE Options SET OptionValue = '1' WHERE OptionID = 'EnableMaterialPrice'");
+            }
+        }
+
+        [Fact]
+        public void RptStockByWarehouse_ExportsTheGridToTheSpreadsheetTheUserNames()
+        {
+            Form form = Ui.Open("RptStockByWarehouse");
+            Ui.SetConditions(form, "popupEditE1=货号,货品名称;bmsWarehouse=W01");
+            DataTable rows = Ui.Query(form);
+            Assert.True(rows != null, string.Join(" | ", Ui.Messages));
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+            Ui.WhileModal<Form, bool>(() => Ui.Click(form, "Export"), dialog =>
+            {
+                Ui.All(dialog).OfType<ComboBox>().First(c => c.Text == "Book1.xls").Text = file;
+                Ui.All(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                return true;
+            });
+            form.Close();
+
+            NPOI.SS.UserModel.ISheet sheet;
+            using (var stream = System.IO.File.OpenRead(file)) sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheetAt(0);
+            string[] lines = Enumerable.Range(0, sheet.LastRowNum + 1).Select(i => sheet.GetRow(i))
+                .Select(r => r == null ? "" : string.Join("|", r.Cells.Select(c => c.ToString()))).ToArray();
+            int header = Array.IndexOf(lines, "货号|货品名称");
+            Assert.True(header >= 0, string.Join("\n", lines));
+            Assert.Equal(new[] { "G1001", "G1002" }, Column(rows, "货号"));
+            Assert.Equal(Rows(rows, "货号", "货品名称"), lines.Skip(header + 1).Take(rows.Rows.Count));
+        }
+
+        [Fact]
+        public void RptYSZB_RefusesToQueryWithNoShopChosen()
+        {
+            Assert.Null(Ui.QueryScreen("RptYSZB", "popupEditE1=店铺编号;dateBegin=2024-06-01;dateEnd=2024-06-30"));
+            Assert.Contains("请选择店铺", Ui.Messages);
+        }
     }
 }

@@ -40,6 +40,13 @@ SELECT
     r.Quantity AS "数量",
     g.CostPrice AS "实际成本单价",
     r.Quantity * g.CostPrice * 1 AS "实际成本金额",
+    -- The aliases that 实际成本单价 / 实际成本金额 list in their FieldName (ordered 原单数 = received + 2, received 实收数).
+    g.CostPrice AS "原单数$实际成本单价",
+    g.CostPrice AS "实收数$实际成本单价",
+    g.CostPrice AS "差异数$实际成本单价",
+    (r.Quantity + 2) * g.CostPrice AS "原单数$实际成本金额",
+    r.Quantity * g.CostPrice AS "实收数$实际成本金额",
+    2 * g.CostPrice AS "差异数$实际成本金额",
     g.UnitPrice AS "实收数$吊牌价",
     r.Quantity * g.UnitPrice * 1 AS "吊牌金额",
     g.UnitPrice AS "渠道吊牌价",

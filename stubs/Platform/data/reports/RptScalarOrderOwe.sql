@@ -19,6 +19,8 @@ SELECT
     r.Quantity * 2 AS "订货数量",
     r.Quantity AS "已配数量",
     r.Quantity AS "欠数",
+    CASE WHEN r.Posted = 0 THEN r.Quantity ELSE 0 END AS "配货未发数",
+    CASE WHEN r.Kind = '出货' THEN r.Quantity ELSE 0 END AS "出货数",
     r.Manual_ID AS "手工单号",
     r.Goods_No AS "货号",
     g.Goods_Name AS "品名",
@@ -48,8 +50,11 @@ LEFT JOIN QcSetting q ON q.QcCode = r.QcCode;
 INSERT INTO ReportFixedItem (Module, Position, Caption, IsGroup) VALUES
     ('RptScalarOrderOwe', 1, '订货数量', 0),
     ('RptScalarOrderOwe', 2, '已配数量', 0),
-    ('RptScalarOrderOwe', 3, '欠数', 0);
+    ('RptScalarOrderOwe', 3, '欠数', 0),
+    ('RptScalarOrderOwe', 4, '配货未发数', 0),
+    ('RptScalarOrderOwe', 5, '出货数', 0);
 
--- Drill-down: @p1 warehouse, @p5 order, @p6 goods, @p7 colour, @p8 long, @p9 size
+-- Drill-down: @p0 1 配货未发 (unposted lines) / 2 出货 (shipped lines), @p1 warehouse, @p2 quota, @p3 shop,
+-- @p4 way, @p5 order, @p6 goods, @p7 colour, @p8 long, @p9 size; a key the grid did not show comes empty and does not restrict.
 INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptScalarOrderOwe', '',
-'SELECT r.BillID AS 订单, r.Customer_ID AS 店铺编号, r.Goods_No AS 货号, r.ColorID AS 颜色, r.Size AS 尺码, r.Quantity AS 欠数 FROM RptScalarOrderOwe_Rows r WHERE r.Warehouse_No = @p1 AND r.Goods_No = @p6 ORDER BY r.BillID, r.Size');
+'SELECT r.BillID AS 订单, r.Warehouse_No AS 仓库编号, r.Customer_ID AS 店铺编号, r.Goods_No AS 货号, r.ColorID AS 颜色, r.Size AS 尺码, r.Quantity AS 数量 FROM RptScalarOrderOwe_Rows r WHERE ((@p0 = 1 AND r.Posted = 0) OR (@p0 = 2 AND r.Kind = ''出货'')) AND (@p1 = '''' OR r.Warehouse_No = @p1) AND (@p2 = '''' OR r.AssignScalarID = @p2) AND (@p3 = '''' OR r.Customer_ID = @p3) AND (@p5 = '''' OR r.BillID = @p5) AND (@p6 = '''' OR r.Goods_No = @p6) AND (@p7 = '''' OR r.ColorID = @p7) AND (@p8 = '''' OR r.Long = @p8) AND (@p9 = '''' OR r.Size = @p9) ORDER BY r.BillID, r.Size');

@@ -27,6 +27,7 @@ SELECT
     0.85 AS "零售折扣",
     0.85 AS "结算折扣",
     r.BillID AS "单号",
+    r.Size AS "尺码", -- not an output item: makes the answer carry SizeClass, which the drill-down reads
     r.Goods_No AS Goods_No,
     r.Warehouse_No AS Warehouse_No,
     r.Customer_ID AS Customer_ID,

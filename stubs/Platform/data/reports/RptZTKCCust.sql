@@ -24,6 +24,7 @@ SELECT
     r.Long AS "内长",
     r.Size AS "尺码",
     r.Quantity AS "数量",
+    CASE WHEN r.Posted = 0 OR r.Kind = '补货' THEN r.Quantity ELSE 0 END AS "在途库存$数量",
     g.UnitPrice AS "吊牌价",
     r.Quantity * g.UnitPrice * 1 AS "吊牌额",
     g.UnitPrice AS "渠道吊牌价",
@@ -70,6 +71,8 @@ LEFT JOIN CustomerVip v ON v.VIP = r.VIP
 LEFT JOIN Color cl ON cl.ColorID = r.ColorID
 LEFT JOIN QcSetting q ON q.QcCode = r.QcCode;
 
+INSERT INTO ReportFixedItem (Module, Position, Caption, IsGroup) VALUES ('RptZTKCCust', 1, '在途库存$数量', 0);
+
 -- Drill-down: @p0 goods, @p1 shop
 INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptZTKCCust', '',
-'SELECT r.BillID AS 单号, r.Date AS 日期, r.Goods_No AS 货号, r.ColorID AS 颜色编号, r.Long AS 内长, r.Size AS 尺码, r.Quantity AS 数量 FROM RptZTKCCust_Rows r WHERE r.Goods_No = @p0 AND r.Customer_ID = @p1 ORDER BY r.Date, r.Size');
+'SELECT r.BillID AS 单号, r.Date AS 日期, r.Goods_No AS 货号, r.ColorID AS 颜色编号, r.Long AS 内长, r.Size AS 尺码, r.Quantity AS 数量 FROM RptZTKCCust_Rows r WHERE (r.Posted = 0 OR r.Kind = ''补货'') AND r.Goods_No = @p0 AND r.Customer_ID = @p1 ORDER BY r.Date, r.Size');

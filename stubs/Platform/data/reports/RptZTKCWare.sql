@@ -24,6 +24,7 @@ SELECT
     r.Long AS "内长",
     r.Size AS "尺码",
     r.Quantity AS "数量",
+    CASE WHEN r.Posted = 0 OR r.Kind = '补货' THEN r.Quantity ELSE 0 END AS "在途库存$数量",
     'A-' || r.Size AS "仓位",
     g.UnitPrice AS "吊牌价",
     r.Quantity * g.UnitPrice * 1 AS "吊牌额",
@@ -65,6 +66,10 @@ LEFT JOIN CustomerVip v ON v.VIP = r.VIP
 LEFT JOIN Color cl ON cl.ColorID = r.ColorID
 LEFT JOIN QcSetting q ON q.QcCode = r.QcCode;
 
--- Drill-down: @p0 goods, @p1 warehouse (@p2: row count of the zipped warehouse table)
+INSERT INTO ReportFixedItem (Module, Position, Caption, IsGroup) VALUES ('RptZTKCWare', 1, '在途库存$数量', 0);
+
+-- Drill-down: @p0 goods, @p1 warehouse; with no warehouse column shown @p1 is empty and @p2 the zipped
+-- WarehouseFilter (loaded as the temporary table WarehouseFilter, which then hides this empty one).
+CREATE TABLE IF NOT EXISTS WarehouseFilter (Warehouse_No TEXT, Warehouse_Na TEXT);
 INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptZTKCWare', '',
-'SELECT r.BillID AS 单号, r.Date AS 日期, r.Goods_No AS 货号, r.ColorID AS 颜色编号, r.Long AS 内长, r.Size AS 尺码, r.Quantity AS 数量 FROM RptZTKCWare_Rows r WHERE r.Goods_No = @p0 AND r.Warehouse_No = @p1 ORDER BY r.Date, r.Size');
+'SELECT r.BillID AS 单号, r.Date AS 日期, r.Warehouse_No AS 仓库编号, r.Goods_No AS 货号, r.ColorID AS 颜色编号, r.Long AS 内长, r.Size AS 尺码, r.Quantity AS 数量 FROM RptZTKCWare_Rows r WHERE (r.Posted = 0 OR r.Kind = ''补货'') AND r.Goods_No = @p0 AND (r.Warehouse_No = @p1 OR (IFNULL(@p1, '''') = '''' AND r.Warehouse_No IN (SELECT Warehouse_No FROM WarehouseFilter))) ORDER BY r.Date, r.Size');

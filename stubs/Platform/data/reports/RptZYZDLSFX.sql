@@ -13,6 +13,9 @@ INSERT INTO RptZYZDLSFX_Rows (BillID, Manual_ID, Kind, Goods_No, ColorID, Long, 
     ('B006', 'M-06', '出货', 'G3001', '04', '', 'F',  'W03', 'C04', 'S03', 'V0004', 'Q03', 'A02', 'admin', '2024-06-10', '2024-06-11', '2024-06-09', 1, 5,  '次品'),
     ('B007', 'M-07', '出货', 'G1001', '02', '', 'XL', 'W01', 'C01', 'S01', 'V0002', 'Q02', 'A02', 'admin', '2024-04-20', '2024-04-21', '2024-04-19', 1, 9,  '');
 
+-- The 占比 columns are each line's share of the grand total (库存$吊牌额, 毛利, 销售$生意额 summed over all lines),
+-- so the summed shares of a group are the group's share; the real server divides by the total of the rows the
+-- query answers (#库存吊牌额汇总# ...), which equals this one when no condition narrows the lines.
 CREATE VIEW RptZYZDLSFX AS
 SELECT
     r.Customer_ID AS "店铺编号",
@@ -28,7 +31,7 @@ SELECT
     NULL AS "图片",
     g.UnitPrice AS "吊牌价",
     r.Quantity * g.UnitPrice * 1 AS "库存$吊牌额",
-    0.85 AS "库存$吊牌额占比",
+    r.Quantity * g.UnitPrice * 1.0 / (SELECT SUM(t.Quantity * tg.UnitPrice) FROM RptZYZDLSFX_Rows t JOIN Goods tg ON tg.Goods_No = t.Goods_No) AS "库存$吊牌额占比",
     g.UnitPrice AS "现零售价",
     r.Quantity * g.UnitPrice * 0.8 AS "库存$零售额",
     g.CostPrice AS "计划成本价",
@@ -41,14 +44,14 @@ SELECT
     r.Quantity * g.CostPrice * 1 AS "库存$加工成本额",
     r.Quantity * g.CostPrice * 1 AS "销售$加工成本额",
     r.Quantity * 3 AS "毛利",
-    0.85 AS "毛利占比",
+    r.Quantity * 3.0 / (SELECT SUM(t.Quantity * 3) FROM RptZYZDLSFX_Rows t) AS "毛利占比",
     0.85 AS "利润率",
     r.Quantity * 2 AS "累计进货数",
     r.Quantity * 1 AS "累计销售数",
     r.Quantity AS "销售$数量",
     r.Quantity * g.UnitPrice * 1 AS "销售$吊牌额",
     r.Quantity * g.UnitPrice * 0.8 AS "销售$生意额",
-    0.85 AS "销售$生意额占比",
+    r.Quantity * g.UnitPrice * 0.8 / (SELECT SUM(t.Quantity * tg.UnitPrice * 0.8) FROM RptZYZDLSFX_Rows t JOIN Goods tg ON tg.Goods_No = t.Goods_No) AS "销售$生意额占比",
     r.Quantity * 3 AS "销售$平均售价",
     ROUND(0.8 + r.Quantity / 100.0, 2) AS "销售$平均折扣",
     r.Quantity * 2 AS "库存$数量",
