@@ -111,6 +111,18 @@ namespace CalraVia.Tests
         }
 
         [Fact]
+        public void GetRptData_AnItemThatListsItsOwnAliasesComesBackAsTheListedColumns()
+        {
+            DataTable items = WarehouseCondition.CreateOutItemTable();
+            WarehouseCondition.OutItemAdd(items, "货号", "g.Goods_No", true, true);
+            WarehouseCondition.OutItemAdd(items, "实际成本单价", "sum(b.CostPrice) as 原单数$实际成本单价,sum(b.CostPrice) as 实收数$实际成本单价", false, false);
+            DataSet ds = new DataSet("RptPuReceiptBy3");
+            ds.Tables.Add(items);
+            DataTable rows = Report.GetRptData("RptPuReceiptBy3", ds, "admin").Tables["ReportData"];
+            Assert.Equal(new[] { "货号", "原单数$实际成本单价", "实收数$实际成本单价" }, rows.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+        }
+
+        [Fact]
         public void SavedOutputItems_ArePerOperatorAndASaveReplacesTheLast()
         {
             DataTable items = WarehouseCondition.CreateOutItemTable();

@@ -1,4 +1,7 @@
+using System;
 using System.Data;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace CalraVia.Tests
@@ -8,15 +11,18 @@ namespace CalraVia.Tests
     public class Screens7Tests
     {
         private const string May = "dateBegin=2024-05-01;dateEnd=2024-06-30";
+        private const string Carton = "BillDateBegin=2024-05-01;BillDateEnd=2024-06-30;PostedDateBegin=;PostedDateEnd=";
 
         [Theory]
         [InlineData("AvailableBalanceReport", "cTreCustomer=C01", 1)]
         [InlineData("Rpt_BalanceTotal", "popupEditE1=VIP卡号,姓名,累计余额;deBegin=2024-05-01;dateEnd=2024-06-30;bmsVip=V0001", 1)]
         [InlineData("Rpt_CustomerInfo", "popupEditE1=店铺编号,店铺简称;cTreCustomer=C01,C02", 2)]
         [InlineData("Rpt_GoodsInfo", "popupEditE1=货号,吊牌价;bmsGoods=G1001,G2001", 2)]
+        [InlineData("Rpt_ReceivableDetail", "cTreCustomer=C01;dateBegin=2024-05-01;dateEnd=2024-05-31", 4)]
         [InlineData("Rpt_SupplyInfo", "popupEditE1=供应商编号,供应商简称;bmsSupply=S02", 1)]
         [InlineData("Rpt_Warehouse_Delivery1", "popupEditE1=店铺编号,货号,数量;" + May + ";bmsWarehouse=W01", 2)]
         [InlineData("Rpt_Warehouse_Delivery3", "popupEditE1=调出仓库,货号,数量;" + May + ";bmsWarehouseOut=W02", 2)]
+        [InlineData("Rpt_Warehouse_IO", "pemWarehouse=W01;" + May + ";popupEditE1=货号,进货数量,发货数量", 2)]
         [InlineData("Rpt_Warehouse_Pureceipt2", "popupEditE1=调入仓库,货号,数量;" + May + ";bmsGoods=G1001", 1)]
         [InlineData("Rpt_Warehouse_Pureturn", "popupEditE1=供应商编号,货号,数量;" + May + ";bmsSupply=S01", 2)]
         [InlineData("Rpt_Warehouse_UseableStock", "popupEditE1=仓库编号,货号,吊牌额;bmsWarehouse=W02", 2)]
@@ -30,12 +36,15 @@ namespace CalraVia.Tests
         [InlineData("RptAssignScalarAutoUsableStock", "bssWarehouse=W01;bmsGoods=G1001", 1)]
         [InlineData("RptBarcode", "popupEditE1=货号,条形码;bmsGoods=G1001", 3)]
         [InlineData("RptChargesEx", "popupEditE1=店铺编号,费用金额;" + May + ";cTreCustomer=C01", 1)]
+        [InlineData("RptCarton", Carton + ";bmsDeliveryWarehouse=W01", 2)]
+        [InlineData("RptCarton", Carton + ";chkOutMode=调出装箱,仓库收退货装箱;bmsWarehouse=W01", 2)]
         [InlineData("RptCheck", "popupEditE1=店铺编号,货号,数量;" + May + ";cTreCustomer=C02", 2)]
         [InlineData("RptCIOS", "popupEditE1=货号,数量;" + May + ";bmsGoods=G1001", 1)]
         [InlineData("RptCJCC12_EX", "popupEditE1=店铺编号,货号,数量;" + May + ";cTreCustomer=C01", 1)]
         [InlineData("RptCommissionIO", "popupEditE1=货号,数量;" + May + ";bmsGoods=G1001", 1)]
         [InlineData("RptCompanyCostPlan", "popupEditE1=货号,成本价;bmsGoods=G1001", 1)]
         [InlineData("RptCostAdjust", "popupEditE1=货号,调整金额;dateBegin=2024-05-01;dateEnd=2024-05-12", 3)]
+        [InlineData("RptCostSummary", "pesCostAccount=CA01;cbEndDate=#1;popupEditE1=季节", 3)]
         [InlineData("RptCustcxhdpgu", "popupEditE1=店铺编号,货号;cTreCustomer=C01", 1)]
         [InlineData("RptCustomerAccountGather", "cTreCustomer=C01;detBeginDate=2024-05-01;detEndDate=2024-06-30", 1)]
         [InlineData("RptCustomerAccountPeriod", "cTreCustomer=C01", 1)]
@@ -48,6 +57,200 @@ namespace CalraVia.Tests
             DataTable table = Ui.QueryScreen(screen, conditions);
             Assert.True(table != null, screen + ": " + string.Join(" / ", Ui.Messages));
             Assert.Equal(rows, table.Rows.Count);
+        }
+
+        private static string Distinct(DataTable table, string column)
+        {
+            return string.Join(",", table.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[column])).Distinct().OrderBy(s => s, StringComparer.Ordinal));
+        }
+
+        private static int RowOf(DataTable table, string column, string value)
+        {
+            return table.Rows.Cast<DataRow>().ToList().FindIndex(r => Convert.ToString(r[column]) == value);
+        }
+
+        /// <summary>Picks rows of a picker in its dialog as a user does: ticks the rows whose key is given, then OK.</summary>
+        private static string[] Pick(Torvoza.Controls.SelectButtonEdit picker, params string[] keys)
+        {
+            return Ui.WhileModal<Torvoza.Controls.SelectDialog, string[]>(() => picker.ShowSelectDialog(), dialog =>
+            {
+                DataView rows = (DataView)Ui.All(dialog).OfType<DataGridView>().First().DataSource;
+                string[] listed = rows.Cast<DataRowView>().Select(r => Convert.ToString(r.Row[1])).ToArray();
+                foreach (DataRowView row in rows.Cast<DataRowView>().Where(r => keys.Contains(Convert.ToString(r.Row[1]))).ToList())
+                    dialog.SetChecked(row.Row, true);
+                Ui.All(dialog).OfType<Button>().First(b => b.Text == "确定").PerformClick();
+                return listed;
+            });
+        }
+
+        /// <summary>The user leaves the box: its Validating handlers run.</summary>
+        private static void Leave(Control control)
+        {
+            typeof(Control).GetMethod("OnValidating", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(control, new object[] { new System.ComponentModel.CancelEventArgs() });
+        }
+
+        [Fact]
+        public void RptAssignScalarBalance_ListsTheQuotasOfTheWarehouse_AndDrillsDownToTheDeliveriesOfASize()
+        {
+            Form form = Ui.Open("RptAssignScalarBalance");
+            var warehouse = Ui.Find<Torvoza.Controls.SelectControl>(form, "sltWarehouse");
+            var quota = Ui.Find<Torvoza.Controls.ButtonEditMultiSelect>(form, "bmsAssignScalar");
+            Pick(warehouse, "W01");
+            Leave(warehouse);
+            Assert.Null(Ui.Query(form));
+            Assert.Contains("请选择对应额度！", Ui.Messages);
+
+            Assert.Equal(new[] { "A01", "A02" }, Pick(quota, "A01"));
+            Ui.SetConditions(form, "popupEditE1=尺码");
+            DataTable rows = Ui.Query(form);
+            Assert.Equal("A01", Distinct(rows, "额度编号"));
+            Assert.Equal("L,M", Distinct(rows, "尺码"));
+            Assert.Equal(150m, rows.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["可用余额"])));
+
+            int row = rows.Rows.Cast<DataRow>().ToList().FindIndex(r => Convert.ToString(r["货号"]) == "G1001" && Convert.ToString(r["尺码"]) == "M");
+            DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
+            string bills = Ui.WhileModal<CalraVia.Generic.DetailForm, string>(
+                () => UiGrid.DoubleClickCell(panel.GridControl, row, "发货数"),
+                detail => Distinct((DataTable)detail.GridControl.DataSource, "发货单号"));
+            Assert.Equal("FH001,FH002", bills);
+            form.Close();
+        }
+
+        [Fact]
+        public void Rpt_Warehouse_UseableStock_DrillsDownToTheOccupyingBillsOfThePickedWarehouses()
+        {
+            Form form = Ui.Open("Rpt_Warehouse_UseableStock");
+            // Without 仓库编号 the row stands for all picked warehouses: they go to the detail as a zipped DataSet.
+            Ui.SetConditions(form, "popupEditE1=货号,颜色,内长;bmsWarehouse=W01;chkSize=1");
+            DataTable rows = Ui.Query(form);
+            Assert.Equal("G1001,G1002", Distinct(rows, "货号"));
+            Assert.Equal(13m, Convert.ToDecimal(rows.Rows[RowOf(rows, "货号", "G1001")]["占用数"]));
+
+            DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
+            string bills = Ui.WhileModal<CalraVia.Generic.DetailForm, string>(
+                () => UiGrid.DoubleClickCell(panel.GridControl, RowOf(rows, "货号", "G1001"), "占用数"),
+                detail => Distinct((DataTable)detail.GridControl.DataSource, "单号"));
+            Assert.Equal("PH101,PH102", bills);
+            form.Close();
+        }
+
+        [Fact]
+        public void RptCJCC12_EX_DrillsDownToTheBillsOfTheClickedMovement()
+        {
+            Form form = Ui.Open("RptCJCC12_EX");
+            Ui.SetConditions(form, "popupEditE1=店铺编号,货号,颜色编号,数量;dateBegin=2024-05-01;dateEnd=2024-05-31;cTreCustomer=C01");
+            DataTable rows = Ui.Query(form);
+            int row = RowOf(rows, "颜色编号", "01");
+            Assert.Equal(5m, Convert.ToDecimal(rows.Rows[row]["店铺核销$数量"]));
+            Assert.Equal(30m, Convert.ToDecimal(rows.Rows[row]["收仓库出货$数量"]));
+
+            DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
+            string bills = Ui.WhileModal<CalraVia.Generic.DetailForm, string>(
+                () => UiGrid.DoubleClickCell(panel.GridControl, row, "店铺核销$数量"),
+                detail => Distinct((DataTable)detail.GridControl.DataSource, "单号"));
+            Assert.Equal("K0007,K0008", bills);
+            form.Close();
+        }
+
+        [Fact]
+        public void RptCustomerAccountGather_DrillsDownByMovementKind()
+        {
+            Form form = Ui.Open("RptCustomerAccountGather");
+            Ui.SetConditions(form, "cTreCustomer=C01;detBeginDate=2024-05-01;detEndDate=2024-06-30");
+            DataTable rows = Ui.Query(form);
+            Assert.Equal(3650m, Convert.ToDecimal(rows.Rows[0]["出货"]));
+            Assert.Equal(1300m, Convert.ToDecimal(rows.Rows[0]["本期结存"]));
+
+            DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
+            string shipped = Ui.WhileModal<CalraVia.Generic.DetailForm, string>(
+                () => UiGrid.DoubleClickCell(panel.GridControl, 0, "出货"),
+                detail => Distinct((DataTable)detail.GridControl.DataSource, "单号"));
+            Assert.Equal("FH001,FH002", shipped);
+            string returned = Ui.WhileModal<CalraVia.Generic.DetailForm, string>(
+                () => UiGrid.DoubleClickCell(panel.GridControl, 0, "退货"),
+                detail => Distinct((DataTable)detail.GridControl.DataSource, "单号"));
+            Assert.Equal("TH001", returned);
+            form.Close();
+        }
+
+        [Fact]
+        public void Rpt_BalanceTotal_DrillsDownToTheCardsSpending()
+        {
+            Form form = Ui.Open("Rpt_BalanceTotal");
+            Ui.SetConditions(form, "popupEditE1=VIP卡号,姓名,余额调整,消费减额,累计余额;deBegin=2024-05-01;dateEnd=2024-06-30;bmsVip=V0001");
+            DataTable rows = Ui.Query(form);
+            Assert.Equal(643m, Convert.ToDecimal(rows.Rows[0]["累计余额"]));
+
+            DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
+            string bills = Ui.WhileModal<CalraVia.Generic.DetailForm, string>(
+                () => UiGrid.DoubleClickCell(panel.GridControl, 0, "消费减额"),
+                detail => Distinct((DataTable)detail.GridControl.DataSource, "单号"));
+            Assert.Equal("K0001,K0005", bills);
+            form.Close();
+        }
+
+        [Fact]
+        public void RptCustomerAssignScalar_ListsTheQuotasOfThePickedWarehouse_AndQueriesThePickedOne()
+        {
+            Form form = Ui.Open("RptCustomerAssignScalar");
+            var warehouse = Ui.Find<Torvoza.Controls.ButtonEditMultiSelect>(form, "bmsWarehouse");
+            Ui.SetConditions(form, "bmsWarehouse=W01");
+            typeof(Control).GetMethod("OnValidated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(warehouse, new object[] { EventArgs.Empty });
+            var quota = Ui.Find<Torvoza.Controls.SelectButtonEdit>(form, "chkAssignScalar");
+            Assert.Equal(new[] { "A01", "A02" }, Pick(quota, "A02"));
+
+            DataTable rows = Ui.Query(form);
+            Assert.Equal("A02", Distinct(rows, "额度编号"));
+            Assert.Equal("C01,C03", Distinct(rows, "店铺编号"));
+            form.Close();
+        }
+
+        [Fact]
+        public void RptCheck_OffersTheWeatherOfTheBills_AndFiltersBySaleType()
+        {
+            Form form = Ui.Open("RptCheck");
+            // The weather items are offered because the server's Check table has a Weather column.
+            Ui.SetConditions(form, "popupEditE1=店铺编号,货号,天气,数量;" + May + ";cTreCustomer=C01");
+            DataTable rows = Ui.Query(form);
+            Assert.Equal("G1001", Distinct(rows, "货号"));
+            Assert.Equal("晴,雷阵雨", Distinct(rows, "天气"));
+
+            // Online shipping is left out until the user ticks it.
+            Ui.SetConditions(form, "chkCheckType=正常销售,预售直发,预售自提,线上发货");
+            rows = Ui.Query(form);
+            Assert.Equal("G1001,G1002", Distinct(rows, "货号"));
+            form.Close();
+        }
+
+        [Fact]
+        public void RptAgentPuReturn_OffersTheMaterialPriceWhenTheOptionIsOn()
+        {
+            DataTable rows = Ui.QueryScreen("RptAgentPuReturn", "popupEditE1=退货仓库编号,货号,物料金额;BillDateBegin=2024-05-01;BillDateEnd=2024-06-30;PostedDateBegin=;PostedDateEnd=;radioGroupPostStatus=#2;bmsGoods=G1001");
+            Assert.Equal(680m, Convert.ToDecimal(rows.Rows[0]["物料金额"]));
+        }
+
+        [Fact]
+        public void Rpt_ReceivableDetail_AsksForTheShop()
+        {
+            Assert.Null(Ui.QueryScreen("Rpt_ReceivableDetail", "dateBegin=2024-05-01;dateEnd=2024-05-31"));
+            Assert.Contains("请选择店铺", Ui.Messages);
+        }
+
+        [Fact]
+        public void Rpt_ReceivableDetail_OpensTheLinesOfTheClickedBill()
+        {
+            Form form = Ui.Open("Rpt_ReceivableDetail");
+            Ui.SetConditions(form, "cTreCustomer=C01;dateBegin=2024-05-01;dateEnd=2024-05-31");
+            DataTable rows = Ui.Query(form);
+            Assert.Equal("F0001,F0002,H0001,R0001", Distinct(rows, "单号"));
+            DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
+            string goods = Ui.WhileModal<CalraVia.Warehouse.Rpt_Detail, string>(
+                () => UiGrid.DoubleClickCell(panel.GridControl, RowOf(rows, "单号", "F0001"), "单号"),
+                detail => Distinct((DataTable)detail.dorvitecGridControl1.DataSource, "货号"));
+            Assert.Equal("G1001,G1002", goods);
+            form.Close();
         }
     }
 }

@@ -239,7 +239,7 @@ namespace CalraVia.Warehouse
             // the selection itself, so an OutModeFilter table is added on every query.
             if (chkOutMode.SelectProperties.DataSource != null)
             {
-                dt = chkOutMode.SelectProperties.GetSelectedDataTable(true).Copy();
+                dt = chkOutMode.SelectProperties.GetSelectedDataTable(false).Copy();
                 dt.TableName = "OutModeFilter";
                 dataSet.Tables.Add(dt);
             }

@@ -206,12 +206,32 @@ namespace Torvoza.Fgs.Agent
                 if (hasFieldName && string.IsNullOrWhiteSpace(Convert.ToString(row["FieldName"]))) continue;
                 string caption = Convert.ToString(row["FieldCaption"]).Trim();
                 if (caption.Length == 0 || items.Exists(i => i.Caption == caption)) continue;
+                // An item whose FieldName carries its own alias list ("SUM(..) as 原单数$X, SUM(..) as 实收数$X")
+                // comes back as the listed columns.
+                string[] aliases = hasFieldName ? AliasList(Convert.ToString(row["FieldName"])) : new string[0];
+                if (aliases.Length > 1)
+                {
+                    foreach (string alias in aliases)
+                    {
+                        string aliasColumn = ServerDatabase.FindColumn(columns, alias);
+                        if (aliasColumn != null && !items.Exists(i => i.Caption == alias)) items.Add(new Item { Caption = alias, Column = aliasColumn, IsGroup = false });
+                    }
+                    continue;
+                }
                 string column = ServerDatabase.FindColumn(columns, caption);
                 // The size and size-class placeholders are worked out here; other captions the
                 // source lacks are left out.
                 if (column == null && caption != SizeCaption && caption != SizeClassCaption) continue;
                 items.Add(new Item { Caption = caption, Column = column, IsGroup = hasGroup ? ToBool(row["IsGroup"]) : null });
             }
+        }
+
+        private static string[] AliasList(string fieldName)
+        {
+            List<string> names = new List<string>();
+            foreach (Match m in Regex.Matches(fieldName ?? "", @"\bas\s+\[?([^\s,\[\]()]+)\]?\s*(,|$)", RegexOptions.IgnoreCase))
+                names.Add(m.Groups[1].Value);
+            return names.ToArray();
         }
 
         private static bool? ToBool(object value)

@@ -1,19 +1,24 @@
--- RptCJCC12_EX (RptCJCC12_EX): bill rows by goods, warehouse, shop, supplier and date. Recipe: RptStock.sql.
+-- RptCJCC12_EX (店铺进出存): shop movements by goods. Each row is one movement of a kind (the screen's detail type
+-- codes: ShopTin1 收仓库出货, ShopTin2 店铺调入, ShopTin3 店铺采购收货, ShopTout 店铺调出, vn_Check 店铺核销 ...);
+-- the eleven <movement>$数量 band columns always come back (ReportFixedItem). Recipe: RptStock.sql.
 -- Filters: pickers restrict Goods_No / Warehouse_No / Customer_ID / Supply_No / VIP; date, bill and posted
 -- conditions (OtherFilter) restrict Date, PostDate, InputDate, BillID, Operator, Posted.
 CREATE TABLE RptCJCC12_EX_Rows (
-    BillNo TEXT, Date TEXT, PostDate TEXT, InputDate TEXT, Posted INTEGER, Operator TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT,
+    Kind TEXT, BillNo TEXT, Date TEXT, PostDate TEXT, InputDate TEXT, Posted INTEGER, Operator TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT,
     Size TEXT, Quantity INTEGER, Warehouse_No TEXT, InWarehouse_No TEXT, Customer_ID TEXT, Supply_No TEXT, VIP TEXT);
 
-INSERT INTO RptCJCC12_EX_Rows (BillNo, Date, PostDate, InputDate, Posted, Operator, Goods_No, ColorID, Long, Size, Quantity, Warehouse_No, InWarehouse_No, Customer_ID, Supply_No, VIP) VALUES
-    ('B0001', '2024-05-02', '2024-05-03', '2024-05-02', 1, 'admin', 'G1001', '01', '', 'S',  10, 'W01', 'W02', 'C01', 'S01', 'V0001'),
-    ('B0001', '2024-05-02', '2024-05-03', '2024-05-02', 1, 'admin', 'G1001', '01', '', 'M',  20, 'W01', 'W02', 'C01', 'S01', 'V0001'),
-    ('B0002', '2024-05-06', '2024-05-07', '2024-05-06', 1, 'admin', 'G1002', '02', '', 'L',   5, 'W01', 'W03', 'C02', 'S01', 'V0002'),
-    ('B0003', '2024-05-10', NULL,         '2024-05-09', 0, 'clerk', 'G2001', '03', '', '30',  8, 'W02', 'W01', 'C02', 'S02', 'V0003'),
-    ('B0003', '2024-05-10', NULL,         '2024-05-09', 0, 'clerk', 'G2001', '03', '', '32', 12, 'W02', 'W01', 'C03', 'S02', 'V0003'),
-    ('B0004', '2024-05-15', '2024-05-16', '2024-05-15', 1, 'admin', 'G3001', '04', '', 'F',   3, 'W03', 'W01', 'C03', 'S03', 'V0004'),
-    ('B0005', '2024-05-20', '2024-05-21', '2024-05-20', 1, 'clerk', 'G2002', '01', '', '28',  6, 'W02', 'W01', 'C04', 'S02', 'V0004'),
-    ('B0006', '2024-06-03', '2024-06-04', '2024-06-03', 1, 'admin', 'G1001', '02', '', 'XL',  4, 'W01', 'W02', 'C01', 'S01', 'V0001');
+INSERT INTO RptCJCC12_EX_Rows (Kind, BillNo, Date, PostDate, InputDate, Posted, Operator, Goods_No, ColorID, Long, Size, Quantity, Warehouse_No, InWarehouse_No, Customer_ID, Supply_No, VIP) VALUES
+    ('ShopTin1', 'B0001', '2024-05-02', '2024-05-03', '2024-05-02', 1, 'admin', 'G1001', '01', '', 'S',  10, 'W01', 'W02', 'C01', 'S01', 'V0001'),
+    ('ShopTin1', 'B0001', '2024-05-02', '2024-05-03', '2024-05-02', 1, 'admin', 'G1001', '01', '', 'M',  20, 'W01', 'W02', 'C01', 'S01', 'V0001'),
+    ('ShopTin2', 'B0002', '2024-05-06', '2024-05-07', '2024-05-06', 1, 'admin', 'G1002', '02', '', 'L',   5, 'W01', 'W03', 'C02', 'S01', 'V0002'),
+    ('vn_Check', 'B0003', '2024-05-10', NULL,         '2024-05-09', 0, 'clerk', 'G2001', '03', '', '30',  8, 'W02', 'W01', 'C02', 'S02', 'V0003'),
+    ('ShopTout', 'B0003', '2024-05-10', NULL,         '2024-05-09', 0, 'clerk', 'G2001', '03', '', '32', 12, 'W02', 'W01', 'C03', 'S02', 'V0003'),
+    ('Dealereturn1', 'B0004', '2024-05-15', '2024-05-16', '2024-05-15', 1, 'admin', 'G3001', '04', '', 'F',   3, 'W03', 'W01', 'C03', 'S03', 'V0004'),
+    ('ShopTin3', 'B0005', '2024-05-20', '2024-05-21', '2024-05-20', 1, 'clerk', 'G2002', '01', '', '28',  6, 'W02', 'W01', 'C04', 'S02', 'V0004'),
+    ('vn_Check', 'B0006', '2024-06-03', '2024-06-04', '2024-06-03', 1, 'admin', 'G1001', '02', '', 'XL',  4, 'W01', 'W02', 'C01', 'S01', 'V0001'),
+    ('vn_Check', 'K0007', '2024-05-12', '2024-05-12', '2024-05-12', 1, 'admin', 'G1001', '01', '', 'M',  3, 'W01', NULL, 'C01', 'S01', 'V0001'),
+    ('vn_Check', 'K0008', '2024-05-26', '2024-05-26', '2024-05-26', 1, 'admin', 'G1001', '01', '', 'L',  2, 'W01', NULL, 'C01', 'S01', 'V0002'),
+    ('vn_Check', 'K0009', '2024-07-02', '2024-07-02', '2024-07-02', 1, 'admin', 'G1001', '01', '', 'S',  1, 'W01', NULL, 'C01', 'S01', 'V0001');
 
 CREATE VIEW RptCJCC12_EX AS
 SELECT
@@ -28,6 +33,17 @@ SELECT
     r.Goods_No || r.ColorID || r.Size AS "条形码",
     r.Quantity AS "数量",
     r.Quantity AS "在途数量",
+    CASE WHEN r.Kind = 'ShopTin3' THEN r.Quantity ELSE 0 END AS "店铺采购收货$数量",
+    CASE WHEN r.Kind = 'ShopTin1' THEN r.Quantity ELSE 0 END AS "收仓库出货$数量",
+    CASE WHEN r.Kind = 'ShopTin2' THEN r.Quantity ELSE 0 END AS "店铺调入$数量",
+    CASE WHEN r.Kind = 'ShopTout' THEN r.Quantity ELSE 0 END AS "店铺调出$数量",
+    CASE WHEN r.Kind = 'vn_Check' THEN r.Quantity ELSE 0 END AS "店铺核销$数量",
+    CASE WHEN r.Kind = 'vn_Check1' THEN r.Quantity ELSE 0 END AS "店铺核销(预售直发)$数量",
+    CASE WHEN r.Kind = 'vn_Check2' THEN r.Quantity ELSE 0 END AS "店铺核销(预售自提)$数量",
+    CASE WHEN r.Kind = 'vn_Check3' THEN r.Quantity ELSE 0 END AS "线上订单发货$数量",
+    CASE WHEN r.Kind = 'Dealereturn2' THEN r.Quantity ELSE 0 END AS "店铺采购退货$数量",
+    CASE WHEN r.Kind = 'Dealereturn1' THEN r.Quantity ELSE 0 END AS "店铺退货$数量",
+    CASE WHEN r.Kind = 'Balance2' THEN r.Quantity ELSE 0 END AS "店铺损益$数量",
     g.UnitPrice AS "吊牌价",
     r.Quantity * g.UnitPrice AS "吊牌额",
     g.UnitPrice * 0.9 AS "零售价",
@@ -200,3 +216,32 @@ LEFT JOIN Supply s ON s.Supply_No = r.Supply_No
 LEFT JOIN CustomerVip v ON v.VIP = r.VIP
 LEFT JOIN Customer vc ON vc.Customer_ID = v.Customer_ID
 LEFT JOIN Operators op ON op.UserNo = r.Operator;
+
+INSERT INTO ReportFixedItem (Module, Position, Caption, IsGroup) VALUES
+    ('RptCJCC12_EX', 1, '店铺采购收货$数量', 0),
+    ('RptCJCC12_EX', 2, '收仓库出货$数量', 0),
+    ('RptCJCC12_EX', 3, '店铺调入$数量', 0),
+    ('RptCJCC12_EX', 4, '店铺调出$数量', 0),
+    ('RptCJCC12_EX', 5, '店铺核销$数量', 0),
+    ('RptCJCC12_EX', 6, '店铺核销(预售直发)$数量', 0),
+    ('RptCJCC12_EX', 7, '店铺核销(预售自提)$数量', 0),
+    ('RptCJCC12_EX', 8, '线上订单发货$数量', 0),
+    ('RptCJCC12_EX', 9, '店铺采购退货$数量', 0),
+    ('RptCJCC12_EX', 10, '店铺退货$数量', 0),
+    ('RptCJCC12_EX', 11, '店铺损益$数量', 0);
+
+-- Drill-down on a <movement>$数量 cell: @p0 shop, @p1 goods, @p2 colour, @p3 long, @p4 the movement's detail type
+-- (one of the eleven codes above), @p5/@p6 the date range, @p7 the opening-date mode. Sizes across (S1..S4).
+INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptCJCC12_EX', '',
+'SELECT r.BillNo AS 单号, r.Date AS 日期, r.Customer_ID AS 店铺编号, r.Goods_No AS 货号, r.ColorID AS 颜色编号, r.Long AS 内长,
+        SUM(CASE WHEN z.Position = 1 THEN r.Quantity END) AS S1, SUM(CASE WHEN z.Position = 2 THEN r.Quantity END) AS S2,
+        SUM(CASE WHEN z.Position = 3 THEN r.Quantity END) AS S3, SUM(CASE WHEN z.Position = 4 THEN r.Quantity END) AS S4,
+        SUM(r.Quantity) AS 数量, g.Size_Class AS __SizeClass__
+ FROM RptCJCC12_EX_Rows r
+ JOIN Goods g ON g.Goods_No = r.Goods_No
+ LEFT JOIN SizeClass z ON z.Size_Class = g.Size_Class AND z.Size = r.Size
+ WHERE r.Kind = @p4 AND r.Customer_ID = @p0 AND r.Goods_No = @p1
+   AND (@p2 = '''' OR r.ColorID = @p2) AND (@p3 = '''' OR r.Long = @p3)
+   AND r.Date >= substr(@p5, 1, 10) AND r.Date <= substr(@p6, 1, 10)
+ GROUP BY r.BillNo, r.Goods_No, r.ColorID, r.Long
+ ORDER BY r.Date, r.BillNo');

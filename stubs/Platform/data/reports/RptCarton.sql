@@ -1,23 +1,30 @@
--- RptCarton (RptCarton): cartons and their goods. Recipe: RptStock.sql.
--- Filters: pickers restrict Goods_No / Warehouse_No / Customer_ID / Supply_No / VIP; date, bill and posted
--- conditions (OtherFilter) restrict Date, PostDate, InputDate, BillID, Operator, Posted.
+-- RptCarton (装箱查询): cartons packed for deliveries and their goods. Nine condition tables: DeliveryWarehouseFilter,
+-- DeliverySupplyFilter, DeliveryCustomerFilter (the bill's sending side -> DeliveryWarehouse / DeliverySupply /
+-- DeliveryCustomer), WarehouseFilter, CustomerFilter, SupplyFilter (the receiving side -> Warehouse_No /
+-- Customer_ID / Supply_No), GoodsFilter -> Goods_No, OutModeFilter (packing kind, picker key = its caption) ->
+-- OutMode, and OutItem; OtherFilter BillID, BillDateBegin/End -> BillDate, PostedDateBegin/End -> PostedDate.
+-- Recipe: RptStock.sql.
 CREATE TABLE RptCarton_Rows (
-    BillNo TEXT, Date TEXT, PostDate TEXT, InputDate TEXT, Posted INTEGER, Operator TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT,
-    Size TEXT, Quantity INTEGER, Warehouse_No TEXT, InWarehouse_No TEXT, Customer_ID TEXT, Supply_No TEXT, VIP TEXT);
+    BoxNo TEXT, BillID TEXT, OutMode TEXT, BillDate TEXT, PostedDate TEXT, Status TEXT, Operator TEXT, InputDate TEXT,
+    DeliveryWarehouse TEXT, DeliverySupply TEXT, DeliveryCustomer TEXT, Warehouse_No TEXT, Customer_ID TEXT, Supply_No TEXT,
+    Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT, Quantity INTEGER);
 
-INSERT INTO RptCarton_Rows (BillNo, Date, PostDate, InputDate, Posted, Operator, Goods_No, ColorID, Long, Size, Quantity, Warehouse_No, InWarehouse_No, Customer_ID, Supply_No, VIP) VALUES
-    ('B0001', '2024-05-02', '2024-05-03', '2024-05-02', 1, 'admin', 'G1001', '01', '', 'S',  10, 'W01', 'W02', 'C01', 'S01', 'V0001'),
-    ('B0001', '2024-05-02', '2024-05-03', '2024-05-02', 1, 'admin', 'G1001', '01', '', 'M',  20, 'W01', 'W02', 'C01', 'S01', 'V0001'),
-    ('B0002', '2024-05-06', '2024-05-07', '2024-05-06', 1, 'admin', 'G1002', '02', '', 'L',   5, 'W01', 'W03', 'C02', 'S01', 'V0002'),
-    ('B0003', '2024-05-10', NULL,         '2024-05-09', 0, 'clerk', 'G2001', '03', '', '30',  8, 'W02', 'W01', 'C02', 'S02', 'V0003'),
-    ('B0003', '2024-05-10', NULL,         '2024-05-09', 0, 'clerk', 'G2001', '03', '', '32', 12, 'W02', 'W01', 'C03', 'S02', 'V0003'),
-    ('B0004', '2024-05-15', '2024-05-16', '2024-05-15', 1, 'admin', 'G3001', '04', '', 'F',   3, 'W03', 'W01', 'C03', 'S03', 'V0004'),
-    ('B0005', '2024-05-20', '2024-05-21', '2024-05-20', 1, 'clerk', 'G2002', '01', '', '28',  6, 'W02', 'W01', 'C04', 'S02', 'V0004'),
-    ('B0006', '2024-06-03', '2024-06-04', '2024-06-03', 1, 'admin', 'G1001', '02', '', 'XL',  4, 'W01', 'W02', 'C01', 'S01', 'V0001');
+INSERT INTO RptCarton_Rows (BoxNo, BillID, OutMode, BillDate, PostedDate, Status, Operator, InputDate,
+    DeliveryWarehouse, DeliverySupply, DeliveryCustomer, Warehouse_No, Customer_ID, Supply_No, Goods_No, ColorID, Long, Size, Quantity) VALUES
+    ('X0001', 'PH001', '配货装箱', '2024-05-03', '2024-05-04', '已发货', 'admin', '2024-05-03 10:20:00', 'W01', NULL, NULL, NULL, 'C01', NULL, 'G1001', '01', '', 'M', 20),
+    ('X0001', 'PH001', '配货装箱', '2024-05-03', '2024-05-04', '已发货', 'admin', '2024-05-03 10:20:00', 'W01', NULL, NULL, NULL, 'C01', NULL, 'G1001', '01', '', 'L', 10),
+    ('X0002', 'PH002', '配货装箱', '2024-05-12', NULL, '未发货', 'clerk', '2024-05-12 09:00:00', 'W02', NULL, NULL, NULL, 'C03', NULL, 'G2001', '03', '', '30', 12),
+    ('X0003', 'DC001', '调出装箱', '2024-05-15', '2024-05-16', '已发货', 'admin', '2024-05-15 14:30:00', NULL, NULL, 'C02', 'W01', NULL, NULL, 'G1002', '02', '', 'L', 6),
+    ('X0004', 'TH001', '采购退货装箱', '2024-05-20', '2024-05-21', '已发货', 'clerk', '2024-05-20 16:00:00', 'W01', NULL, NULL, NULL, NULL, 'S02', 'G2002', '01', '', '28', 8),
+    ('X0005', 'LH001', '厂家来货装箱', '2024-05-25', '2024-05-25', '已收货', 'admin', '2024-05-25 11:10:00', NULL, 'S01', NULL, 'W01', NULL, NULL, 'G1001', '01', '', 'S', 30),
+    ('X0006', 'DR001', '仓库调入装箱', '2024-06-04', '2024-06-05', '已收货', 'admin', '2024-06-04 08:45:00', 'W02', NULL, NULL, 'W03', NULL, NULL, 'G3001', '04', '', 'F', 5),
+    ('X0007', 'ST001', '仓库收退货装箱', '2024-06-10', NULL, '未收货', 'clerk', '2024-06-10 15:00:00', NULL, NULL, 'C01', 'W01', NULL, NULL, 'G1001', '01', '', 'M', 2);
 
 CREATE VIEW RptCarton AS
 SELECT
-    'X' || r.BillNo AS "箱号",
+    r.BoxNo AS "箱号",
+    r.BillID AS "单号",
+    r.OutMode AS "装箱类型",
     r.Goods_No AS "货号",
     g.Goods_Name AS "货品名称",
     r.Quantity AS "数量",
@@ -26,7 +33,7 @@ SELECT
     r.Long AS "内长",
     r.Size AS "尺码",
     r.Goods_No || r.ColorID || r.Size AS "条形码",
-    NULL AS "箱状态",
+    r.Status AS "箱状态",
     r.Operator AS "操作人",
     op.UserName AS "操作人名称",
     r.InputDate AS "录入时间",
@@ -103,38 +110,28 @@ SELECT
     NULL AS "自定义18",
     NULL AS "自定义19",
     NULL AS "自定义20",
-    r.Date AS "过季时间",
     r.Goods_No AS Goods_No,
     g.Size_Class AS Size_Class,
+    r.DeliveryWarehouse AS DeliveryWarehouse,
+    r.DeliverySupply AS DeliverySupply,
+    r.DeliveryCustomer AS DeliveryCustomer,
     r.Warehouse_No AS Warehouse_No,
     r.Customer_ID AS Customer_ID,
     r.Supply_No AS Supply_No,
-    r.VIP AS VIP,
-    r.Date AS Date,
-    r.PostDate AS PostDate,
-    r.PostDate AS PostedDate,
-    r.InputDate AS InputDate,
-    r.Date AS BillDate,
-    r.BillNo AS BillID,
-    r.BillNo AS BillNo,
-    r.Operator AS Operator,
-    r.Operator AS Maker,
-    r.Operator AS PostUser,
-    r.Posted AS Posted
+    r.OutMode AS OutMode,
+    r.BillID AS BillID,
+    r.BillDate AS BillDate,
+    r.PostedDate AS PostedDate
 FROM RptCarton_Rows r
 JOIN Goods g ON g.Goods_No = r.Goods_No
 LEFT JOIN Supply gs ON gs.Supply_No = g.Supply_No
 LEFT JOIN Color cl ON cl.ColorID = r.ColorID
-LEFT JOIN Warehouse w ON w.Warehouse_No = r.Warehouse_No
-LEFT JOIN Warehouse w2 ON w2.Warehouse_No = r.InWarehouse_No
-LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID
-LEFT JOIN Supply s ON s.Supply_No = r.Supply_No
-LEFT JOIN CustomerVip v ON v.VIP = r.VIP
-LEFT JOIN Customer vc ON vc.Customer_ID = v.Customer_ID
 LEFT JOIN Operators op ON op.UserNo = r.Operator;
 
 INSERT INTO ReportFixedItem (Module, Position, Caption, IsGroup) VALUES
     ('RptCarton', 1, '箱号', 1),
-    ('RptCarton', 2, '货号', 1),
-    ('RptCarton', 3, '货品名称', 1),
-    ('RptCarton', 4, '数量', 0);
+    ('RptCarton', 2, '单号', 1),
+    ('RptCarton', 3, '装箱类型', 1),
+    ('RptCarton', 4, '货号', 1),
+    ('RptCarton', 5, '货品名称', 1),
+    ('RptCarton', 6, '数量', 0);

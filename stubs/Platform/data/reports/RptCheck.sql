@@ -1,19 +1,34 @@
 -- RptCheck (RptCheck): bill rows by goods, warehouse, shop, supplier and date. Recipe: RptStock.sql.
 -- Filters: pickers restrict Goods_No / Warehouse_No / Customer_ID / Supply_No / VIP; date, bill and posted
 -- conditions (OtherFilter) restrict Date, PostDate, InputDate, BillID, Operator, Posted.
+-- CheckTypeFilter (sale type picker, key ID; 线上发货 not ticked by default) -> CheckType. The weather output items
+-- are offered when the server's Check table has a Weather column (Report.IsExistsTableColumn): the bills' header
+-- table "Check" is made here when no other file made it.
+CREATE TABLE IF NOT EXISTS "Check" (CheckID TEXT PRIMARY KEY, Customer_ID TEXT, CheckDate TEXT, Weather TEXT, Temperature1 NUMERIC(5,1), Temperature2 NUMERIC(5,1));
+INSERT OR IGNORE INTO "Check" (CheckID, Customer_ID, CheckDate, Weather, Temperature1, Temperature2) VALUES
+    ('B0001', 'C01', '2024-05-02', '晴', 16, 25),
+    ('B0002', 'C02', '2024-05-06', '多云', 15, 23),
+    ('B0003', 'C02', '2024-05-10', '小雨', 14, 19),
+    ('B0004', 'C03', '2024-05-15', '晴', 22, 30),
+    ('B0005', 'C04', '2024-05-20', '阴', 23, 29),
+    ('B0006', 'C01', '2024-06-03', '雷阵雨', 21, 28),
+    ('B0007', 'C01', '2024-05-22', '晴', 18, 27);
+
 CREATE TABLE RptCheck_Rows (
+    CheckType TEXT,
     BillNo TEXT, Date TEXT, PostDate TEXT, InputDate TEXT, Posted INTEGER, Operator TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT,
     Size TEXT, Quantity INTEGER, Warehouse_No TEXT, InWarehouse_No TEXT, Customer_ID TEXT, Supply_No TEXT, VIP TEXT);
 
-INSERT INTO RptCheck_Rows (BillNo, Date, PostDate, InputDate, Posted, Operator, Goods_No, ColorID, Long, Size, Quantity, Warehouse_No, InWarehouse_No, Customer_ID, Supply_No, VIP) VALUES
-    ('B0001', '2024-05-02', '2024-05-03', '2024-05-02', 1, 'admin', 'G1001', '01', '', 'S',  10, 'W01', 'W02', 'C01', 'S01', 'V0001'),
-    ('B0001', '2024-05-02', '2024-05-03', '2024-05-02', 1, 'admin', 'G1001', '01', '', 'M',  20, 'W01', 'W02', 'C01', 'S01', 'V0001'),
-    ('B0002', '2024-05-06', '2024-05-07', '2024-05-06', 1, 'admin', 'G1002', '02', '', 'L',   5, 'W01', 'W03', 'C02', 'S01', 'V0002'),
-    ('B0003', '2024-05-10', NULL,         '2024-05-09', 0, 'clerk', 'G2001', '03', '', '30',  8, 'W02', 'W01', 'C02', 'S02', 'V0003'),
-    ('B0003', '2024-05-10', NULL,         '2024-05-09', 0, 'clerk', 'G2001', '03', '', '32', 12, 'W02', 'W01', 'C03', 'S02', 'V0003'),
-    ('B0004', '2024-05-15', '2024-05-16', '2024-05-15', 1, 'admin', 'G3001', '04', '', 'F',   3, 'W03', 'W01', 'C03', 'S03', 'V0004'),
-    ('B0005', '2024-05-20', '2024-05-21', '2024-05-20', 1, 'clerk', 'G2002', '01', '', '28',  6, 'W02', 'W01', 'C04', 'S02', 'V0004'),
-    ('B0006', '2024-06-03', '2024-06-04', '2024-06-03', 1, 'admin', 'G1001', '02', '', 'XL',  4, 'W01', 'W02', 'C01', 'S01', 'V0001');
+INSERT INTO RptCheck_Rows (CheckType, BillNo, Date, PostDate, InputDate, Posted, Operator, Goods_No, ColorID, Long, Size, Quantity, Warehouse_No, InWarehouse_No, Customer_ID, Supply_No, VIP) VALUES
+    ('正常销售', 'B0001', '2024-05-02', '2024-05-03', '2024-05-02', 1, 'admin', 'G1001', '01', '', 'S',  10, 'W01', 'W02', 'C01', 'S01', 'V0001'),
+    ('正常销售', 'B0001', '2024-05-02', '2024-05-03', '2024-05-02', 1, 'admin', 'G1001', '01', '', 'M',  20, 'W01', 'W02', 'C01', 'S01', 'V0001'),
+    ('正常销售', 'B0002', '2024-05-06', '2024-05-07', '2024-05-06', 1, 'admin', 'G1002', '02', '', 'L',   5, 'W01', 'W03', 'C02', 'S01', 'V0002'),
+    ('正常销售', 'B0003', '2024-05-10', NULL,         '2024-05-09', 0, 'clerk', 'G2001', '03', '', '30',  8, 'W02', 'W01', 'C02', 'S02', 'V0003'),
+    ('正常销售', 'B0003', '2024-05-10', NULL,         '2024-05-09', 0, 'clerk', 'G2001', '03', '', '32', 12, 'W02', 'W01', 'C03', 'S02', 'V0003'),
+    ('预售直发', 'B0004', '2024-05-15', '2024-05-16', '2024-05-15', 1, 'admin', 'G3001', '04', '', 'F',   3, 'W03', 'W01', 'C03', 'S03', 'V0004'),
+    ('预售自提', 'B0005', '2024-05-20', '2024-05-21', '2024-05-20', 1, 'clerk', 'G2002', '01', '', '28',  6, 'W02', 'W01', 'C04', 'S02', 'V0004'),
+    ('正常销售', 'B0006', '2024-06-03', '2024-06-04', '2024-06-03', 1, 'admin', 'G1001', '02', '', 'XL',  4, 'W01', 'W02', 'C01', 'S01', 'V0001'),
+    ('线上发货', 'B0007', '2024-05-22', '2024-05-22', '2024-05-22', 1, 'admin', 'G1002', '02', '', 'M',  1, 'W01', NULL, 'C01', 'S01', 'V0002');
 
 CREATE VIEW RptCheck AS
 SELECT
@@ -312,8 +327,14 @@ SELECT
     r.Operator AS Operator,
     r.Operator AS Maker,
     r.Operator AS PostUser,
-    r.Posted AS Posted
+    r.Posted AS Posted,
+    r.CheckType AS "销售类型",
+    r.CheckType AS CheckType,
+    ck.Weather AS "天气",
+    ck.Temperature1 AS "最低温度",
+    ck.Temperature2 AS "最高温度"
 FROM RptCheck_Rows r
+LEFT JOIN "Check" ck ON ck.CheckID = r.BillNo
 JOIN Goods g ON g.Goods_No = r.Goods_No
 LEFT JOIN Supply gs ON gs.Supply_No = g.Supply_No
 LEFT JOIN Color cl ON cl.ColorID = r.ColorID

@@ -1,25 +1,34 @@
--- RptCostSummary (RptCostSummary): cost summary per goods. Recipe: RptStock.sql.
--- Filters: pickers restrict Goods_No / Warehouse_No / Customer_ID / Supply_No / VIP; date, bill and posted
--- conditions (OtherFilter) restrict Date, PostDate, InputDate, BillID, Operator, Posted.
-CREATE TABLE RptCostSummary_Rows (
-    BillNo TEXT, Date TEXT, PostDate TEXT, InputDate TEXT, Posted INTEGER, Operator TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT,
-    Size TEXT, Quantity INTEGER, Warehouse_No TEXT, InWarehouse_No TEXT, Customer_ID TEXT, Supply_No TEXT, VIP TEXT);
+-- RptCostSummary (成本汇总): the cost stock of a cost account (成本户口, picker module CostAccount) at one of its
+-- closing dates (HCost.HCostDate, the 结存日期 list). OtherFilter CostAccountNo -> CostAccountNo, HCostDate ->
+-- HCostDate. Goods output items (OutItemAddGoodsItem, g.) split the rows. Recipe: RptStock.sql.
+-- The cost account picker lists module CostAccount: created here when no other file made it.
+CREATE TABLE IF NOT EXISTS CostAccount (CostAccountNo TEXT PRIMARY KEY, CostAccountName TEXT);
+INSERT OR IGNORE INTO CostAccount (CostAccountNo, CostAccountName) VALUES ('CA01', '总部成本户口'), ('CA02', '华南成本户口');
 
-INSERT INTO RptCostSummary_Rows (BillNo, Date, PostDate, InputDate, Posted, Operator, Goods_No, ColorID, Long, Size, Quantity, Warehouse_No, InWarehouse_No, Customer_ID, Supply_No, VIP) VALUES
-    ('B0001', '2024-05-02', '2024-05-03', '2024-05-02', 1, 'admin', 'G1001', '01', '', 'S',  10, 'W01', 'W02', 'C01', 'S01', 'V0001'),
-    ('B0001', '2024-05-02', '2024-05-03', '2024-05-02', 1, 'admin', 'G1001', '01', '', 'M',  20, 'W01', 'W02', 'C01', 'S01', 'V0001'),
-    ('B0002', '2024-05-06', '2024-05-07', '2024-05-06', 1, 'admin', 'G1002', '02', '', 'L',   5, 'W01', 'W03', 'C02', 'S01', 'V0002'),
-    ('B0003', '2024-05-10', NULL,         '2024-05-09', 0, 'clerk', 'G2001', '03', '', '30',  8, 'W02', 'W01', 'C02', 'S02', 'V0003'),
-    ('B0003', '2024-05-10', NULL,         '2024-05-09', 0, 'clerk', 'G2001', '03', '', '32', 12, 'W02', 'W01', 'C03', 'S02', 'V0003'),
-    ('B0004', '2024-05-15', '2024-05-16', '2024-05-15', 1, 'admin', 'G3001', '04', '', 'F',   3, 'W03', 'W01', 'C03', 'S03', 'V0004'),
-    ('B0005', '2024-05-20', '2024-05-21', '2024-05-20', 1, 'clerk', 'G2002', '01', '', '28',  6, 'W02', 'W01', 'C04', 'S02', 'V0004'),
-    ('B0006', '2024-06-03', '2024-06-04', '2024-06-03', 1, 'admin', 'G1001', '02', '', 'XL',  4, 'W01', 'W02', 'C01', 'S01', 'V0001');
+CREATE TABLE RptCostSummary_Rows (CostAccountNo TEXT, HCostDate TEXT, Goods_No TEXT, Quantity INTEGER, CostPrice NUMERIC(18,2));
+
+INSERT INTO RptCostSummary_Rows (CostAccountNo, HCostDate, Goods_No, Quantity, CostPrice) VALUES
+    ('CA01', '2024-03-31', 'G1001', 120, 35),
+    ('CA01', '2024-03-31', 'G1002', 40, 70),
+    ('CA01', '2024-03-31', 'G2001', 30, 90),
+    ('CA01', '2024-04-30', 'G1001', 95, 35.5),
+    ('CA01', '2024-04-30', 'G1002', 36, 70),
+    ('CA01', '2024-04-30', 'G2001', 22, 91),
+    ('CA01', '2024-04-30', 'G3001', 15, 40),
+    ('CA02', '2024-04-30', 'G2001', 60, 89),
+    ('CA02', '2024-04-30', 'G2002', 25, 65);
 
 CREATE VIEW RptCostSummary AS
 SELECT
+    r.CostAccountNo AS "成本户口",
+    ca.CostAccountName AS "成本户口名称",
+    r.HCostDate AS "结存日期",
     r.Goods_No AS "货号",
     g.Goods_Name AS "货品名称",
     r.Quantity AS "数量",
+    r.CostPrice AS "成本价",
+    r.Quantity * r.CostPrice AS "成本金额",
+    g.Goods_Name AS "货品名称",
     g.Year AS "年份",
     g.Range AS "系列",
     g.Season AS "季节",
@@ -92,37 +101,18 @@ SELECT
     NULL AS "自定义18",
     NULL AS "自定义19",
     NULL AS "自定义20",
-    r.Date AS "过季时间",
-    r.Goods_No AS Goods_No,
     g.Size_Class AS Size_Class,
-    r.Warehouse_No AS Warehouse_No,
-    r.Customer_ID AS Customer_ID,
-    r.Supply_No AS Supply_No,
-    r.VIP AS VIP,
-    r.Date AS Date,
-    r.PostDate AS PostDate,
-    r.PostDate AS PostedDate,
-    r.InputDate AS InputDate,
-    r.Date AS BillDate,
-    r.BillNo AS BillID,
-    r.BillNo AS BillNo,
-    r.Operator AS Operator,
-    r.Operator AS Maker,
-    r.Operator AS PostUser,
-    r.Posted AS Posted
+    r.Goods_No AS Goods_No,
+    r.CostAccountNo AS CostAccountNo,
+    r.HCostDate AS HCostDate
 FROM RptCostSummary_Rows r
 JOIN Goods g ON g.Goods_No = r.Goods_No
 LEFT JOIN Supply gs ON gs.Supply_No = g.Supply_No
-LEFT JOIN Color cl ON cl.ColorID = r.ColorID
-LEFT JOIN Warehouse w ON w.Warehouse_No = r.Warehouse_No
-LEFT JOIN Warehouse w2 ON w2.Warehouse_No = r.InWarehouse_No
-LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID
-LEFT JOIN Supply s ON s.Supply_No = r.Supply_No
-LEFT JOIN CustomerVip v ON v.VIP = r.VIP
-LEFT JOIN Customer vc ON vc.Customer_ID = v.Customer_ID
-LEFT JOIN Operators op ON op.UserNo = r.Operator;
+LEFT JOIN CostAccount ca ON ca.CostAccountNo = r.CostAccountNo;
 
 INSERT INTO ReportFixedItem (Module, Position, Caption, IsGroup) VALUES
     ('RptCostSummary', 1, '货号', 1),
     ('RptCostSummary', 2, '货品名称', 1),
-    ('RptCostSummary', 3, '数量', 0);
+    ('RptCostSummary', 3, '数量', 0),
+    ('RptCostSummary', 4, '成本价', 1),
+    ('RptCostSummary', 5, '成本金额', 0);

@@ -1,26 +1,37 @@
--- RptCustomerAccountGather (RptCustomerAccountGather): shop account movements. Recipe: RptStock.sql.
--- Filters: pickers restrict Goods_No / Warehouse_No / Customer_ID / Supply_No / VIP; date, bill and posted
--- conditions (OtherFilter) restrict Date, PostDate, InputDate, BillID, Operator, Posted.
+-- RptCustomerAccountGather (店铺往来汇总): a shop's receivable movements in a date range, one column per movement
+-- kind (出货 退货 零售 回款 调出 调入), 本期结存 their balance (opening 上期结存 0 in this data). CustomerFilter ->
+-- Customer_ID, BeginDate/EndDate -> Date. Recipe: RptStock.sql.
+-- Drill-down by movement kind: @p0 the kind (出货/退货/零售/调出/调入), @p1 shop, @p2/@p3 the dates as the client's
+-- DateTime.ToString() text (ISO, or MM/dd/yyyy under the invariant culture), read like the real procedure's CONVERT.
 CREATE TABLE RptCustomerAccountGather_Rows (
-    BillNo TEXT, Date TEXT, PostDate TEXT, InputDate TEXT, Posted INTEGER, Operator TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT,
-    Size TEXT, Quantity INTEGER, Warehouse_No TEXT, InWarehouse_No TEXT, Customer_ID TEXT, Supply_No TEXT, VIP TEXT);
+    BillNo TEXT, Kind TEXT, Date TEXT, Customer_ID TEXT, Quantity INTEGER, Amount NUMERIC(18,2));
 
-INSERT INTO RptCustomerAccountGather_Rows (BillNo, Date, PostDate, InputDate, Posted, Operator, Goods_No, ColorID, Long, Size, Quantity, Warehouse_No, InWarehouse_No, Customer_ID, Supply_No, VIP) VALUES
-    ('B0001', '2024-05-02', '2024-05-03', '2024-05-02', 1, 'admin', 'G1001', '01', '', 'S',  10, 'W01', 'W02', 'C01', 'S01', 'V0001'),
-    ('B0001', '2024-05-02', '2024-05-03', '2024-05-02', 1, 'admin', 'G1001', '01', '', 'M',  20, 'W01', 'W02', 'C01', 'S01', 'V0001'),
-    ('B0002', '2024-05-06', '2024-05-07', '2024-05-06', 1, 'admin', 'G1002', '02', '', 'L',   5, 'W01', 'W03', 'C02', 'S01', 'V0002'),
-    ('B0003', '2024-05-10', NULL,         '2024-05-09', 0, 'clerk', 'G2001', '03', '', '30',  8, 'W02', 'W01', 'C02', 'S02', 'V0003'),
-    ('B0003', '2024-05-10', NULL,         '2024-05-09', 0, 'clerk', 'G2001', '03', '', '32', 12, 'W02', 'W01', 'C03', 'S02', 'V0003'),
-    ('B0004', '2024-05-15', '2024-05-16', '2024-05-15', 1, 'admin', 'G3001', '04', '', 'F',   3, 'W03', 'W01', 'C03', 'S03', 'V0004'),
-    ('B0005', '2024-05-20', '2024-05-21', '2024-05-20', 1, 'clerk', 'G2002', '01', '', '28',  6, 'W02', 'W01', 'C04', 'S02', 'V0004'),
-    ('B0006', '2024-06-03', '2024-06-04', '2024-06-03', 1, 'admin', 'G1001', '02', '', 'XL',  4, 'W01', 'W02', 'C01', 'S01', 'V0001');
+INSERT INTO RptCustomerAccountGather_Rows (BillNo, Kind, Date, Customer_ID, Quantity, Amount) VALUES
+    ('FH001', '出货', '2024-05-03', 'C01', 30, 2100),
+    ('FH002', '出货', '2024-05-18', 'C01', 12, 1550),
+    ('TH001', '退货', '2024-05-25', 'C01', 2, 140),
+    ('LS001', '零售', '2024-05-28', 'C01', 5, 620),
+    ('HK001', '回款', '2024-05-30', 'C01', 0, 2000),
+    ('DC001', '调出', '2024-06-05', 'C01', 3, 210),
+    ('DR001', '调入', '2024-06-08', 'C02', 3, 210),
+    ('FH003', '出货', '2024-05-06', 'C02', 20, 1800),
+    ('HK002', '回款', '2024-05-31', 'C02', 0, 1800),
+    ('FH004', '出货', '2024-07-02', 'C01', 6, 600);
 
 CREATE VIEW RptCustomerAccountGather AS
 SELECT
     r.Customer_ID AS "店铺编号",
     c.Abbrev AS "店铺简称",
+    0 AS "上期结存",
+    CASE WHEN r.Kind = '出货' THEN r.Amount ELSE 0 END AS "出货",
+    CASE WHEN r.Kind = '退货' THEN r.Amount ELSE 0 END AS "退货",
+    CASE WHEN r.Kind = '零售' THEN r.Amount ELSE 0 END AS "零售",
+    CASE WHEN r.Kind = '回款' THEN r.Amount ELSE 0 END AS "回款",
+    CASE WHEN r.Kind = '调出' THEN r.Amount ELSE 0 END AS "调出",
+    CASE WHEN r.Kind = '调入' THEN r.Amount ELSE 0 END AS "调入",
+    CASE WHEN r.Kind IN ('出货', '调入') THEN r.Amount WHEN r.Kind = '零售' THEN 0 ELSE -r.Amount END AS "本期结存",
     r.Quantity AS "数量",
-    r.Quantity * 10.0 AS "金额",
+    r.Amount AS "金额",
     c.Mathod AS "店铺经营方式",
     c.Region AS "店铺区域",
     NULL AS "店铺组别",
@@ -53,57 +64,49 @@ SELECT
     c.Credit AS "店铺信用额度",
     NULL AS "店铺仓库编号",
     NULL AS "店铺结算公式",
-    round(r.Quantity / 40.0, 2) AS "店铺交换率",
+    0.8 AS "店铺交换率",
     NULL AS "店铺备注",
-    r.Date AS "店铺开业时间",
-    r.Date AS "店铺停业时间",
+    '2020-01-01' AS "店铺开业时间",
+    '2020-01-01' AS "店铺停业时间",
     NULL AS "店铺保证金",
-    round(r.Quantity / 40.0, 2) AS "店铺期货折扣",
-    round(r.Quantity / 40.0, 2) AS "店铺补货折扣",
-    round(r.Quantity / 40.0, 2) AS "店铺铺货折扣",
-    round(r.Quantity / 40.0, 2) AS "店铺买断折扣",
-    round(r.Quantity / 40.0, 2) AS "店铺期货交换率",
+    0.8 AS "店铺期货折扣",
+    0.8 AS "店铺补货折扣",
+    0.8 AS "店铺铺货折扣",
+    0.8 AS "店铺买断折扣",
+    0.8 AS "店铺期货交换率",
     NULL AS "店铺期货交换周期",
-    round(r.Quantity / 40.0, 2) AS "店铺补货交换率",
+    0.8 AS "店铺补货交换率",
     NULL AS "店铺补货交换周期",
-    round(r.Quantity / 40.0, 2) AS "店铺铺货交换率",
+    0.8 AS "店铺铺货交换率",
     NULL AS "店铺铺货交换周期",
     NULL AS "店铺吊牌价类型",
-    g.UnitPrice AS "店铺结算标准价",
+    NULL AS "店铺结算标准价",
     NULL AS "店铺上级渠道",
     NULL AS "店铺应收归集户口",
     NULL AS "商场扣点",
-    r.Goods_No AS Goods_No,
-    g.Size_Class AS Size_Class,
-    r.Warehouse_No AS Warehouse_No,
     r.Customer_ID AS Customer_ID,
-    r.Supply_No AS Supply_No,
-    r.VIP AS VIP,
-    r.Date AS Date,
-    r.PostDate AS PostDate,
-    r.PostDate AS PostedDate,
-    r.InputDate AS InputDate,
-    r.Date AS BillDate,
-    r.BillNo AS BillID,
-    r.BillNo AS BillNo,
-    r.Operator AS Operator,
-    r.Operator AS Maker,
-    r.Operator AS PostUser,
-    r.Posted AS Posted
+    r.Date AS Date
 FROM RptCustomerAccountGather_Rows r
-JOIN Goods g ON g.Goods_No = r.Goods_No
-LEFT JOIN Supply gs ON gs.Supply_No = g.Supply_No
-LEFT JOIN Color cl ON cl.ColorID = r.ColorID
-LEFT JOIN Warehouse w ON w.Warehouse_No = r.Warehouse_No
-LEFT JOIN Warehouse w2 ON w2.Warehouse_No = r.InWarehouse_No
-LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID
-LEFT JOIN Supply s ON s.Supply_No = r.Supply_No
-LEFT JOIN CustomerVip v ON v.VIP = r.VIP
-LEFT JOIN Customer vc ON vc.Customer_ID = v.Customer_ID
-LEFT JOIN Operators op ON op.UserNo = r.Operator;
+LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID;
 
 INSERT INTO ReportFixedItem (Module, Position, Caption, IsGroup) VALUES
     ('RptCustomerAccountGather', 1, '店铺编号', 1),
     ('RptCustomerAccountGather', 2, '店铺简称', 1),
-    ('RptCustomerAccountGather', 3, '数量', 0),
-    ('RptCustomerAccountGather', 4, '金额', 0);
+    ('RptCustomerAccountGather', 3, '上期结存', 0),
+    ('RptCustomerAccountGather', 4, '出货', 0),
+    ('RptCustomerAccountGather', 5, '退货', 0),
+    ('RptCustomerAccountGather', 6, '零售', 0),
+    ('RptCustomerAccountGather', 7, '回款', 0),
+    ('RptCustomerAccountGather', 8, '调出', 0),
+    ('RptCustomerAccountGather', 9, '调入', 0),
+    ('RptCustomerAccountGather', 10, '本期结存', 0);
+
+INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptCustomerAccountGather', '',
+'SELECT r.BillNo AS 单号, r.Kind AS 类型, r.Date AS 日期, r.Customer_ID AS 店铺编号, c.Abbrev AS 店铺简称,
+        r.Quantity AS 数量, r.Amount AS 金额
+ FROM RptCustomerAccountGather_Rows r
+ LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID
+ WHERE r.Kind = @p0 AND r.Customer_ID = @p1
+   AND r.Date >= CASE WHEN @p2 LIKE ''__/__/____%'' THEN substr(@p2, 7, 4) || ''-'' || substr(@p2, 1, 2) || ''-'' || substr(@p2, 4, 2) ELSE substr(@p2, 1, 10) END
+   AND r.Date <= CASE WHEN @p3 LIKE ''__/__/____%'' THEN substr(@p3, 7, 4) || ''-'' || substr(@p3, 1, 2) || ''-'' || substr(@p3, 4, 2) ELSE substr(@p3, 1, 10) END
+ ORDER BY r.Date, r.BillNo');

@@ -1,19 +1,20 @@
--- Rpt_BalanceTotal (Rpt_BalanceTotal): bill rows by goods, warehouse, shop, supplier and date. Recipe: RptStock.sql.
--- Filters: pickers restrict Goods_No / Warehouse_No / Customer_ID / Supply_No / VIP; date, bill and posted
--- conditions (OtherFilter) restrict Date, PostDate, InputDate, BillID, Operator, Posted.
-CREATE TABLE Rpt_BalanceTotal_Rows (
-    BillNo TEXT, Date TEXT, PostDate TEXT, InputDate TEXT, Posted INTEGER, Operator TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT,
-    Size TEXT, Quantity INTEGER, Warehouse_No TEXT, InWarehouse_No TEXT, Customer_ID TEXT, Supply_No TEXT, VIP TEXT);
+-- Rpt_BalanceTotal (储值余额汇总): stored-value balance of VIP cards in a date range. Rows are card movements:
+-- Open (balance brought in at the start date), Add (余额调整), Check (消费减额). VIPFilter -> VIP,
+-- DateBegin/DateEnd -> Date. Recipe: RptStock.sql.
+-- Drill-down on 余额调整 / 消费减额: @p0 card, @p1 Add or Check, @p2/@p3 the dates, @p4 the opening-date mode.
+CREATE TABLE Rpt_BalanceTotal_Rows (BillNo TEXT, Kind TEXT, Date TEXT, VIP TEXT, Customer_ID TEXT, Amount NUMERIC(18,2));
 
-INSERT INTO Rpt_BalanceTotal_Rows (BillNo, Date, PostDate, InputDate, Posted, Operator, Goods_No, ColorID, Long, Size, Quantity, Warehouse_No, InWarehouse_No, Customer_ID, Supply_No, VIP) VALUES
-    ('B0001', '2024-05-02', '2024-05-03', '2024-05-02', 1, 'admin', 'G1001', '01', '', 'S',  10, 'W01', 'W02', 'C01', 'S01', 'V0001'),
-    ('B0001', '2024-05-02', '2024-05-03', '2024-05-02', 1, 'admin', 'G1001', '01', '', 'M',  20, 'W01', 'W02', 'C01', 'S01', 'V0001'),
-    ('B0002', '2024-05-06', '2024-05-07', '2024-05-06', 1, 'admin', 'G1002', '02', '', 'L',   5, 'W01', 'W03', 'C02', 'S01', 'V0002'),
-    ('B0003', '2024-05-10', NULL,         '2024-05-09', 0, 'clerk', 'G2001', '03', '', '30',  8, 'W02', 'W01', 'C02', 'S02', 'V0003'),
-    ('B0003', '2024-05-10', NULL,         '2024-05-09', 0, 'clerk', 'G2001', '03', '', '32', 12, 'W02', 'W01', 'C03', 'S02', 'V0003'),
-    ('B0004', '2024-05-15', '2024-05-16', '2024-05-15', 1, 'admin', 'G3001', '04', '', 'F',   3, 'W03', 'W01', 'C03', 'S03', 'V0004'),
-    ('B0005', '2024-05-20', '2024-05-21', '2024-05-20', 1, 'clerk', 'G2002', '01', '', '28',  6, 'W02', 'W01', 'C04', 'S02', 'V0004'),
-    ('B0006', '2024-06-03', '2024-06-04', '2024-06-03', 1, 'admin', 'G1001', '02', '', 'XL',  4, 'W01', 'W02', 'C01', 'S01', 'V0001');
+INSERT INTO Rpt_BalanceTotal_Rows (BillNo, Kind, Date, VIP, Customer_ID, Amount) VALUES
+    ('CZ001', 'Open', '2024-05-01', 'V0001', 'C01', 1000),
+    ('K0001', 'Check', '2024-05-02', 'V0001', 'C01', 298),
+    ('TZ001', 'Add', '2024-05-15', 'V0001', 'C01', 200),
+    ('K0005', 'Check', '2024-05-20', 'V0001', 'C01', 259),
+    ('K0010', 'Check', '2024-07-05', 'V0001', 'C01', 99),
+    ('CZ002', 'Open', '2024-05-01', 'V0002', 'C01', 500),
+    ('K0002', 'Check', '2024-05-06', 'V0002', 'C01', 99),
+    ('CZ003', 'Open', '2024-05-01', 'V0003', 'C02', 800),
+    ('K0003', 'Check', '2024-05-10', 'V0003', 'C02', 199),
+    ('TZ002', 'Add', '2024-06-01', 'V0003', 'C02', -50);
 
 CREATE VIEW Rpt_BalanceTotal AS
 SELECT
@@ -21,11 +22,10 @@ SELECT
     vc.Abbrev AS "发卡店铺简称",
     vc.Customer_Na AS "发卡店铺名称",
     v.VipName AS "姓名",
-    NULL AS "年龄",
-    r.Quantity * 10.0 AS "开始日期余额",
-    r.Quantity * 10.0 AS "消费减额",
-    NULL AS "余额调整",
-    r.Quantity * 10.0 AS "累计余额",
+    CASE WHEN r.Kind = 'Open' THEN r.Amount ELSE 0 END AS "开始日期余额",
+    CASE WHEN r.Kind = 'Check' THEN r.Amount ELSE 0 END AS "消费减额",
+    CASE WHEN r.Kind = 'Add' THEN r.Amount ELSE 0 END AS "余额调整",
+    CASE WHEN r.Kind = 'Check' THEN -r.Amount ELSE r.Amount END AS "累计余额",
     v.Customer_ID AS "VIP发卡店铺",
     v.OriginalCustomer AS "VIP注册店铺",
     v.Address AS "VIP地址",
@@ -54,37 +54,19 @@ SELECT
     v.type AS "VIP类别",
     NULL AS "VIP腰围",
     NULL AS "VIP使用状态",
-    r.Date AS "VIP输入日期",
+    v.BegainDate AS "VIP输入日期",
     NULL AS "VIP备注",
     vc.Abbrev AS "VIP发卡店铺简称",
     vc.Customer_Na AS "VIP发卡店铺名称",
-    NULL AS "VIP注册店铺简称",
-    NULL AS "VIP注册店铺名称",
-    r.Goods_No AS Goods_No,
-    g.Size_Class AS Size_Class,
-    r.Warehouse_No AS Warehouse_No,
-    r.Customer_ID AS Customer_ID,
-    r.Supply_No AS Supply_No,
     r.VIP AS VIP,
-    r.Date AS Date,
-    r.PostDate AS PostDate,
-    r.PostDate AS PostedDate,
-    r.InputDate AS InputDate,
-    r.Date AS BillDate,
-    r.BillNo AS BillID,
-    r.BillNo AS BillNo,
-    r.Operator AS Operator,
-    r.Operator AS Maker,
-    r.Operator AS PostUser,
-    r.Posted AS Posted
+    r.Date AS Date
 FROM Rpt_BalanceTotal_Rows r
-JOIN Goods g ON g.Goods_No = r.Goods_No
-LEFT JOIN Supply gs ON gs.Supply_No = g.Supply_No
-LEFT JOIN Color cl ON cl.ColorID = r.ColorID
-LEFT JOIN Warehouse w ON w.Warehouse_No = r.Warehouse_No
-LEFT JOIN Warehouse w2 ON w2.Warehouse_No = r.InWarehouse_No
-LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID
-LEFT JOIN Supply s ON s.Supply_No = r.Supply_No
 LEFT JOIN CustomerVip v ON v.VIP = r.VIP
-LEFT JOIN Customer vc ON vc.Customer_ID = v.Customer_ID
-LEFT JOIN Operators op ON op.UserNo = r.Operator;
+LEFT JOIN Customer vc ON vc.Customer_ID = v.Customer_ID;
+
+INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('Rpt_BalanceTotal', '',
+'SELECT r.BillNo AS 单号, r.Date AS 日期, r.Customer_ID AS 店铺编号, c.Abbrev AS 店铺简称, r.VIP AS VIP卡号, r.Amount AS 金额
+ FROM Rpt_BalanceTotal_Rows r
+ LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID
+ WHERE r.VIP = @p0 AND r.Kind = @p1 AND r.Date >= substr(@p2, 1, 10) AND r.Date <= substr(@p3, 1, 10)
+ ORDER BY r.Date, r.BillNo');

@@ -1,19 +1,31 @@
--- Rpt_Warehouse_UseableStock (Rpt_Warehouse_UseableStock): bill rows by goods, warehouse, shop, supplier and date. Recipe: RptStock.sql.
--- Filters: pickers restrict Goods_No / Warehouse_No / Customer_ID / Supply_No / VIP; date, bill and posted
--- conditions (OtherFilter) restrict Date, PostDate, InputDate, BillID, Operator, Posted.
-CREATE TABLE Rpt_Warehouse_UseableStock_Rows (
-    BillNo TEXT, Date TEXT, PostDate TEXT, InputDate TEXT, Posted INTEGER, Operator TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT,
-    Size TEXT, Quantity INTEGER, Warehouse_No TEXT, InWarehouse_No TEXT, Customer_ID TEXT, Supply_No TEXT, VIP TEXT);
+-- Rpt_Warehouse_UseableStock (仓库可用库存): stock, occupied (allocated, not yet shipped) and usable quantity per
+-- warehouse and goods. Filters: WarehouseFilter -> Warehouse_No, GoodsFilter (FilterName = Goods_No) -> Goods_No.
+-- 库存数/占用数/可用数 always come back (ReportFixedItem). Recipe: RptStock.sql.
+-- Drill-down on 占用数: @p0 warehouse (empty when 仓库编号 is not an output item), @p1 goods, @p2 colour, @p3 long,
+-- @p4 the row count of a zipped DataSet holding the warehouse filter (table WarehouseFilter) or NULL.
+CREATE TABLE Rpt_Warehouse_UseableStock_Stock (
+    Warehouse_No TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT, Location TEXT, Quantity INTEGER);
+CREATE TABLE Rpt_Warehouse_UseableStock_Occupy (
+    BillNo TEXT, Date TEXT, Customer_ID TEXT, Warehouse_No TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT, Quantity INTEGER);
+-- An empty stand-in for the detail's temp table, so the detail SQL also runs when no DataSet came.
+CREATE TABLE IF NOT EXISTS WarehouseFilter (Warehouse_No TEXT, Warehouse_Na TEXT);
 
-INSERT INTO Rpt_Warehouse_UseableStock_Rows (BillNo, Date, PostDate, InputDate, Posted, Operator, Goods_No, ColorID, Long, Size, Quantity, Warehouse_No, InWarehouse_No, Customer_ID, Supply_No, VIP) VALUES
-    ('B0001', '2024-05-02', '2024-05-03', '2024-05-02', 1, 'admin', 'G1001', '01', '', 'S',  10, 'W01', 'W02', 'C01', 'S01', 'V0001'),
-    ('B0001', '2024-05-02', '2024-05-03', '2024-05-02', 1, 'admin', 'G1001', '01', '', 'M',  20, 'W01', 'W02', 'C01', 'S01', 'V0001'),
-    ('B0002', '2024-05-06', '2024-05-07', '2024-05-06', 1, 'admin', 'G1002', '02', '', 'L',   5, 'W01', 'W03', 'C02', 'S01', 'V0002'),
-    ('B0003', '2024-05-10', NULL,         '2024-05-09', 0, 'clerk', 'G2001', '03', '', '30',  8, 'W02', 'W01', 'C02', 'S02', 'V0003'),
-    ('B0003', '2024-05-10', NULL,         '2024-05-09', 0, 'clerk', 'G2001', '03', '', '32', 12, 'W02', 'W01', 'C03', 'S02', 'V0003'),
-    ('B0004', '2024-05-15', '2024-05-16', '2024-05-15', 1, 'admin', 'G3001', '04', '', 'F',   3, 'W03', 'W01', 'C03', 'S03', 'V0004'),
-    ('B0005', '2024-05-20', '2024-05-21', '2024-05-20', 1, 'clerk', 'G2002', '01', '', '28',  6, 'W02', 'W01', 'C04', 'S02', 'V0004'),
-    ('B0006', '2024-06-03', '2024-06-04', '2024-06-03', 1, 'admin', 'G1001', '02', '', 'XL',  4, 'W01', 'W02', 'C01', 'S01', 'V0001');
+INSERT INTO Rpt_Warehouse_UseableStock_Stock (Warehouse_No, Goods_No, ColorID, Long, Size, Location, Quantity) VALUES
+    ('W01', 'G1001', '01', '', 'S', 'A-01', 20),
+    ('W01', 'G1001', '01', '', 'M', 'A-01', 30),
+    ('W01', 'G1001', '01', '', 'L', 'A-02', 25),
+    ('W01', 'G1002', '02', '', 'L', 'A-03', 12),
+    ('W02', 'G2001', '03', '', '30', 'B-01', 15),
+    ('W02', 'G2001', '03', '', '32', 'B-01', 18),
+    ('W02', 'G3001', '04', '', 'F', 'B-02', 6),
+    ('W03', 'G1001', '01', '', 'M', 'C-01', 5);
+
+INSERT INTO Rpt_Warehouse_UseableStock_Occupy (BillNo, Date, Customer_ID, Warehouse_No, Goods_No, ColorID, Long, Size, Quantity) VALUES
+    ('PH101', '2024-05-20', 'C01', 'W01', 'G1001', '01', '', 'M', 8),
+    ('PH102', '2024-05-22', 'C02', 'W01', 'G1001', '01', '', 'L', 5),
+    ('PH103', '2024-05-23', 'C03', 'W02', 'G2001', '03', '', '30', 6),
+    ('PH104', '2024-05-25', 'C01', 'W03', 'G1001', '01', '', 'M', 2),
+    ('PH105', '2024-05-26', 'C02', 'W01', 'G1002', '02', '', 'L', 3);
 
 CREATE VIEW Rpt_Warehouse_UseableStock AS
 SELECT
@@ -26,10 +38,12 @@ SELECT
     r.Long AS "内长",
     r.Size AS "尺码",
     r.Goods_No || r.ColorID || r.Size AS "条形码",
-    NULL AS "仓位",
+    r.Location AS "仓位",
     g.UnitPrice AS "吊牌价",
+    r.Quantity AS "库存数",
+    r.Occupied AS "占用数",
+    r.Quantity - r.Occupied AS "可用数",
     r.Quantity * g.UnitPrice AS "吊牌额",
-    NULL AS "图片",
     g.Year AS "年份",
     g.Range AS "系列",
     g.Season AS "季节",
@@ -102,32 +116,37 @@ SELECT
     NULL AS "自定义18",
     NULL AS "自定义19",
     NULL AS "自定义20",
-    r.Date AS "过季时间",
     r.Goods_No AS Goods_No,
     g.Size_Class AS Size_Class,
-    r.Warehouse_No AS Warehouse_No,
-    r.Customer_ID AS Customer_ID,
-    r.Supply_No AS Supply_No,
-    r.VIP AS VIP,
-    r.Date AS Date,
-    r.PostDate AS PostDate,
-    r.PostDate AS PostedDate,
-    r.InputDate AS InputDate,
-    r.Date AS BillDate,
-    r.BillNo AS BillID,
-    r.BillNo AS BillNo,
-    r.Operator AS Operator,
-    r.Operator AS Maker,
-    r.Operator AS PostUser,
-    r.Posted AS Posted
-FROM Rpt_Warehouse_UseableStock_Rows r
+    r.Warehouse_No AS Warehouse_No
+FROM (SELECT s.*, COALESCE((SELECT SUM(o.Quantity) FROM Rpt_Warehouse_UseableStock_Occupy o
+          WHERE o.Warehouse_No = s.Warehouse_No AND o.Goods_No = s.Goods_No AND o.ColorID = s.ColorID
+            AND o.Long = s.Long AND o.Size = s.Size), 0) AS Occupied
+      FROM Rpt_Warehouse_UseableStock_Stock s) r
 JOIN Goods g ON g.Goods_No = r.Goods_No
 LEFT JOIN Supply gs ON gs.Supply_No = g.Supply_No
 LEFT JOIN Color cl ON cl.ColorID = r.ColorID
-LEFT JOIN Warehouse w ON w.Warehouse_No = r.Warehouse_No
-LEFT JOIN Warehouse w2 ON w2.Warehouse_No = r.InWarehouse_No
-LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID
-LEFT JOIN Supply s ON s.Supply_No = r.Supply_No
-LEFT JOIN CustomerVip v ON v.VIP = r.VIP
-LEFT JOIN Customer vc ON vc.Customer_ID = v.Customer_ID
-LEFT JOIN Operators op ON op.UserNo = r.Operator;
+LEFT JOIN Warehouse w ON w.Warehouse_No = r.Warehouse_No;
+
+INSERT INTO ReportFixedItem (Module, Position, Caption, IsGroup) VALUES
+    ('Rpt_Warehouse_UseableStock', 100, '库存数', 0),
+    ('Rpt_Warehouse_UseableStock', 101, '占用数', 0),
+    ('Rpt_Warehouse_UseableStock', 102, '可用数', 0);
+
+-- The occupying bills, sizes across (S1..Sn by the goods' size class, titled from the report's SizeClass table).
+INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('Rpt_Warehouse_UseableStock', '',
+'SELECT o.BillNo AS 单号, o.Date AS 日期, o.Customer_ID AS 店铺编号, c.Abbrev AS 店铺简称, o.Warehouse_No AS 仓库编号,
+        o.Goods_No AS 货号, o.ColorID AS 颜色, o.Long AS 内长,
+        SUM(CASE WHEN z.Position = 1 THEN o.Quantity END) AS S1, SUM(CASE WHEN z.Position = 2 THEN o.Quantity END) AS S2,
+        SUM(CASE WHEN z.Position = 3 THEN o.Quantity END) AS S3, SUM(CASE WHEN z.Position = 4 THEN o.Quantity END) AS S4,
+        SUM(o.Quantity) AS 数量, g.Size_Class AS __SizeClass__
+ FROM Rpt_Warehouse_UseableStock_Occupy o
+ JOIN Goods g ON g.Goods_No = o.Goods_No
+ LEFT JOIN SizeClass z ON z.Size_Class = g.Size_Class AND z.Size = o.Size
+ LEFT JOIN Customer c ON c.Customer_ID = o.Customer_ID
+ WHERE o.Goods_No = @p1 AND (@p2 = '''' OR o.ColorID = @p2) AND (@p3 = '''' OR o.Long = @p3)
+   AND (CASE WHEN COALESCE(@p0, '''') <> '''' THEN o.Warehouse_No = @p0
+             WHEN COALESCE(@p4, 0) = 0 THEN 1
+             ELSE o.Warehouse_No IN (SELECT Warehouse_No FROM WarehouseFilter) END)
+ GROUP BY o.BillNo, o.Warehouse_No, o.Goods_No, o.ColorID, o.Long
+ ORDER BY o.BillNo');
