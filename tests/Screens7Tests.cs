@@ -252,5 +252,16 @@ namespace CalraVia.Tests
             Assert.Equal("G1001,G1002", goods);
             form.Close();
         }
+
+        [Fact]
+        public void RptCarton_GivesSizesAcrossOrDownAsItsBoxSays()
+        {
+            string conditions = Carton + ";bmsDeliveryWarehouse=W01;popupEditE1=颜色,尺码;chkSize=";
+            DataTable across = Ui.QueryScreen("RptCarton", conditions + "0");
+            Assert.Contains("S1", across.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            DataTable down = Ui.QueryScreen("RptCarton", conditions + "1");
+            Assert.Contains("尺码", down.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.DoesNotContain("S1", down.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+        }
     }
 }

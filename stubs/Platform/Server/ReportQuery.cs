@@ -17,7 +17,7 @@ namespace Torvoza.Fgs.Agent
         internal const string QuantityCaption = "数量";
         internal const string SizeClassCaption = "__SizeClass__";
 
-        private static readonly string[] verticalFlags = { "IsSizeVertical", "IsVertical", "IsVerticalSize" };
+        private static readonly string[] verticalFlags = { "IsSizeVertical", "IsVertical", "IsVerticalSize", "SizeVertical", "IsSizeOfVertical" };
 
         private sealed class Item
         {
@@ -79,6 +79,9 @@ namespace Torvoza.Fgs.Agent
             string sizeColumn = ServerDatabase.FindColumn(columns, SizeCaption);
             string quantityColumn = ServerDatabase.FindColumn(columns, QuantityCaption);
             string sizeClassExpr = SizeClassExpression();
+            // Screens that take 尺码 out of the items for sizes across say with IsShowSize = 1 that it was chosen.
+            if (sizeColumn != null && !items.Exists(i => i.Caption == SizeCaption) && IsFlagSet(otherFilter, "IsShowSize"))
+                items.Add(new Item { Caption = SizeCaption, Column = sizeColumn, IsGroup = false });
             bool sizeChosen = sizeColumn != null && items.Exists(i => i.Caption == SizeCaption);
             bool across = sizeChosen && !IsVertical(otherFilter) && quantityColumn != null && sizeClassExpr != null;
             bool joinSizes = sizeChosen && sizeClassExpr != null;
@@ -250,6 +253,14 @@ namespace Torvoza.Fgs.Agent
                 if (string.Equals(t.TableName, name, StringComparison.OrdinalIgnoreCase)) return t;
             }
             return null;
+        }
+
+        private static bool IsFlagSet(DataTable otherFilter, string flag)
+        {
+            if (otherFilter == null || !otherFilter.Columns.Contains("ID") || !otherFilter.Columns.Contains("Data")) return false;
+            foreach (DataRow row in otherFilter.Rows)
+                if (string.Equals(Convert.ToString(row["ID"]).Trim(), flag, StringComparison.OrdinalIgnoreCase) && ToBool(row["Data"]) == true) return true;
+            return false;
         }
 
         private static bool IsVertical(DataTable otherFilter)
