@@ -38,11 +38,22 @@ namespace CalraVia.Tests
             Assert.Equal(65m, down.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["数量"])));
             form.Close();
 
-            // The picker kept the choice for the next time the screen opens.
+            // The picker kept the choice for the next time the screen opens, for this operator only.
             form = Ui.Open("RptStock");
             DataTable chosen = ((CalraVia.Component.PopupEditE)Ui.Find<Control>(form, "popupEditE1")).DataTable2;
             Assert.Equal(new[] { "货号", "尺码", "数量" }, Column(chosen, "FieldCaption"));
             form.Close();
+            Program.SignIn("clerk");
+            try
+            {
+                form = Ui.Open("RptStock");
+                Assert.Empty(Column(((CalraVia.Component.PopupEditE)Ui.Find<Control>(form, "popupEditE1")).DataTable2, "FieldCaption"));
+                form.Close();
+            }
+            finally
+            {
+                Program.SignIn("admin");
+            }
         }
 
         [Fact]

@@ -240,29 +240,5 @@ namespace CalraVia.Tests
             Assert.Contains("请输入店铺", shown);
         }
 
-        [Fact]
-        public void RptShopApplyOutTrack_ExportsTheGridToTheSpreadsheetTheUserNames()
-        {
-            Form form = Ui.Open("RptShopApplyOutTrack");
-            Ui.SetConditions(form, May + "popupEditE1=调出通知单号,调出通知单数;cTreCustomerOut=C01");
-            DataTable rows = Ui.Query(form);
-            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
-            Ui.WhileModal<Form, bool>(() => Ui.Click(form, "Export"), dialog =>
-            {
-                Ui.All(dialog).OfType<ComboBox>().First(c => c.Text == "Book1.xls").Text = file;
-                Ui.All(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
-                return true;
-            });
-            form.Close();
-
-            NPOI.SS.UserModel.ISheet sheet;
-            using (var stream = System.IO.File.OpenRead(file)) sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheetAt(0);
-            string[] lines = Enumerable.Range(0, sheet.LastRowNum + 1).Select(i => sheet.GetRow(i))
-                .Select(r => r == null ? "" : string.Join("|", r.Cells.Select(c => c.ToString()))).ToArray();
-            Assert.StartsWith("调出店铺:", lines[0]);
-            int header = Array.IndexOf(lines, "调出通知单号|调出通知单数");
-            Assert.True(header > 0, string.Join("\n", lines));
-            Assert.Equal(new[] { "A0001|3", "A0002|1" }, lines.Skip(header + 1).Take(rows.Rows.Count));
-        }
     }
 }

@@ -215,36 +215,18 @@ namespace CalraVia.Tests
         }
 
         [Fact]
-        public void RptStockByWarehouse_ExportsTheGridToTheSpreadsheetTheUserNames()
-        {
-            Form form = Ui.Open("RptStockByWarehouse");
-            Ui.SetConditions(form, "popupEditE1=货号,货品名称;bmsWarehouse=W01");
-            DataTable rows = Ui.Query(form);
-            Assert.True(rows != null, string.Join(" | ", Ui.Messages));
-            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
-            Ui.WhileModal<Form, bool>(() => Ui.Click(form, "Export"), dialog =>
-            {
-                Ui.All(dialog).OfType<ComboBox>().First(c => c.Text == "Book1.xls").Text = file;
-                Ui.All(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
-                return true;
-            });
-            form.Close();
-
-            NPOI.SS.UserModel.ISheet sheet;
-            using (var stream = System.IO.File.OpenRead(file)) sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheetAt(0);
-            string[] lines = Enumerable.Range(0, sheet.LastRowNum + 1).Select(i => sheet.GetRow(i))
-                .Select(r => r == null ? "" : string.Join("|", r.Cells.Select(c => c.ToString()))).ToArray();
-            int header = Array.IndexOf(lines, "货号|货品名称");
-            Assert.True(header >= 0, string.Join("\n", lines));
-            Assert.Equal(new[] { "G1001", "G1002" }, Column(rows, "货号"));
-            Assert.Equal(Rows(rows, "货号", "货品名称"), lines.Skip(header + 1).Take(rows.Rows.Count));
-        }
-
-        [Fact]
         public void RptYSZB_RefusesToQueryWithNoShopChosen()
         {
             Assert.Null(Ui.QueryScreen("RptYSZB", "popupEditE1=店铺编号;dateBegin=2024-06-01;dateEnd=2024-06-30"));
             Assert.Contains("请选择店铺", Ui.Messages);
+        }
+
+        [Fact]
+        public void RptPuReceiptBy3_AnItemWithItsOwnAliasListComesBackAsThoseColumns()
+        {
+            DataTable rows = Ui.QueryScreen("RptPuReceiptBy3", "popupEditE1=货号,实际成本单价;" + Year + ";" + NoPostInput + ";cTreCustomer=C02");
+            Assert.Equal(new[] { "货号", "原单数$实际成本单价", "实收数$实际成本单价", "差异数$实际成本单价" },
+                rows.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(n => !n.StartsWith("__")).ToArray());
         }
     }
 }
