@@ -263,5 +263,21 @@ namespace CalraVia.Tests
             Assert.Contains("尺码", down.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.DoesNotContain("S1", down.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
         }
+
+        [Fact]
+        public void RptAssignScalarAutoUsableStock_DrillsDownToTheFreeReservedBillsOfTheRowsColour()
+        {
+            Form form = Ui.Open("RptAssignScalarAutoUsableStock");
+            Ui.SetConditions(form, "bssWarehouse=W01;bmsGoods=G1001;popupEditE1=颜色编号");
+            DataTable rows = Ui.Query(form);
+            int row = rows.Rows.Cast<DataRow>().ToList().FindIndex(r => Convert.ToString(r["颜色编号"]) == "01");
+            DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
+            string[] bills = Ui.WhileModal<CalraVia.Generic.DetailForm, string[]>(
+                () => UiGrid.DoubleClickCell(panel.GridControl, row, "自由占用"),
+                detail => ((DataTable)Ui.All(detail).OfType<DevExpress.XtraGrid.GridControl>().First().DataSource).Rows.Cast<DataRow>()
+                    .Select(r => r["单据编号"] + "|" + r["尺码"] + "|" + r["自由占用"]).ToArray());
+            Assert.Equal(new[] { "B0001|M|10", "B0001|S|5" }, bills);
+            form.Close();
+        }
     }
 }

@@ -20,6 +20,8 @@ SELECT
     r.Goods_No AS "货号",
     g.Goods_Name AS "货品名称",
     r.Quantity AS "数量",
+    r.Quantity / 2 AS "自由占用",
+    r.Quantity - r.Quantity / 2 AS "额度余额",
     r.ColorID AS "颜色编号",
     cl.Color AS "颜色说明",
     r.Long AS "内长",
@@ -130,4 +132,20 @@ LEFT JOIN Operators op ON op.UserNo = r.Operator;
 INSERT INTO ReportFixedItem (Module, Position, Caption, IsGroup) VALUES
     ('RptAssignScalarAutoUsableStock', 1, '货号', 1),
     ('RptAssignScalarAutoUsableStock', 2, '货品名称', 1),
-    ('RptAssignScalarAutoUsableStock', 3, '数量', 0);
+    ('RptAssignScalarAutoUsableStock', 3, '数量', 0),
+    ('RptAssignScalarAutoUsableStock', 4, '自由占用', 0),
+    ('RptAssignScalarAutoUsableStock', 5, '额度余额', 0);
+
+-- Drill-down on 自由占用 (kind '1') or 额度余额 (kind '2'): @p0 kind, @p1 warehouse, @p2 goods, @p3 colour, @p4 long,
+-- @p5 size; an empty key does not restrict.
+INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES
+('RptAssignScalarAutoUsableStock', '1',
+'SELECT r.BillNo AS 单据编号, r.Date AS 日期, r.Warehouse_No AS 仓库编号, r.Goods_No AS 货号, r.ColorID AS 颜色编号, r.Size AS 尺码, r.Quantity / 2 AS 自由占用
+ FROM RptAssignScalarAutoUsableStock_Rows r
+ WHERE (@p1 = '''' OR r.Warehouse_No = @p1) AND (@p2 = '''' OR r.Goods_No = @p2) AND (@p3 = '''' OR r.ColorID = @p3)
+   AND (@p4 = '''' OR r.Long = @p4) AND (@p5 = '''' OR r.Size = @p5) ORDER BY r.BillNo, r.Size'),
+('RptAssignScalarAutoUsableStock', '2',
+'SELECT r.BillNo AS 单据编号, r.Date AS 日期, r.Warehouse_No AS 仓库编号, r.Goods_No AS 货号, r.ColorID AS 颜色编号, r.Size AS 尺码, r.Quantity - r.Quantity / 2 AS 额度余额
+ FROM RptAssignScalarAutoUsableStock_Rows r
+ WHERE (@p1 = '''' OR r.Warehouse_No = @p1) AND (@p2 = '''' OR r.Goods_No = @p2) AND (@p3 = '''' OR r.ColorID = @p3)
+   AND (@p4 = '''' OR r.Long = @p4) AND (@p5 = '''' OR r.Size = @p5) ORDER BY r.BillNo, r.Size');
