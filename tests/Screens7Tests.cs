@@ -33,7 +33,7 @@ namespace CalraVia.Tests
         [InlineData("RptApplyOut", "popupEditE1=调出仓库编号,货号,数量;" + May + ";bmsWarehouseOut=W01", 2)]
         [InlineData("RptApplyOutTrack", May + ";bmsGoods=G1001", 1)]
         [InlineData("RptArrival", "popupEditE1=供应商编号,货号,数量;bmsSupply=S01", 2)]
-        [InlineData("RptAssignScalarAutoUsableStock", "bssWarehouse=W01;bmsGoods=G1001", 1)]
+        [InlineData("RptAssignScalarAutoUsableStock", "popupEditE1=;bssWarehouse=W01;bmsGoods=G1001", 1)]
         [InlineData("RptBarcode", "popupEditE1=货号,条形码;bmsGoods=G1001", 3)]
         [InlineData("RptChargesEx", "popupEditE1=店铺编号,费用金额;" + May + ";cTreCustomer=C01", 1)]
         [InlineData("RptCarton", Carton + ";bmsDeliveryWarehouse=W01", 2)]
