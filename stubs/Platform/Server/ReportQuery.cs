@@ -265,14 +265,9 @@ namespace Torvoza.Fgs.Agent
 
         private static bool IsVertical(DataTable otherFilter)
         {
-            if (otherFilter == null || !otherFilter.Columns.Contains("ID") || !otherFilter.Columns.Contains("Data")) return false;
-            foreach (DataRow row in otherFilter.Rows)
+            foreach (string flag in verticalFlags)
             {
-                string id = Convert.ToString(row["ID"]).Trim();
-                foreach (string flag in verticalFlags)
-                {
-                    if (string.Equals(id, flag, StringComparison.OrdinalIgnoreCase) && ToBool(row["Data"]) == true) return true;
-                }
+                if (IsFlagSet(otherFilter, flag)) return true;
             }
             return false;
         }
@@ -344,18 +339,17 @@ namespace Torvoza.Fgs.Agent
                 if (string.Equals(table.TableName, "OutItem", StringComparison.OrdinalIgnoreCase)) continue;
                 if (string.Equals(table.TableName, "OtherFilter", StringComparison.OrdinalIgnoreCase)) continue;
                 if (table.Columns.Count == 0 || table.Rows.Count == 0) continue;
+                string own = Regex.Replace(table.TableName, "Filter", "", RegexOptions.IgnoreCase);
                 // A range table (TimeFilter: ID Begin/End, value) bounds the column named like the table without
                 // "Filter", as the OtherFilter IDs TimeBegin / TimeEnd would.
                 if (table.Columns.Count == 2 && IsRangeTable(table))
                 {
-                    string stem = Regex.Replace(table.TableName, "Filter", "", RegexOptions.IgnoreCase);
                     foreach (DataRow row in table.Rows)
-                        if (row.RowState != DataRowState.Deleted) pairs.Add(new KeyValuePair<string, string>(stem + Convert.ToString(row[0]).Trim(), Convert.ToString(row[1])));
+                        if (row.RowState != DataRowState.Deleted) pairs.Add(new KeyValuePair<string, string>(own + Convert.ToString(row[0]).Trim(), Convert.ToString(row[1])));
                     continue;
                 }
                 // Two pickers of one kind (InWarehouseFilter / OutWarehouseFilter ...) share their key's name, so a
                 // column named like the table without "Filter" (InWarehouse) comes first.
-                string own = Regex.Replace(table.TableName, "Filter", "", RegexOptions.IgnoreCase);
                 string column = (own.Length > 0 ? ServerDatabase.FindColumn(columns, own) : null) ?? ServerDatabase.FindColumn(columns, table.Columns[0].ColumnName);
                 if (column == null) continue;
                 List<object> values = new List<object>();
