@@ -100,9 +100,9 @@ namespace Torvoza.Eip
             asked.Tables.Add(list.Copy());
             DataTable rights = Torvoza.Fgs.Agent.Warehouse.GetRightListByWarehouse(asked, false).Tables[0];
             DataTable allowed = list.Clone();
+            string user = Torvoza.Common.GlobalObject.UserID.Replace("'", "''");
             foreach (DataRow row in list.Rows)
             {
-                string user = Torvoza.Common.GlobalObject.UserID.Replace("'", "''");
                 string warehouse = Convert.ToString(row[0]).Replace("'", "''");
                 if (rights.Select("UserNo = '" + user + "' AND Warehouse_No = '" + warehouse + "'").Length > 0) allowed.ImportRow(row);
             }
