@@ -4,17 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Xunit;
+using static CalraVia.Tests.Ui;
 
 namespace CalraVia.Tests
 {
     [Collection("ui")]
     public class FirstScreensTests
     {
-        private static string[] Column(DataTable table, string column)
-        {
-            return table.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[column])).ToArray();
-        }
-
         [Fact]
         public void RptStock_QueriesStockOfThePickedWarehousesAndGoods_SizesAcrossOrDown()
         {

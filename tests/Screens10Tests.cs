@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static CalraVia.Tests.Ui;
 
 namespace CalraVia.Tests
 {
@@ -13,11 +14,6 @@ namespace CalraVia.Tests
         private const string May = "dateBegin=2024-05-01;dateEnd=2024-05-31";
         private const string MayJune = "dateBegin=2024-05-01;dateEnd=2024-06-30";
         private const string NoOtherDates = "postDateBegin=;postDateEnd=;inputDateBegin=;inputDateEnd=";
-
-        private static string Distinct(DataTable table, string column)
-        {
-            return string.Join(",", table.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[column])).Distinct().OrderBy(s => s, StringComparer.Ordinal));
-        }
 
         [Theory]
         [InlineData("Rpt_BuAdvice", "popupWarehouse=W01;pemCustomer=C01;" + May + ";popupEditE1=店铺编号,货号,建议补货数量", "货号", "G1001,G1002")]

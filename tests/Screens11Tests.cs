@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static CalraVia.Tests.Ui;
 
 namespace CalraVia.Tests
 {
@@ -12,11 +13,6 @@ namespace CalraVia.Tests
     public class Screens11Tests
     {
         private const string May = "dateBegin=2024-05-01;dateEnd=2024-05-31;";
-
-        private static string Values(DataTable table, string column)
-        {
-            return string.Join(",", table.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[column])).Distinct().OrderBy(s => s, StringComparer.Ordinal));
-        }
 
         [Theory]
         [InlineData("RptCheckWeiXin", May + "cTreCustomer=C01", "核销单号", "K0001,K0002")]
@@ -61,7 +57,7 @@ namespace CalraVia.Tests
         {
             DataTable rows = Ui.QueryScreen(screen, conditions);
             Assert.True(rows != null, screen + ": " + string.Join(" / ", Ui.Messages));
-            Assert.Equal(expected, Values(rows, column));
+            Assert.Equal(expected, Distinct(rows, column));
         }
 
         [Theory]
@@ -84,7 +80,7 @@ namespace CalraVia.Tests
             Ui.Find<CalraVia.Component.PopupEditS>(form, "pemCustomerID").ResultValue = "C03";
             DataTable rows = Ui.Query(form);
             form.Close();
-            Assert.Equal("G2002", Values(rows, "货号"));
+            Assert.Equal("G2002", Distinct(rows, "货号"));
             Assert.Equal(340m, Convert.ToDecimal(rows.Rows[0]["毛利"]));
         }
 
@@ -94,7 +90,7 @@ namespace CalraVia.Tests
             Form form = Ui.Open("RptVipReCallBar");
             Ui.SetConditions(form, May + "popupEditE1=姓名,回访备注;bmsVip=V0002");
             DataTable rows = Ui.Query(form);
-            Assert.Equal("V0002", Values(rows, "VIP"));
+            Assert.Equal("V0002", Distinct(rows, "VIP"));
 
             DevExpress.XtraGrid.GridControl grid = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1").GridControl;
             DataGridView cells = grid.Controls.OfType<DataGridView>().First();
@@ -113,7 +109,7 @@ namespace CalraVia.Tests
 
             rows = Ui.Query(form);
             form.Close();
-            Assert.Equal("已电话回访", Values(rows, "回访备注"));
+            Assert.Equal("已电话回访", Distinct(rows, "回访备注"));
         }
 
         private static string[] Items(DevExpress.XtraEditors.CheckedComboBoxEdit list)
@@ -151,11 +147,11 @@ namespace CalraVia.Tests
 
             Ui.SetConditions(form, May + "popupEditE1=促销单号,销售数量");
             CheckOnly(types, "折扣");
-            Assert.Equal("SP0001,SP0002,SP0005", Values(Ui.Query(form), "促销单号"));
+            Assert.Equal("SP0001,SP0002,SP0005", Distinct(Ui.Query(form), "促销单号"));
             CheckOnly(sources, "门店");
             DataTable rows = Ui.Query(form);
             form.Close();
-            Assert.Equal("SP0005", Values(rows, "促销单号"));
+            Assert.Equal("SP0005", Distinct(rows, "促销单号"));
         }
 
         [Fact]
@@ -167,11 +163,11 @@ namespace CalraVia.Tests
             Assert.All(Enumerable.Range(0, types.Properties.Items.Count), i => Assert.Equal(CheckState.Checked, types.Properties.Items[i].CheckState));
 
             Ui.SetConditions(form, May + "popupEditE1=促销单号");
-            Assert.Equal("SP0001,SP0002,SP0003,SP0004,SP0005", Values(Ui.Query(form), "促销单号"));
+            Assert.Equal("SP0001,SP0002,SP0003,SP0004,SP0005", Distinct(Ui.Query(form), "促销单号"));
             CheckOnly(types, "折扣");
             DataTable rows = Ui.Query(form);
             form.Close();
-            Assert.Equal("SP0002,SP0005", Values(rows, "促销单号"));
+            Assert.Equal("SP0002,SP0005", Distinct(rows, "促销单号"));
         }
 
         [Fact]
@@ -197,8 +193,8 @@ namespace CalraVia.Tests
                 Program.SignIn("admin");
             }
             DataTable rows = Ui.QueryScreen("RptSPromoType", May + "popupEditE1=店铺编号,年份;customerTreeIn=C03");
-            Assert.Equal("C03", Values(rows, "店铺编号"));
-            Assert.NotEqual("", Values(rows, "年份"));
+            Assert.Equal("C03", Distinct(rows, "店铺编号"));
+            Assert.NotEqual("", Distinct(rows, "年份"));
         }
 
         [Fact]
@@ -211,7 +207,7 @@ namespace CalraVia.Tests
                 Form form = Ui.Open(screen);
                 DataTable list = Ui.Find<Torvoza.Controls.SelectButtonEdit>(form, "bmsWarehouse").SelectProperties.DataSource;
                 form.Close();
-                return Values(list, "Warehouse_No");
+                return Distinct(list, "Warehouse_No");
             };
             Ui.Messages.Clear(); // the test database and the default sign-in are set up before signing in as clerk
             Program.SignIn("clerk");

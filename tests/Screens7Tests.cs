@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static CalraVia.Tests.Ui;
 
 namespace CalraVia.Tests
 {
@@ -57,11 +58,6 @@ namespace CalraVia.Tests
             DataTable table = Ui.QueryScreen(screen, conditions);
             Assert.True(table != null, screen + ": " + string.Join(" / ", Ui.Messages));
             Assert.Equal(rows, table.Rows.Count);
-        }
-
-        private static string Distinct(DataTable table, string column)
-        {
-            return string.Join(",", table.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[column])).Distinct().OrderBy(s => s, StringComparer.Ordinal));
         }
 
         private static int RowOf(DataTable table, string column, string value)

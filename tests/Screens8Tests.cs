@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static CalraVia.Tests.Ui;
 
 namespace CalraVia.Tests
 {
@@ -54,11 +55,6 @@ namespace CalraVia.Tests
             DataTable result = Ui.QueryScreen(screen, conditions);
             Assert.True(result != null, screen + ": no rows, messages: " + string.Join(" | ", Ui.Messages));
             Assert.Equal(rows, result.Rows.Count);
-        }
-
-        private static string[] Column(DataTable table, string column)
-        {
-            return table.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[column])).ToArray();
         }
 
         [Fact]

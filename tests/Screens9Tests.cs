@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static CalraVia.Tests.Ui;
 
 namespace CalraVia.Tests
 {
@@ -12,11 +13,6 @@ namespace CalraVia.Tests
     {
         private const string Year = "dateBegin=2024-01-01;dateEnd=2024-12-31";
         private const string NoPostInput = "postDateBegin=;postDateEnd=;inputDateBegin=;inputDateEnd=";
-
-        private static string[] Column(DataTable table, string column)
-        {
-            return table.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[column])).ToArray();
-        }
 
         [Theory]
         [InlineData("RptPurchasePerformance", "popupEditE1=货号;" + Year + ";deBeginDeliver_Date=;deEndDeliver_Date=;bmsSupply=S01", "G1001,G1002")]

@@ -92,6 +92,18 @@ namespace CalraVia.Tests
             return result;
         }
     
+        /// <summary>The column's values, row by row.</summary>
+        public static string[] Column(DataTable table, string column)
+        {
+            return table.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[column])).ToArray();
+        }
+
+        /// <summary>The column's distinct values, in order, joined with commas.</summary>
+        public static string Distinct(DataTable table, string column)
+        {
+            return string.Join(",", Column(table, column).Distinct().OrderBy(s => s, StringComparer.Ordinal));
+        }
+
         public static IEnumerable<Control> All(Control parent)
         {
             foreach (Control child in parent.Controls)
