@@ -12,25 +12,15 @@ namespace CalraVia.Component
     /// moving items between the two, and OK saves the choice for the operator and Module so the
     /// screen restores it next time.
     /// </summary>
-    public class PopupEditE : DevExpress.XtraEditors.XtraUserControl
+    public class PopupEditE : PopupEditBase
     {
-        private readonly DevExpress.XtraEditors.ButtonEdit buttonEdit1 = new DevExpress.XtraEditors.ButtonEdit();
         private DataTable dataTable1;
         private DataTable dataTable2;
         private string module;
-        private string caption = string.Empty;
-        private string keyName = string.Empty;
-        private ReportHelper.DataValueType dataValueType = ReportHelper.DataValueType.DataTable;
 
         public PopupEditE()
+            : base(317, ReportHelper.DataValueType.DataTable)
         {
-            buttonEdit1.Dock = DockStyle.Fill;
-            buttonEdit1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-                new DevExpress.XtraEditors.Controls.EditorButton()});
-            buttonEdit1.Properties.ReadOnly = true;
-            buttonEdit1.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(buttonEdit1_ButtonClick);
-            this.Controls.Add(buttonEdit1);
-            this.Size = new System.Drawing.Size(317, 21);
         }
 
         /// <summary>Key the choice is saved under (normally the screen's Module_Name).</summary>
@@ -38,25 +28,6 @@ namespace CalraVia.Component
         {
             get { return module; }
             set { module = value; }
-        }
-
-        /// <summary>Title of the dialog.</summary>
-        public string Caption
-        {
-            get { return caption; }
-            set { caption = value ?? string.Empty; }
-        }
-
-        public string KeyName
-        {
-            get { return keyName; }
-            set { keyName = value; }
-        }
-
-        public ReportHelper.DataValueType DataValueType
-        {
-            get { return dataValueType; }
-            set { dataValueType = value; }
         }
 
         /// <summary>Keeps the text box read-only; the button still opens the dialog.</summary>
@@ -105,7 +76,7 @@ namespace CalraVia.Component
         /// Opens the dialog; on OK the chosen list replaces DataTable2 in the dialog's order, the
         /// rest goes back to DataTable1, and the choice is saved for the operator and Module.
         /// </summary>
-        private void buttonEdit1_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        protected override void buttonEdit1_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             if (dataTable1 == null && dataTable2 == null) return;
             DataTable schema = dataTable1 != null ? dataTable1 : dataTable2;

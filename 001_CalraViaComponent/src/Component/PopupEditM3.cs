@@ -11,24 +11,14 @@ namespace CalraVia.Component
     /// dialog on a picker module; ResultValue is the table of chosen rows, Text lists their
     /// column ShowColumnIndex.
     /// </summary>
-    public class PopupEditM3 : DevExpress.XtraEditors.XtraUserControl
+    public class PopupEditM3 : PopupEditBase
     {
-        private readonly DevExpress.XtraEditors.ButtonEdit buttonEdit1 = new DevExpress.XtraEditors.ButtonEdit();
         private readonly FormMultiSelect2 popupForm = new FormMultiSelect2();
-        private string caption = string.Empty;
-        private string keyName = string.Empty;
         private int showColumnIndex = 0;
-        private ReportHelper.DataValueType dataValueType = ReportHelper.DataValueType.DataTable;
 
         public PopupEditM3()
+            : base(123, ReportHelper.DataValueType.DataTable)
         {
-            buttonEdit1.Dock = DockStyle.Fill;
-            buttonEdit1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-                new DevExpress.XtraEditors.Controls.EditorButton()});
-            buttonEdit1.Properties.ReadOnly = true;
-            buttonEdit1.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(buttonEdit1_ButtonClick);
-            this.Controls.Add(buttonEdit1);
-            this.Size = new System.Drawing.Size(123, 21);
         }
 
         public string Module
@@ -41,24 +31,6 @@ namespace CalraVia.Component
         {
             get { return popupForm.ExtWhere; }
             set { popupForm.ExtWhere = value; }
-        }
-
-        public string Caption
-        {
-            get { return caption; }
-            set { caption = value ?? string.Empty; }
-        }
-
-        public string KeyName
-        {
-            get { return keyName; }
-            set { keyName = value; }
-        }
-
-        public ReportHelper.DataValueType DataValueType
-        {
-            get { return dataValueType; }
-            set { dataValueType = value; }
         }
 
         /// <summary>Column of the chosen rows shown in the text.</summary>
@@ -84,7 +56,7 @@ namespace CalraVia.Component
             }
         }
 
-        private void buttonEdit1_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        protected override void buttonEdit1_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             if (string.IsNullOrEmpty(popupForm.Module)) return;
             popupForm.Text = caption;

@@ -9,54 +9,26 @@ namespace CalraVia.Component
     /// Single-pick field: the button lists the rows of a picker module (Company, CostAccount,
     /// Customer ...) and ResultValue becomes the key (first column) of the row taken.
     /// </summary>
-    public class PopupEditS : DevExpress.XtraEditors.XtraUserControl
+    public class PopupEditS : PopupEditBase
     {
-        private readonly DevExpress.XtraEditors.ButtonEdit buttonEdit1 = new DevExpress.XtraEditors.ButtonEdit();
         private object resultValue = string.Empty;
         private string module;
-        private string caption = string.Empty;
-        private string keyName = string.Empty;
         private bool isUseRight = true;
         private bool isUseEditRight = false;
         private bool isExcludeShutout = false;
         private bool showFilterPanel = true;
-        private ReportHelper.DataValueType dataValueType = ReportHelper.DataValueType.String;
 
         public event ReportEvents.ValueChangedEventHandler ValueChangedEvents;
 
         public PopupEditS()
+            : base(123, ReportHelper.DataValueType.String)
         {
-            buttonEdit1.Dock = DockStyle.Fill;
-            buttonEdit1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-                new DevExpress.XtraEditors.Controls.EditorButton()});
-            buttonEdit1.Properties.ReadOnly = true;
-            buttonEdit1.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(buttonEdit1_ButtonClick);
-            this.Controls.Add(buttonEdit1);
-            this.Size = new System.Drawing.Size(123, 21);
         }
 
         public string Module
         {
             get { return module; }
             set { module = value; }
-        }
-
-        public string Caption
-        {
-            get { return caption; }
-            set { caption = value ?? string.Empty; }
-        }
-
-        public string KeyName
-        {
-            get { return keyName; }
-            set { keyName = value; }
-        }
-
-        public ReportHelper.DataValueType DataValueType
-        {
-            get { return dataValueType; }
-            set { dataValueType = value; }
         }
 
         public bool ReadOnly
@@ -110,7 +82,7 @@ namespace CalraVia.Component
                 ValueChangedEvents(this, old, resultValue);
         }
 
-        private void buttonEdit1_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        protected override void buttonEdit1_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             if (string.IsNullOrEmpty(module)) return;
             using (FormSingleSelect form = new FormSingleSelect(module, isUseRight, showFilterPanel, string.Empty))
