@@ -131,10 +131,17 @@ namespace CalraVia.Tests
             form.Close();
         }
 
+        /// <summary>Signs the operator in through the program's sign-in, on the tests' server database that Ui's start sets.</summary>
+        private static void SignIn(string userId)
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Ui).TypeHandle);
+            Program.SignIn(userId);
+        }
+
         [Fact]
         public void Rpt_JiaoJieBan_OpensForTheSignedInShopAndQueriesTheChosenShift()
         {
-            Torvoza.Common.GlobalObject.ShopID = "C01";
+            SignIn("xihu");
             try
             {
                 Form form = Ui.Open("Rpt_JiaoJieBan");
@@ -144,7 +151,22 @@ namespace CalraVia.Tests
             }
             finally
             {
-                Torvoza.Common.GlobalObject.ShopID = "";
+                Program.SignIn("admin");
+            }
+        }
+
+        [Fact]
+        public void ShopOperator_SignsInAtItsShopsTerminal_WhereCustomerPickersStartAtTheShop()
+        {
+            SignIn("xihu");
+            try
+            {
+                DataTable rows = Ui.QueryScreen("RptShopBalance", May + ";popupEditE1=损益单号,店铺编号");
+                Assert.Equal("C01", Distinct(rows, "店铺编号"));
+            }
+            finally
+            {
+                Program.SignIn("admin");
             }
         }
 
@@ -178,7 +200,7 @@ namespace CalraVia.Tests
         [Fact]
         public void Rpt_JiaoJieBan_PrintPreviewsTheChosenShift_AndAsksForAShop()
         {
-            Torvoza.Common.GlobalObject.ShopID = "C01";
+            SignIn("xihu");
             try
             {
                 Form form = Ui.Open("Rpt_JiaoJieBan");
@@ -197,7 +219,7 @@ namespace CalraVia.Tests
             }
             finally
             {
-                Torvoza.Common.GlobalObject.ShopID = "";
+                Program.SignIn("admin");
             }
         }
 

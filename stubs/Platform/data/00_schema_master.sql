@@ -22,8 +22,9 @@ CREATE TABLE Employee (Employee_ID TEXT PRIMARY KEY, Name TEXT, Customer_ID TEXT
 -- The salesman picker's list (module SalesMan): screens read its key under the caption 营业员编号.
 CREATE VIEW SalesMan AS SELECT Employee_ID AS 营业员编号, Name AS 营业员名称, Customer_ID AS 店铺编号 FROM Employee;
 
--- Operators and rights: AllRights = 1 marks an operator holding every right.
-CREATE TABLE Operators (UserNo TEXT PRIMARY KEY, UserName TEXT, AllRights INTEGER NOT NULL DEFAULT 0);
+-- Operators and rights: AllRights = 1 marks an operator holding every right; Customer_ID is a shop operator's shop
+-- (empty for head office), which the sign-in makes the session's shop and runs the client as that shop's POS terminal.
+CREATE TABLE Operators (UserNo TEXT PRIMARY KEY, UserName TEXT, AllRights INTEGER NOT NULL DEFAULT 0, Customer_ID TEXT);
 CREATE TABLE UserRight (UserNo TEXT NOT NULL, RightKey TEXT NOT NULL, PRIMARY KEY (UserNo, RightKey));
 CREATE TABLE RightSupply (userNo TEXT NOT NULL, Supply_No TEXT NOT NULL);
 CREATE TABLE RightWarehouse (UserNo TEXT NOT NULL, Warehouse_No TEXT NOT NULL);

@@ -43,11 +43,12 @@ INSERT INTO Employee (Employee_ID, Name, Customer_ID, Post) VALUES
     ('E03', '周婷', 'C02', '店长'),
     ('E04', '吴刚', 'C03', '营业员');
 
-INSERT INTO Operators (UserNo, UserName, AllRights) VALUES ('admin', '系统管理员', 1), ('clerk', '仓库文员', 0);
-INSERT INTO UserRight (UserNo, RightKey) VALUES ('clerk', 'BrowseDpPrice'), ('clerk', 'ReadRec');
+INSERT INTO Operators (UserNo, UserName, AllRights, Customer_ID) VALUES ('admin', '系统管理员', 1, ''), ('clerk', '仓库文员', 0, ''), ('xihu', '西湖店收银员', 0, 'C01');
+INSERT INTO UserRight (UserNo, RightKey) VALUES ('clerk', 'BrowseDpPrice'), ('clerk', 'ReadRec'),
+    ('xihu', 'BrowseDpPrice'), ('xihu', 'AllowToExcel'), ('xihu', 'PosReportShowCurrentCustomer');
 INSERT INTO RightSupply (userNo, Supply_No) VALUES ('clerk', 'S01');
 INSERT INTO RightWarehouse (UserNo, Warehouse_No) VALUES ('clerk', 'W01');
-INSERT INTO RightCustomer (UserNo, Customer_ID) VALUES ('clerk', 'C01');
+INSERT INTO RightCustomer (UserNo, Customer_ID) VALUES ('clerk', 'C01'), ('xihu', 'C01');
 INSERT INTO UIModuleNet (ModuleID, ModuleName) VALUES ('Agoods_Year', '货品年份'), ('RptStock', '库存查询'), ('RptVipInteralDetail', 'VIP积分汇总报表');
 
 INSERT INTO Options (OptionID, OptionValue, Remark) VALUES
