@@ -145,6 +145,18 @@ namespace CalraVia.Tests
             return (DataTable)Ui.All(pivot).OfType<DataGridView>().First().DataSource;
         }
 
+        /// <summary>Drags a field's header onto the strip captioned area as the mouse does: press on the header, move,
+        /// release over the strip; the pressed header holds the mouse, so WinForms hands it the move and the release.</summary>
+        private static void DragHeader(Control pivot, string field, string area)
+        {
+            Control header = Ui.All(pivot).OfType<Label>().Single(l => l.Text == field);
+            Control strip = Ui.All(pivot).OfType<Label>().Single(l => l.Text == area + ":").Parent;
+            System.Drawing.Point to = header.PointToClient(strip.PointToScreen(new System.Drawing.Point(strip.Width - 5, strip.Height / 2)));
+            foreach (var step in new[] { Tuple.Create("OnMouseDown", 3, 3, 1), Tuple.Create("OnMouseMove", to.X, to.Y, 0), Tuple.Create("OnMouseUp", to.X, to.Y, 1) })
+                typeof(Control).GetMethod(step.Item1, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(header, new object[] { new MouseEventArgs(MouseButtons.Left, step.Item4, step.Item2, step.Item3, 0) });
+        }
+
         private static string[] Lines(DataTable table)
         {
             return table.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))).ToArray();
@@ -163,8 +175,8 @@ namespace CalraVia.Tests
             Assert.Equal(DevExpress.XtraPivotGrid.PivotArea.FilterArea, pivot.Fields["存货单位"].Area);
             Assert.Equal(new[] { "28" }, Lines(PivotShown(pivot)));
 
-            pivot.Fields["存货单位"].Area = DevExpress.XtraPivotGrid.PivotArea.RowArea;
-            pivot.Fields["货号"].Area = DevExpress.XtraPivotGrid.PivotArea.ColumnArea;
+            DragHeader(pivot, "存货单位", "行字段区");
+            DragHeader(pivot, "货号", "列字段区");
             DataTable shown = PivotShown(pivot);
             Assert.Equal(new[] { "存货单位", "G1001", "G1002", "G2001" }, shown.Columns.Cast<DataColumn>().Take(4).Select(c => c.ColumnName).ToArray());
             Assert.Equal(new[] { "华南仓|||9|9", "总仓|15|4||19" }, Lines(shown).Take(2).ToArray());

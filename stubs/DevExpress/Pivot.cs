@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraPivotGrid (and its Localization; Data/Drawing/ViewInfo are placeholders): the pivot
 // grid computes a real row x column pivot of the data fields (sum/count/average/min/max) from its DataSource and
-// shows it in a DataGridView; export writes that table to .xls through NPOI.
+// shows it in a DataGridView under one strip of field headers per area, captioned by the active localizer; dragging a
+// header with the mouse onto another strip moves its field to that area; export writes that table to .xls through NPOI.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -112,11 +113,14 @@ namespace DevExpress.XtraPivotGrid
     }
 
     /// <summary>Pivot of DataSource: one row per distinct row-area values, one column per distinct column-area values
-    /// and data field, plus grand totals; filter-area fields are listed above the table.</summary>
+    /// and data field, plus grand totals; the field headers of each area stand in strips above the table.</summary>
     public class PivotGridControl : Control, ISupportInitialize
     {
         readonly DataGridView grid = new DataGridView();
-        readonly Label areaInfo = new Label();
+        readonly Dictionary<PivotArea, FlowLayoutPanel> strips = new Dictionary<PivotArea, FlowLayoutPanel>();
+        static readonly PivotArea[] stripAreas = { PivotArea.RowArea, PivotArea.ColumnArea, PivotArea.DataArea, PivotArea.FilterArea };
+        static readonly PivotGridStringId[] stripTexts = { PivotGridStringId.RowHeadersCustomization, PivotGridStringId.ColumnHeadersCustomization,
+            PivotGridStringId.DataHeadersCustomization, PivotGridStringId.FilterHeadersCustomization };
         object dataSource;
         DataTable result;
         bool dirty = true, rebuildPending;
@@ -132,12 +136,9 @@ namespace DevExpress.XtraPivotGrid
             grid.BackgroundColor = SystemColors.Window;
             grid.DataError += (s, e) => e.ThrowException = false;
             grid.CellFormatting += OnCellFormatting;
-            areaInfo.Dock = DockStyle.Top;
-            areaInfo.Height = 20;
-            areaInfo.TextAlign = ContentAlignment.MiddleLeft;
-            areaInfo.BackColor = SystemColors.Control;
             Controls.Add(grid);
-            Controls.Add(areaInfo);
+            foreach (PivotArea a in stripAreas)
+                Controls.Add(strips[a] = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, BackColor = SystemColors.Control });
             Fields = new PivotGridFieldCollection { Changed = MarkDirty };
         }
         public PivotGridFieldCollection Fields { get; private set; }
@@ -284,8 +285,29 @@ namespace DevExpress.XtraPivotGrid
             foreach (DataGridViewColumn c in grid.Columns)
                 if (t.Columns[c.DataPropertyName].ExtendedProperties["field"] != null) c.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             DataTable src = SourceTable;
-            string filters = src == null ? "" : string.Join(", ", FieldsIn(PivotArea.FilterArea, src).Select(f => f.GetCaption()).ToArray());
-            areaInfo.Text = PivotGridLocalizer.Active.GetLocalizedString(PivotGridStringId.FilterHeadersCustomization) + ": " + filters;
+            for (int i = 0; i < stripAreas.Length; i++)
+            {
+                FlowLayoutPanel strip = strips[stripAreas[i]];
+                foreach (Control c in strip.Controls.Cast<Control>().ToList()) c.Dispose();
+                strip.Controls.Add(new Label { AutoSize = true, Margin = new Padding(3, 6, 3, 3), Text = PivotGridLocalizer.Active.GetLocalizedString(stripTexts[i]) + ":" });
+                if (src == null) continue;
+                foreach (PivotGridField f in FieldsIn(stripAreas[i], src))
+                {
+                    Label header = new Label { AutoSize = true, BorderStyle = BorderStyle.FixedSingle, Padding = new Padding(2), BackColor = SystemColors.ControlLightLight, Text = f.GetCaption(), Tag = f };
+                    header.MouseUp += OnHeaderMouseUp;
+                    strip.Controls.Add(header);
+                }
+            }
+        }
+        /// <summary>A header pressed with the left button keeps the mouse until released (WinForms captures it), so
+        /// the release comes here; let go over another area's strip, the field moves to that area.</summary>
+        void OnHeaderMouseUp(object sender, MouseEventArgs e)
+        {
+            Control header = (Control)sender;
+            PivotGridField f = (PivotGridField)header.Tag;
+            Point p = header.PointToScreen(e.Location);
+            foreach (KeyValuePair<PivotArea, FlowLayoutPanel> s in strips)
+                if (e.Button == MouseButtons.Left && s.Key != f.Area && s.Value.RectangleToScreen(s.Value.ClientRectangle).Contains(p)) { f.Area = s.Key; return; }
         }
         void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
