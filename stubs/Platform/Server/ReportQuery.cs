@@ -326,8 +326,8 @@ namespace Torvoza.Fgs.Agent
 
         /// <summary>
         /// The WHERE clause: each filter table restricts the source column named like the table
-        /// without "Filter", else like its first column (IN its values); each OtherFilter row
-        /// restricts the column named by its ID.
+        /// without "Filter", else like its first column, else like its column named after the table (IN its
+        /// values); each OtherFilter row restricts the column named by its ID.
         /// </summary>
         private string Where(DataSet conditions, DataTable otherFilter)
         {
@@ -351,12 +351,16 @@ namespace Torvoza.Fgs.Agent
                 // Two pickers of one kind (InWarehouseFilter / OutWarehouseFilter ...) share their key's name, so a
                 // column named like the table without "Filter" (InWarehouse) comes first.
                 string column = (own.Length > 0 ? ServerDatabase.FindColumn(columns, own) : null) ?? ServerDatabase.FindColumn(columns, table.Columns[0].ColumnName);
+                // Else a later column named after the table that the source carries (GoodsFilter: FilterName, Goods_No, CompareType).
+                DataColumn key = table.Columns[0];
+                foreach (DataColumn c in table.Columns)
+                    if (column == null && own.Length > 0 && c.ColumnName.StartsWith(own, StringComparison.OrdinalIgnoreCase) && (column = ServerDatabase.FindColumn(columns, c.ColumnName)) != null) key = c;
                 if (column == null) continue;
                 List<object> values = new List<object>();
                 foreach (DataRow row in table.Rows)
                 {
                     if (row.RowState == DataRowState.Deleted) continue;
-                    object v = row[0];
+                    object v = row[key];
                     if (v == DBNull.Value || v == null) continue;
                     if (v is string) v = ((string)v).Trim();
                     values.Add(v);
@@ -380,13 +384,16 @@ namespace Torvoza.Fgs.Agent
         /// <summary>
         /// Clauses for (ID, value) pairs: the column named ID (equality; repeated IDs give IN), or for an
         /// ID ending in Begin/End (or From/To) the column without that ending (&gt;= / &lt;=); dates compare as
-        /// 'yyyy-MM-dd'. IDs the source has no column for are ignored.
+        /// 'yyyy-MM-dd'; a comma-separated value lists values. IDs the source has no column for are ignored. A source
+        /// with a BroughtForward column holds each movement (0) and its copy for the balance brought forward (1).
         /// </summary>
         internal List<string> KeyValueClauses(List<KeyValuePair<string, string>> pairs)
         {
             List<string> clauses = new List<string>();
             Dictionary<string, List<object>> equal = new Dictionary<string, List<object>>();
             List<string> equalOrder = new List<string>();
+            string broughtForward = ServerDatabase.FindColumn(columns, "BroughtForward");
+            if (broughtForward != null) broughtForward = ServerDatabase.Quote(broughtForward);
             int n = 0;
             foreach (KeyValuePair<string, string> pair in pairs)
             {
@@ -417,6 +424,9 @@ namespace Torvoza.Fgs.Agent
                     string text = bound as string;
                     if (text != null && text.Length > 1 && text[0] == '\'' && text[text.Length - 1] == '\'')
                         foreach (string part in text.Substring(1, text.Length - 2).Split(new[] { "','" }, StringSplitOptions.None)) list.Add(part.Replace("''", "'"));
+                    // So does a picker's text, a plain comma-separated list (W01,W02).
+                    else if (text != null && text.Contains(","))
+                        foreach (string part in text.Split(',')) list.Add(part.Trim());
                     else
                         list.Add(bound);
                 }
@@ -424,9 +434,19 @@ namespace Torvoza.Fgs.Agent
                 {
                     string name = "@o" + (n++);
                     parameters[name] = bound;
-                    clauses.Add(expr + " " + op + " " + name);
+                    // A movement's copy that counts into the balance brought forward (BroughtForward = 1) is
+                    // kept before the begin bound on Date, the movement itself from it on.
+                    if (op == ">=" && broughtForward != null && string.Equals(column, "Date", StringComparison.OrdinalIgnoreCase))
+                    {
+                        clauses.Add("(CASE WHEN s." + broughtForward + " = 1 THEN " + expr + " < " + name + " ELSE " + expr + " >= " + name + " END)");
+                        broughtForward = null;
+                    }
+                    else
+                        clauses.Add(expr + " " + op + " " + name);
                 }
             }
+            // Without a begin bound nothing comes before the period: the copies are left out.
+            if (broughtForward != null) clauses.Add("COALESCE(s." + broughtForward + ", 0) = 0");
             foreach (string expr in equalOrder)
             {
                 clauses.Add(expr + " IN (" + Bind("e" + (n++), equal[expr]) + ")");

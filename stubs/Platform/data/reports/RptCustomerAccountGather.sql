@@ -1,5 +1,6 @@
 -- RptCustomerAccountGather (店铺往来汇总): a shop's receivable movements in a date range, one column per movement
--- kind (出货 退货 零售 回款 调出 调入), 本期结存 their balance (opening 上期结存 0 in this data). CustomerFilter ->
+-- kind (出货 退货 零售 回款 调出 调入); 上期结存 the balance of the movements before BeginDate (each movement's copy,
+-- BroughtForward = 1, see ReportQuery), 本期结存 上期结存 plus the period's movements. CustomerFilter ->
 -- Customer_ID, BeginDate/EndDate -> Date. Recipe: RptStock.sql.
 -- Drill-down by movement kind: @p0 the kind (出货/退货/零售/调出/调入), @p1 shop, @p2/@p3 the dates as the client's
 -- DateTime.ToString() text (ISO, or MM/dd/yyyy under the invariant culture), read like the real procedure's CONVERT.
@@ -22,16 +23,16 @@ CREATE VIEW RptCustomerAccountGather AS
 SELECT
     r.Customer_ID AS "店铺编号",
     c.Abbrev AS "店铺简称",
-    0 AS "上期结存",
-    CASE WHEN r.Kind = '出货' THEN r.Amount ELSE 0 END AS "出货",
-    CASE WHEN r.Kind = '退货' THEN r.Amount ELSE 0 END AS "退货",
-    CASE WHEN r.Kind = '零售' THEN r.Amount ELSE 0 END AS "零售",
-    CASE WHEN r.Kind = '回款' THEN r.Amount ELSE 0 END AS "回款",
-    CASE WHEN r.Kind = '调出' THEN r.Amount ELSE 0 END AS "调出",
-    CASE WHEN r.Kind = '调入' THEN r.Amount ELSE 0 END AS "调入",
+    CASE WHEN f.BroughtForward = 0 THEN 0 WHEN r.Kind IN ('出货', '调入') THEN r.Amount WHEN r.Kind = '零售' THEN 0 ELSE -r.Amount END AS "上期结存",
+    CASE WHEN f.BroughtForward = 0 AND r.Kind = '出货' THEN r.Amount ELSE 0 END AS "出货",
+    CASE WHEN f.BroughtForward = 0 AND r.Kind = '退货' THEN r.Amount ELSE 0 END AS "退货",
+    CASE WHEN f.BroughtForward = 0 AND r.Kind = '零售' THEN r.Amount ELSE 0 END AS "零售",
+    CASE WHEN f.BroughtForward = 0 AND r.Kind = '回款' THEN r.Amount ELSE 0 END AS "回款",
+    CASE WHEN f.BroughtForward = 0 AND r.Kind = '调出' THEN r.Amount ELSE 0 END AS "调出",
+    CASE WHEN f.BroughtForward = 0 AND r.Kind = '调入' THEN r.Amount ELSE 0 END AS "调入",
     CASE WHEN r.Kind IN ('出货', '调入') THEN r.Amount WHEN r.Kind = '零售' THEN 0 ELSE -r.Amount END AS "本期结存",
-    r.Quantity AS "数量",
-    r.Amount AS "金额",
+    CASE WHEN f.BroughtForward = 0 THEN r.Quantity ELSE 0 END AS "数量",
+    CASE WHEN f.BroughtForward = 0 THEN r.Amount ELSE 0 END AS "金额",
     c.Mathod AS "店铺经营方式",
     c.Region AS "店铺区域",
     NULL AS "店铺组别",
@@ -85,8 +86,10 @@ SELECT
     NULL AS "店铺应收归集户口",
     NULL AS "商场扣点",
     r.Customer_ID AS Customer_ID,
-    r.Date AS Date
+    r.Date AS Date,
+    f.BroughtForward AS BroughtForward
 FROM RptCustomerAccountGather_Rows r
+CROSS JOIN (SELECT 0 AS BroughtForward UNION ALL SELECT 1) f
 LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID;
 
 INSERT INTO ReportFixedItem (Module, Position, Caption, IsGroup) VALUES

@@ -1,6 +1,9 @@
 -- RptVipBalance (VIP储值余额, Rpt_VipBalance): stored value of VIP cards. CustomerVipFilter -> VIP, dateBegin/End -> Date,
 -- dateCardBegin/End -> the card issue date. Recipe: RptStock.sql.
 -- Output captions whose data the master tables do not hold (店铺法人, VIP身高 ...) come back empty.
+-- Each card opens with a balance of 500 (a row of its own, dated at the card's issue); 期初余额 adds the movements
+-- before dateBegin (each movement's copy, BroughtForward = 1, see ReportQuery), 余额 is 期初余额 plus the period's.
+-- 店铺编号 is the card's shop, so a card's row holds all its movements, as the drill-down (by card) lists them.
 CREATE TABLE RptVipBalance_Rows (
     BillNo TEXT, Date TEXT, Customer_ID TEXT, Customer2_ID TEXT, Warehouse_No TEXT, Supply_No TEXT, Goods_No TEXT,
     ColorID TEXT, Size TEXT, VIP TEXT, Employee_ID TEXT, Qty INTEGER, Posted INTEGER, Maker TEXT);
@@ -17,22 +20,22 @@ INSERT INTO RptVipBalance_Rows (BillNo, Date, Customer_ID, Customer2_ID, Warehou
 
 CREATE VIEW RptVipBalance AS
 SELECT
-    r.Customer_ID AS 店铺编号,
-    c.Customer_Na AS 店铺名称,
+    v.Customer_ID AS 店铺编号,
+    vc1.Customer_Na AS 店铺名称,
     r.VIP AS 卡号,
     '2024-01-05' AS 首次消费日期,
     vc1.Abbrev AS VIP发卡店铺简称,
-    r.Date AS 最后消费日期,
+    CASE WHEN r.Opening = 0 THEN r.Date END AS 最后消费日期,
     c.Abbrev AS 最后消费店铺,
-    ROUND(r.Qty * g.UnitPrice * 0.8, 2) AS 消费金额,
+    CASE WHEN f.BroughtForward = 0 THEN r.Pickup ELSE 0 END AS 消费金额,
     CASE WHEN r.Qty > 2 THEN '活跃' ELSE '一般' END AS 活跃度,
-    500 AS 期初余额,
-    r.Qty * 100 AS 增提实际金额,
-    r.Qty * 110 AS 增提面额,
-    ROUND(r.Qty * g.UnitPrice * 0.8, 2) AS 提货面额,
+    r.Opening + CASE WHEN f.BroughtForward = 1 THEN r.Qty * 110 - r.Pickup ELSE 0 END AS 期初余额,
+    CASE WHEN f.BroughtForward = 0 THEN r.Qty * 100 ELSE 0 END AS 增提实际金额,
+    CASE WHEN f.BroughtForward = 0 THEN r.Qty * 110 ELSE 0 END AS 增提面额,
+    CASE WHEN f.BroughtForward = 0 THEN r.Pickup ELSE 0 END AS 提货面额,
     0 AS 转出面额,
     0 AS 转入面额,
-    ROUND(500 + r.Qty * 110 - r.Qty * g.UnitPrice * 0.8, 2) AS 余额,
+    ROUND(r.Opening + r.Qty * 110 - r.Pickup, 2) AS 余额,
     v.Customer_ID AS VIP发卡店铺,
     v.OriginalCustomer AS VIP注册店铺,
     v.Address AS VIP地址,
@@ -65,9 +68,12 @@ SELECT
     CAST(NULL AS TEXT) AS VIP备注,
     r.VIP AS VIP,
     r.Date AS Date,
-    v.BegainDate AS dateCard
-FROM RptVipBalance_Rows r
-JOIN Goods g ON g.Goods_No = r.Goods_No
+    v.BegainDate AS dateCard,
+    f.BroughtForward AS BroughtForward
+FROM (SELECT r.Date, r.Customer_ID, r.VIP, r.Qty, ROUND(r.Qty * g.UnitPrice * 0.8, 2) AS Pickup, 0 AS Opening
+      FROM RptVipBalance_Rows r JOIN Goods g ON g.Goods_No = r.Goods_No
+      UNION ALL SELECT BegainDate, Customer_ID, VIP, 0, 0, 500 FROM CustomerVip) r
+CROSS JOIN (SELECT 0 AS BroughtForward UNION ALL SELECT 1) f
 LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID
 LEFT JOIN CustomerVip v ON v.VIP = r.VIP
 LEFT JOIN Customer vc1 ON vc1.Customer_ID = v.Customer_ID;
