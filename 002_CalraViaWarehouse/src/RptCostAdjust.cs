@@ -110,7 +110,7 @@ namespace CalraVia.Warehouse
                 ConditionGeneric.AppendOtherFilterTable(dstObj, "DateBegin", dateBegin.Text);
 
             if (dateEnd.Checked)
-                ConditionGeneric.AppendOtherFilterTable(dstObj, "DateEnd", dateEnd.DateTime.Date.AddDays(1).ToShortDateString());
+                ConditionGeneric.AppendOtherFilterTable(dstObj, "DateEnd", dateEnd.Text);
 
             // Index 0 means all documents, so no Posted filter is added. Index 1 sends "1" and
             // index 2 sends "0", which matches the order of the items on the radio group.

@@ -40,6 +40,9 @@ CREATE TABLE LogData (LogID INTEGER PRIMARY KEY, LogDate TEXT, Source TEXT, Modu
 CREATE TABLE GoodsLabel (LabelNo TEXT PRIMARY KEY, Goods_No TEXT, ColorID TEXT, Long TEXT, Size TEXT, Customer_ID TEXT, Warehouse_No TEXT, Status TEXT);
 CREATE TABLE DictGoodsLabelAccBillType (AccBillType TEXT PRIMARY KEY, AccBillTypeName TEXT);
 CREATE TABLE HCost (HCostID TEXT PRIMARY KEY, CostAccountNo TEXT, HCostDate TEXT, Amount NUMERIC(18,2));
+-- The cost account and company pickers' lists (modules CostAccount, Company).
+CREATE TABLE CostAccount (CostAccountNo TEXT PRIMARY KEY, CostAccountName TEXT);
+CREATE TABLE Company (Company_ID TEXT PRIMARY KEY, Company_Na TEXT, Abbrev TEXT);
 CREATE TABLE QcSetting (QcCode TEXT PRIMARY KEY, QcName TEXT);
 CREATE TABLE SPromoExType (SPromoTypeID TEXT PRIMARY KEY, SPromoType TEXT);
 CREATE TABLE dictspromoexsource (SourceID TEXT PRIMARY KEY, SourceName TEXT);

@@ -76,6 +76,8 @@ INSERT INTO GoodsLabel (LabelNo, Goods_No, ColorID, Long, Size, Customer_ID, War
 INSERT INTO DictGoodsLabelAccBillType (AccBillType, AccBillTypeName) VALUES ('1', '收货单'), ('2', '发货单'), ('3', '零售单');
 INSERT INTO HCost (HCostID, CostAccountNo, HCostDate, Amount) VALUES
     ('H01', 'CA01', '2024-03-31', 120000), ('H02', 'CA01', '2024-04-30', 118500), ('H03', 'CA02', '2024-04-30', 56000);
+INSERT INTO CostAccount (CostAccountNo, CostAccountName) VALUES ('CA01', '总部成本户口'), ('CA02', '华南成本户口');
+INSERT INTO Company (Company_ID, Company_Na, Abbrev) VALUES ('CV', '卡拉维亚服饰有限公司', '卡拉维亚'), ('CV02', '卡拉维亚华南服饰有限公司', '卡拉维亚华南');
 INSERT INTO QcSetting (QcCode, QcName) VALUES ('Q01', '外观'), ('Q02', '尺寸'), ('Q03', '色差');
 INSERT INTO SPromoExType (SPromoTypeID, SPromoType) VALUES ('1', '满减'), ('2', '折扣'), ('3', '赠品');
 INSERT INTO dictspromoexsource (SourceID, SourceName) VALUES ('1', '门店'), ('2', '线上商城'), ('3', '小程序');

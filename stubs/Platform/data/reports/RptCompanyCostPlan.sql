@@ -1,6 +1,7 @@
 -- RptCompanyCostPlan (RptCompanyCostPlan): bill rows by goods, warehouse, shop, supplier and date. Recipe: RptStock.sql.
 -- Filters: pickers restrict Goods_No / Warehouse_No / Customer_ID / Supply_No / VIP; date, bill and posted
--- conditions (OtherFilter) restrict Date, PostDate, InputDate, BillID, Operator, Posted.
+-- conditions (OtherFilter) restrict Date, PostDate, InputDate, BillID, Operator, Posted; CompanyFilter restricts
+-- Company_ID (the company of the bill's warehouse: W02 -> CV02, else CV).
 CREATE TABLE RptCompanyCostPlan_Rows (
     BillNo TEXT, Date TEXT, PostDate TEXT, InputDate TEXT, Posted INTEGER, Operator TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT,
     Size TEXT, Quantity INTEGER, Warehouse_No TEXT, InWarehouse_No TEXT, Customer_ID TEXT, Supply_No TEXT, VIP TEXT);
@@ -17,12 +18,12 @@ INSERT INTO RptCompanyCostPlan_Rows (BillNo, Date, PostDate, InputDate, Posted, 
 
 CREATE VIEW RptCompanyCostPlan AS
 SELECT
-    'CV' AS "公司编号",
-    '卡拉维亚' AS "公司简称",
+    co.Company_ID AS "公司编号",
+    co.Abbrev AS "公司简称",
     r.Goods_No AS "货号",
     g.Goods_Name AS "货品名称",
     g.CompanyCostPrice AS "成本价",
-    '卡拉维亚服饰有限公司' AS "公司名称",
+    co.Company_Na AS "公司名称",
     NULL AS "公司地址",
     NULL AS "公司电话",
     NULL AS "公司传真",
@@ -103,6 +104,7 @@ SELECT
     NULL AS "自定义19",
     NULL AS "自定义20",
     r.Date AS "过季时间",
+    co.Company_ID AS Company_ID,
     r.Goods_No AS Goods_No,
     g.Size_Class AS Size_Class,
     r.Warehouse_No AS Warehouse_No,
@@ -130,4 +132,5 @@ LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID
 LEFT JOIN Supply s ON s.Supply_No = r.Supply_No
 LEFT JOIN CustomerVip v ON v.VIP = r.VIP
 LEFT JOIN Customer vc ON vc.Customer_ID = v.Customer_ID
-LEFT JOIN Operators op ON op.UserNo = r.Operator;
+LEFT JOIN Operators op ON op.UserNo = r.Operator
+LEFT JOIN Company co ON co.Company_ID = CASE WHEN r.Warehouse_No = 'W02' THEN 'CV02' ELSE 'CV' END;

@@ -1,6 +1,7 @@
 -- RptCostAdjust (RptCostAdjust): bill rows by goods, warehouse, shop, supplier and date. Recipe: RptStock.sql.
 -- Filters: pickers restrict Goods_No / Warehouse_No / Customer_ID / Supply_No / VIP; date, bill and posted
--- conditions (OtherFilter) restrict Date, PostDate, InputDate, BillID, Operator, Posted.
+-- conditions (OtherFilter) restrict Date, PostDate, InputDate, BillID, Operator, Posted; CostAccountFilter restricts
+-- CostAccountNo (the cost account of the bill's warehouse: W02 -> CA02, else CA01).
 CREATE TABLE RptCostAdjust_Rows (
     BillNo TEXT, Date TEXT, PostDate TEXT, InputDate TEXT, Posted INTEGER, Operator TEXT, Goods_No TEXT, ColorID TEXT, Long TEXT,
     Size TEXT, Quantity INTEGER, Warehouse_No TEXT, InWarehouse_No TEXT, Customer_ID TEXT, Supply_No TEXT, VIP TEXT);
@@ -17,8 +18,8 @@ INSERT INTO RptCostAdjust_Rows (BillNo, Date, PostDate, InputDate, Posted, Opera
 
 CREATE VIEW RptCostAdjust AS
 SELECT
-    NULL AS "户口编号",
-    NULL AS "户口简称",
+    ca.CostAccountNo AS "户口编号",
+    ca.CostAccountName AS "户口简称",
     r.BillNo AS "调整单号",
     'M-' || r.BillNo AS "手工单号",
     r.Date AS "调整日期",
@@ -104,6 +105,7 @@ SELECT
     NULL AS "自定义19",
     NULL AS "自定义20",
     r.Date AS "过季时间",
+    ca.CostAccountNo AS CostAccountNo,
     r.Goods_No AS Goods_No,
     g.Size_Class AS Size_Class,
     r.Warehouse_No AS Warehouse_No,
@@ -131,4 +133,5 @@ LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID
 LEFT JOIN Supply s ON s.Supply_No = r.Supply_No
 LEFT JOIN CustomerVip v ON v.VIP = r.VIP
 LEFT JOIN Customer vc ON vc.Customer_ID = v.Customer_ID
-LEFT JOIN Operators op ON op.UserNo = r.Operator;
+LEFT JOIN Operators op ON op.UserNo = r.Operator
+LEFT JOIN CostAccount ca ON ca.CostAccountNo = CASE WHEN r.Warehouse_No = 'W02' THEN 'CA02' ELSE 'CA01' END;

@@ -1,4 +1,4 @@
--- RptPreReceiptTrack: 预收货跟踪: pre-receipts against purchases (DateBegin/DateEnd -> Date).
+-- RptPreReceiptTrack: 预收货跟踪: pre-receipts against purchases (DateBegin/DateEnd -> Date, CustomerFilter -> Customer_ID).
 -- Generated from the screen's output items (by H8); recipe: RptStock.sql.
 CREATE TABLE RptPreReceiptTrack_Rows (
     BillNo TEXT, ManualNo TEXT, Date TEXT, PostedDate TEXT, InputDate TEXT, DeliverDate TEXT,
@@ -41,6 +41,7 @@ SELECT
     f.Quantity AS "预收$数量",
     f.Quantity - 1 AS "收货$数量",
     f.Goods_No AS Goods_No,
+    f.Customer_ID AS Customer_ID,
     f.Warehouse_No AS Warehouse_No,
     f.Supply_No AS Supply_No,
     f.Date AS Date
