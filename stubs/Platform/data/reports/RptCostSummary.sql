@@ -1,9 +1,6 @@
 -- RptCostSummary (成本汇总): the cost stock of a cost account (成本户口, picker module CostAccount) at one of its
 -- closing dates (HCost.HCostDate, the 结存日期 list). OtherFilter CostAccountNo -> CostAccountNo, HCostDate ->
 -- HCostDate. Goods output items (OutItemAddGoodsItem, g.) split the rows. Recipe: RptStock.sql.
--- The cost account picker lists module CostAccount: created here when no other file made it.
-CREATE TABLE IF NOT EXISTS CostAccount (CostAccountNo TEXT PRIMARY KEY, CostAccountName TEXT);
-INSERT OR IGNORE INTO CostAccount (CostAccountNo, CostAccountName) VALUES ('CA01', '总部成本户口'), ('CA02', '华南成本户口');
 
 CREATE TABLE RptCostSummary_Rows (CostAccountNo TEXT, HCostDate TEXT, Goods_No TEXT, Quantity INTEGER, CostPrice NUMERIC(18,2));
 
