@@ -193,7 +193,8 @@ namespace Torvoza.Fgs.Agent
 
         /// <summary>
         /// Reads the rows into a DataTable. A column declared DATE/DATETIME becomes DateTime; otherwise
-        /// the column type follows the values: whole numbers int/long, other numbers decimal, else string.
+        /// the column type follows the values: whole numbers int/long, other numbers decimal, blobs byte[]
+        /// (an empty blob, X'', is no value: a picture column without pictures), else string.
         /// </summary>
         private static DataTable Read(SqliteDataReader reader, ICollection<string> numericColumns)
         {
@@ -261,12 +262,13 @@ namespace Torvoza.Fgs.Agent
 
         private static Type ValueType(List<object[]> rows, int i)
         {
-            bool any = false, allWhole = true, allNumber = true, fitsInt = true;
+            bool any = false, allWhole = true, allNumber = true, fitsInt = true, allBinary = true;
             foreach (object[] row in rows)
             {
                 object v = row[i];
                 if (v == null) continue;
                 any = true;
+                if (!(v is byte[])) allBinary = false;
                 if (v is long || v is int || v is short || v is byte)
                 {
                     long l = System.Convert.ToInt64(v);
@@ -281,6 +283,7 @@ namespace Torvoza.Fgs.Agent
                     allNumber = false;
                 }
             }
+            if (any && allBinary) return typeof(byte[]);
             if (!any || !allNumber) return typeof(string);
             if (allWhole) return fitsInt ? typeof(int) : typeof(long);
             return typeof(decimal);
@@ -295,6 +298,7 @@ namespace Torvoza.Fgs.Agent
                 if (v is double) return ((double)v).ToString(CultureInfo.InvariantCulture);
                 return System.Convert.ToString(v, CultureInfo.InvariantCulture);
             }
+            if (type == typeof(byte[])) return ((byte[])v).Length == 0 ? DBNull.Value : v;
             if (type == typeof(DateTime))
             {
                 if (v is DateTime) return v;

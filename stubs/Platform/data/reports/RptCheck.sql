@@ -121,7 +121,7 @@ SELECT
     NULL AS "退货核销单号",
     '' AS "说明",
     NULL AS "销售类型",
-    NULL AS "图片",
+    X'' AS "图片",
     NULL AS "促销信息",
     NULL AS "店铺公司名称1",
     NULL AS "店铺公司简称1",

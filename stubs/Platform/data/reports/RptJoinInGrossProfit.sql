@@ -26,7 +26,7 @@ SELECT
     '' AS "项目",
     g.Input_Date AS "上市时间",
     '常规' AS "款型",
-    '' AS "图片",
+    X'' AS "图片",
     g.Range AS "系列",
     g.Season AS "季节",
     g.Sex AS "性别",

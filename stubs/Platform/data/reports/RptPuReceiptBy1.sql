@@ -39,7 +39,7 @@ SELECT
     r.ColorID AS "颜色编号",
     cl.Color AS "颜色说明",
     r.Long AS "内长",
-    NULL AS "图片",
+    X'' AS "图片",
     r.Size AS "尺码",
     r.Quantity AS "数量",
     r.Goods_No || r.ColorID || r.Size AS "条形码",

@@ -63,7 +63,7 @@ SELECT
     ROUND(g.UnitPrice * 0.5, 2) AS "不含税价",
     r.Quantity * g.UnitPrice * 1 AS "不含税金额",
     0.13 AS "税率",
-    NULL AS "图片",
+    X'' AS "图片",
     r.Date AS "制单日期",
     r.PostedDate AS "审核日期",
     r.Posted AS "记账",

@@ -30,7 +30,7 @@ SELECT
     0.85 AS "完成率",
     r.Size AS "尺码",
     r.Quantity * 3 AS "小计",
-    NULL AS "图片",
+    X'' AS "图片",
     s.Tel AS "供应商电话一",
     g.Year AS "年份",
     g.Range AS "系列",

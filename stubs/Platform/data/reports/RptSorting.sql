@@ -58,7 +58,7 @@ SELECT
     g.CostPrice AS "计划成本",
     r.Quantity * g.CostPrice * 1 AS "成本金额",
     r.Remark AS "备注",
-    NULL AS "图片",
+    X'' AS "图片",
     c.Mathod AS "店铺经营方式",
     c.Region AS "店铺区域",
     c.City AS "店铺城市",

@@ -43,7 +43,7 @@ SELECT
     r.Quantity * g.CostPrice * 1 AS "公司计划成本金额",
     g.CompanyCostPrice AS "公司成本价",
     r.Quantity * g.CostPrice * 1 AS "公司成本金额",
-    NULL AS "图片",
+    X'' AS "图片",
     c.Mathod AS "店铺经营方式",
     c.Region AS "店铺区域",
     c.City AS "店铺城市",

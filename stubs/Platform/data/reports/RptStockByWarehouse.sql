@@ -40,7 +40,7 @@ SELECT
     r.Quantity * g.CostPrice * 1 AS "公司计划成本金额",
     g.CompanyCostPrice AS "公司成本价",
     r.Quantity * g.CostPrice * 1 AS "公司成本金额",
-    NULL AS "图片",
+    X'' AS "图片",
     w.Address AS "仓库地址",
     g.Year AS "年份",
     g.Range AS "系列",

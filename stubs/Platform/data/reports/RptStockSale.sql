@@ -22,7 +22,7 @@ SELECT
     r.ColorID AS "颜色编号",
     cl.Color AS "颜色说明",
     r.Long AS "内长",
-    NULL AS "图片",
+    X'' AS "图片",
     r.Goods_No || r.ColorID || r.Size AS "条形码",
     r.Size AS "尺码",
     g.UnitPrice AS "吊牌价",

@@ -24,7 +24,7 @@ SELECT
     r.ColorID AS "颜色编号",
     cl.Color AS "颜色说明",
     r.Long AS "内长",
-    NULL AS "图片",
+    X'' AS "图片",
     g.UnitPrice AS "吊牌价",
     g.Year AS "年份",
     g.Range AS "系列",

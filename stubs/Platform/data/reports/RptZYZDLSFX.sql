@@ -28,7 +28,7 @@ SELECT
     r.Size AS "尺码",
     r.Date AS "上柜日期",
     r.Quantity + 1 AS "销售天数",
-    NULL AS "图片",
+    X'' AS "图片",
     g.UnitPrice AS "吊牌价",
     r.Quantity * g.UnitPrice * 1 AS "库存$吊牌额",
     r.Quantity * g.UnitPrice * 1.0 / (SELECT SUM(t.Quantity * tg.UnitPrice) FROM RptZYZDLSFX_Rows t JOIN Goods tg ON tg.Goods_No = t.Goods_No) AS "库存$吊牌额占比",

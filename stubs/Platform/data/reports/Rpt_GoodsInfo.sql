@@ -23,7 +23,7 @@ SELECT
     cl.Color AS "颜色说明",
     r.Long AS "内长",
     r.Goods_No || r.ColorID || r.Size AS "条形码",
-    NULL AS "图片",
+    X'' AS "图片",
     NULL AS "停用",
     g.UnitPrice AS "吊牌价",
     g.UnitPrice * 0.55 AS "期货价",

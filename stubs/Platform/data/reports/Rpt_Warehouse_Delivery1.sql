@@ -74,7 +74,7 @@ SELECT
     round(g.UnitPrice * 0.6 / 1.13, 2) AS "不含税价",
     r.Quantity * round(g.UnitPrice * 0.6 / 1.13, 2) AS "不含税金额",
     0.13 AS "税率",
-    NULL AS "图片",
+    X'' AS "图片",
     NULL AS "货运方式",
     NULL AS "货运公司",
     NULL AS "地址编号",

@@ -65,7 +65,7 @@ SELECT
     r.Quantity * round(g.UnitPrice * 0.6 / 1.13, 2) AS "不含税金额",
     NULL AS "出货人",
     NULL AS "扫描人",
-    NULL AS "图片",
+    X'' AS "图片",
     g.Year AS "年份",
     g.Range AS "系列",
     g.Season AS "季节",

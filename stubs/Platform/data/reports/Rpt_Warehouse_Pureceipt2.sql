@@ -61,7 +61,7 @@ SELECT
     r.PostDate AS "记账日期",
     r.InputDate AS "录入日期",
     '' AS "备注",
-    NULL AS "图片",
+    X'' AS "图片",
     g.Year AS "年份",
     g.Range AS "系列",
     g.Season AS "季节",
