@@ -29,6 +29,7 @@ SELECT
     c.Abbrev AS 店铺简称,
     CASE f.Kind WHEN '买断' THEN '线上发货' WHEN '铺货' THEN '预售直发' ELSE '正常销售' END AS 销售类型,
     f.Goods_No AS 货号,
+    X'' AS 图片,
     g.Goods_Name AS 货品名称,
     f.ColorID AS 颜色编号,
     cl.Color AS 颜色说明,

@@ -20,6 +20,7 @@ INSERT INTO RptGoodsIntegrateAnalysis_Rows (BillNo, ManualNo, Date, PostedDate, 
 CREATE VIEW RptGoodsIntegrateAnalysis AS
 SELECT
     f.Goods_No AS 货号,
+    X'' AS 图片,
     g.Goods_Name AS 货品名称,
     g.Year AS 年份,
     g.Range AS 系列,

@@ -20,6 +20,7 @@ INSERT INTO RptHPYZ_Rows (BillNo, ManualNo, Date, PostedDate, InputDate, Deliver
 CREATE VIEW RptHPYZ AS
 SELECT
     f.Goods_No AS 货号,
+    X'' AS 图片,
     g.Goods_Name AS 货品名称,
     f.ColorID AS 颜色编号,
     cl.Color AS 颜色说明,

@@ -27,6 +27,7 @@ SELECT
     f.Customer_ID AS 店铺编号,
     c.Abbrev AS 店铺简称,
     f.Goods_No AS 货号,
+    X'' AS 图片,
     g.Goods_Name AS 品名,
     f.Remark AS 说明,
     f.ColorID AS 颜色编号,

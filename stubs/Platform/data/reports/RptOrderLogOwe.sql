@@ -22,6 +22,7 @@ SELECT
     c.Abbrev AS 客户简称,
     f.Kind AS 订货类型,
     f.Goods_No AS 货号,
+    X'' AS 图片,
     g.Goods_Name AS 品名,
     f.ColorID AS 颜色编号,
     cl.Color AS 颜色说明,

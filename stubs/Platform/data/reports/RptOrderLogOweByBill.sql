@@ -25,6 +25,7 @@ SELECT
     f.Kind AS 订货方式,
     f.Remark AS 订单备注,
     f.Goods_No AS 货号,
+    X'' AS 图片,
     g.Goods_Name AS 品名,
     f.DeliverDate AS 交货日期,
     f.ColorID AS 颜色编号,

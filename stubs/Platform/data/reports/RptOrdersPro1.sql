@@ -23,6 +23,7 @@ SELECT
     f.BillNo AS 订单号,
     f.ManualNo AS 手工单号,
     f.Goods_No AS 货号,
+    X'' AS 图片,
     g.Goods_Name AS 品名,
     f.ColorID AS 颜色编号,
     cl.Color AS 颜色说明,

@@ -21,6 +21,7 @@ SELECT
     f.Warehouse_No AS 仓库编号,
     w.Warehouse_Na AS 仓库名称,
     f.Goods_No AS 货号,
+    X'' AS 图片,
     g.Goods_Name AS 品名,
     f.ColorID AS 颜色编号,
     cl.Color AS 颜色说明,

@@ -25,6 +25,7 @@ SELECT
     s.Supply_Abv AS 供应商简称,
     f.Kind AS 性质,
     f.Goods_No AS 货号,
+    X'' AS 图片,
     g.Goods_Name AS 品名,
     f.Remark AS 说明,
     f.DeliverDate AS 交货日期,

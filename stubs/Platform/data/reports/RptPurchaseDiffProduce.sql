@@ -22,6 +22,7 @@ SELECT
     s.Supply_Abv AS 供应商简称,
     s.Supply_Na AS 供应商名称,
     f.Goods_No AS 货号,
+    X'' AS 图片,
     g.Goods_Name AS 货品名称,
     f.ColorID AS 颜色编号,
     cl.Color AS 颜色说明,

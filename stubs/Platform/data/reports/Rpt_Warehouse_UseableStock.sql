@@ -32,6 +32,7 @@ SELECT
     r.Warehouse_No AS "仓库编号",
     w.Warehouse_Na AS "仓库名称",
     r.Goods_No AS "货号",
+    X'' AS "图片",
     g.Goods_Name AS "品名",
     r.ColorID AS "颜色",
     cl.Color AS "颜色说明",
