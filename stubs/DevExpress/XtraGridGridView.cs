@@ -217,7 +217,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 foreach (GridColumn c in cols)
                 {
                     DataGridViewColumn dc;
-                    if (c.ColumnEdit is RepositoryItemPictureEdit || c.ColumnType == typeof(byte[])) dc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
+                    if (c.ColumnEdit is RepositoryItemPictureEdit || c.ColumnType == typeof(byte[])) dc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom, DefaultCellStyle = { NullValue = null } };
                     else if (c.ColumnEdit is RepositoryItemHyperLinkEdit) dc = new DataGridViewLinkColumn();
                     else dc = new DataGridViewTextBoxColumn();
                     dc.HeaderText = HeaderText(c);
