@@ -10,6 +10,7 @@ namespace Torvoza.Fgs.Agent
     public static class Report
     {
         private const string RootItem = "输出项目";
+        private static readonly System.Text.RegularExpressions.Regex cultureDate = new System.Text.RegularExpressions.Regex(@"^\d{1,4}/\d{1,2}/\d{1,4}\b");
 
         /// <summary>The report of a module for the chosen output items and filters (tables ReportData and, with sizes across, SizeClass).</summary>
         public static DataSet GetRptData(string module, DataSet conditions, string operatorId)
@@ -21,7 +22,7 @@ namespace Torvoza.Fgs.Agent
         /// The module's drill-down: the SQL kept in ReportDetailSql for the module (the row whose Kind
         /// equals one of the string arguments, else the row with an empty Kind), run with the
         /// arguments bound as @p0, @p1 ... A DataSet argument, plain or zipped, is loaded as temporary
-        /// tables named like its tables; its own parameter then holds its first table's row count.
+        /// tables named like its tables (with "Filter" appended where the name lacks it); its own parameter then holds its first table's row count.
         /// </summary>
         public static DataTable GetRptDetailData(string module, params object[] args)
         {
@@ -79,7 +80,9 @@ namespace Torvoza.Fgs.Agent
                     }
                     else
                     {
-                        parameters["@p" + i] = arg;
+                        // A date the client wrote in its culture (ToShortDateString: 12/14/2026) binds as 'yyyy-MM-dd'.
+                        string text = arg as string;
+                        parameters["@p" + i] = text != null && cultureDate.IsMatch(text) ? ServerDatabase.NormalizeDate(text) ?? text : arg;
                     }
                 }
                 DataTable result = ServerDatabase.Query(connection, sql, parameters);
@@ -100,7 +103,8 @@ namespace Torvoza.Fgs.Agent
                     names.Add(ServerDatabase.Quote(table.Columns[i].ColumnName));
                     marks.Add("@c" + i);
                 }
-                string name = ServerDatabase.Quote(table.TableName);
+                // The DataSet stands for a filter list whatever its table is called (Warehouse from a lookup -> WarehouseFilter).
+                string name = ServerDatabase.Quote(table.TableName.EndsWith("Filter", StringComparison.OrdinalIgnoreCase) ? table.TableName : table.TableName + "Filter");
                 ServerDatabase.Execute(connection, "DROP TABLE IF EXISTS temp." + name, null);
                 ServerDatabase.Execute(connection, "CREATE TEMP TABLE " + name + " (" + string.Join(", ", names.ToArray()) + ")", null);
                 string insert = "INSERT INTO temp." + name + " VALUES (" + string.Join(", ", marks.ToArray()) + ")";

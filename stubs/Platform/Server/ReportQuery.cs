@@ -174,7 +174,7 @@ namespace Torvoza.Fgs.Agent
             data.TableName = "ReportData";
             result.Tables.Add(data);
             // Size reports always carry their size classes (some drill-downs copy the table whatever the layout).
-            if (sizeTable == null && sizeClassExpr != null && sizeColumn != null) sizeTable = SizeClassTable(sizeClassExpr, where);
+            if (sizeTable == null && sizeClassExpr != null) sizeTable = SizeClassTable(sizeClassExpr, where);
             if (sizeTable != null) result.Tables.Add(sizeTable);
             return result;
         }

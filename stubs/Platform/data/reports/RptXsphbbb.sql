@@ -61,10 +61,10 @@ INSERT INTO ReportFixedItem (Module, Position, Caption, IsGroup) VALUES
     ('RptXsphbbb', 3, '加盟$数量', 0),
     ('RptXsphbbb', 4, '加盟$生意额', 0);
 
--- Drill-down Check: @p1 goods, @p2 colour, @p3 long, @p5/@p6 dates; 自营 shops
+-- Drill-down Check: @p0 shops (comma list), @p1 goods, @p2 colour, @p3 long, @p5/@p6 dates; 自营 shops
 INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptXsphbbb', 'Check',
-'SELECT r.BillID AS 单号, r.Date AS 日期, r.Customer_ID AS 店铺编号, c.Abbrev AS 店铺简称, r.Goods_No AS 货号, r.Size AS 尺码, r.Quantity AS 数量 FROM RptXsphbbb_Rows r JOIN Customer c ON c.Customer_ID = r.Customer_ID WHERE c.Mathod = ''自营'' AND r.Goods_No = @p1 AND r.ColorID = @p2 AND r.Date >= substr(@p5, 1, 10) AND r.Date <= substr(@p6, 1, 10) ORDER BY r.Date');
+'SELECT r.BillID AS 单号, r.Date AS 日期, r.Customer_ID AS 店铺编号, c.Abbrev AS 店铺简称, r.Goods_No AS 货号, r.Size AS 尺码, r.Quantity AS 数量, r.Quantity * g.UnitPrice * 0.8 AS 生意额 FROM RptXsphbbb_Rows r JOIN Goods g ON g.Goods_No = r.Goods_No JOIN Customer c ON c.Customer_ID = r.Customer_ID WHERE c.Mathod = ''自营'' AND (@p0 = '''' OR instr('','' || @p0 || '','', '','' || r.Customer_ID || '','') > 0) AND (@p1 = '''' OR r.Goods_No = @p1) AND (@p2 = '''' OR r.ColorID = @p2) AND (@p3 = '''' OR r.Long = @p3) AND r.Date >= substr(@p5, 1, 10) AND r.Date <= substr(@p6, 1, 10) ORDER BY r.Date');
 
--- Drill-down CheckL: @p1 goods, @p2 colour, @p3 long, @p5/@p6 dates; 加盟 shops
+-- Drill-down CheckL: @p0 shops (comma list), @p1 goods, @p2 colour, @p3 long, @p5/@p6 dates; 加盟 shops
 INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptXsphbbb', 'CheckL',
-'SELECT r.BillID AS 单号, r.Date AS 日期, r.Customer_ID AS 店铺编号, c.Abbrev AS 店铺简称, r.Goods_No AS 货号, r.Size AS 尺码, r.Quantity AS 数量 FROM RptXsphbbb_Rows r JOIN Customer c ON c.Customer_ID = r.Customer_ID WHERE c.Mathod = ''加盟'' AND r.Goods_No = @p1 AND r.ColorID = @p2 AND r.Date >= substr(@p5, 1, 10) AND r.Date <= substr(@p6, 1, 10) ORDER BY r.Date');
+'SELECT r.BillID AS 单号, r.Date AS 日期, r.Customer_ID AS 店铺编号, c.Abbrev AS 店铺简称, r.Goods_No AS 货号, r.Size AS 尺码, r.Quantity AS 数量, r.Quantity * g.UnitPrice * 0.8 AS 生意额 FROM RptXsphbbb_Rows r JOIN Goods g ON g.Goods_No = r.Goods_No JOIN Customer c ON c.Customer_ID = r.Customer_ID WHERE c.Mathod = ''加盟'' AND (@p0 = '''' OR instr('','' || @p0 || '','', '','' || r.Customer_ID || '','') > 0) AND (@p1 = '''' OR r.Goods_No = @p1) AND (@p2 = '''' OR r.ColorID = @p2) AND (@p3 = '''' OR r.Long = @p3) AND r.Date >= substr(@p5, 1, 10) AND r.Date <= substr(@p6, 1, 10) ORDER BY r.Date');
