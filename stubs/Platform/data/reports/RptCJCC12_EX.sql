@@ -240,7 +240,7 @@ INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptCJCC12_EX', '',
  FROM RptCJCC12_EX_Rows r
  JOIN Goods g ON g.Goods_No = r.Goods_No
  LEFT JOIN SizeClass z ON z.Size_Class = g.Size_Class AND z.Size = r.Size
- WHERE r.Kind = @p4 AND r.Customer_ID = @p0 AND r.Goods_No = @p1
+ WHERE r.Kind = @p4 AND (@p0 = '''' OR r.Customer_ID = @p0) AND (@p1 = '''' OR r.Goods_No = @p1)
    AND (@p2 = '''' OR r.ColorID = @p2) AND (@p3 = '''' OR r.Long = @p3)
    AND r.Date >= substr(@p5, 1, 10) AND r.Date <= substr(@p6, 1, 10)
  GROUP BY r.BillNo, r.Goods_No, r.ColorID, r.Long

@@ -145,7 +145,7 @@ INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('Rpt_Warehouse_UseableSt
  JOIN Goods g ON g.Goods_No = o.Goods_No
  LEFT JOIN SizeClass z ON z.Size_Class = g.Size_Class AND z.Size = o.Size
  LEFT JOIN Customer c ON c.Customer_ID = o.Customer_ID
- WHERE o.Goods_No = @p1 AND (@p2 = '''' OR o.ColorID = @p2) AND (@p3 = '''' OR o.Long = @p3)
+ WHERE (@p1 = '''' OR o.Goods_No = @p1) AND (@p2 = '''' OR o.ColorID = @p2) AND (@p3 = '''' OR o.Long = @p3)
    AND (CASE WHEN COALESCE(@p0, '''') <> '''' THEN o.Warehouse_No = @p0
              WHEN COALESCE(@p4, 0) = 0 THEN 1
              ELSE o.Warehouse_No IN (SELECT Warehouse_No FROM WarehouseFilter) END)
