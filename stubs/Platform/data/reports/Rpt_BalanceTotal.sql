@@ -68,5 +68,5 @@ INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('Rpt_BalanceTotal', '',
 'SELECT r.BillNo AS 单号, r.Date AS 日期, r.Customer_ID AS 店铺编号, c.Abbrev AS 店铺简称, r.VIP AS VIP卡号, r.Amount AS 金额
  FROM Rpt_BalanceTotal_Rows r
  LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID
- WHERE r.VIP = @p0 AND r.Kind = @p1 AND r.Date >= substr(@p2, 1, 10) AND r.Date <= substr(@p3, 1, 10)
+ WHERE (@p0 = '''' OR r.VIP = @p0) AND r.Kind = @p1 AND r.Date >= substr(@p2, 1, 10) AND r.Date <= substr(@p3, 1, 10)
  ORDER BY r.Date, r.BillNo');
