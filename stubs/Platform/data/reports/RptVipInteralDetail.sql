@@ -56,7 +56,8 @@ INSERT INTO ReportFixedItem (Module, Position, Caption, IsGroup) VALUES
 
 -- Drill-down (GridView_DoubleClick): @p0 card number, @p1 begin date, @p2 end date.
 INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptVipInteralDetail', '',
-'SELECT p.Date AS 日期, p.BillNo AS 单据编号, p.Source AS 积分来源, p.Customer_ID AS 店铺编号, c.Abbrev AS 店铺简称, p.Integral AS 积分
+'SELECT p.Date AS 日期, p.BillNo AS 单据编号, p.Source AS 积分来源, p.Customer_ID AS 店铺编号, c.Abbrev AS 店铺简称, p.Integral AS 积分,
+        CASE WHEN p.Integral > 0 THEN p.Integral ELSE 0 END AS 增加积分, CASE WHEN p.Integral < 0 THEN -p.Integral ELSE 0 END AS 扣减积分
  FROM RptVipInteralDetail_Points p LEFT JOIN Customer c ON c.Customer_ID = p.Customer_ID
  WHERE p.VIP = @p0 AND p.Date >= substr(@p1, 1, 10) AND p.Date <= substr(@p2, 1, 10)
  ORDER BY p.Date, p.BillNo');
