@@ -132,6 +132,24 @@ namespace CalraVia.Tests
         }
 
         [Fact]
+        public void Rpt_Warehouse_UseableStock_ByWarehouseNameDrillsDownToThatWarehousesBills()
+        {
+            Form form = Ui.Open("Rpt_Warehouse_UseableStock");
+            // 仓库名称 without 仓库编号 and no warehouse picked: the screen zips the warehouse it looks up by name.
+            Ui.SetConditions(form, "popupEditE1=仓库名称,货号,颜色,内长");
+            DataTable rows = Ui.Query(form);
+            int row = RowOf(rows, "仓库名称", "华南仓");
+            Assert.Equal(6m, Convert.ToDecimal(rows.Rows[row]["占用数"]));
+
+            DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
+            string[] bills = Ui.WhileModal<CalraVia.Generic.DetailForm, string[]>(
+                () => UiGrid.DoubleClickCell(panel.GridControl, row, "占用数"),
+                detail => ((DataTable)detail.GridControl.DataSource).Rows.Cast<DataRow>().Select(r => r["单号"] + "|" + r["数量"]).ToArray());
+            Assert.Equal(new[] { "PH103|6" }, bills);
+            form.Close();
+        }
+
+        [Fact]
         public void RptCJCC12_EX_DrillsDownToTheBillsOfTheClickedMovement()
         {
             Form form = Ui.Open("RptCJCC12_EX");
@@ -183,6 +201,22 @@ namespace CalraVia.Tests
                 () => UiGrid.DoubleClickCell(panel.GridControl, 0, "消费减额"),
                 detail => Distinct((DataTable)detail.GridControl.DataSource, "单号"));
             Assert.Equal("K0001,K0005", bills);
+            form.Close();
+        }
+
+        [Fact]
+        public void Rpt_BalanceTotal_WithoutTheCardColumnDrillsDownToAllCardsSpending()
+        {
+            Form form = Ui.Open("Rpt_BalanceTotal");
+            Ui.SetConditions(form, "popupEditE1=余额调整,消费减额;deBegin=2024-05-01;dateEnd=2024-06-30");
+            DataTable rows = Ui.Query(form);
+            Assert.Equal(855m, Convert.ToDecimal(rows.Rows[0]["消费减额"]));
+
+            DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
+            decimal total = Ui.WhileModal<CalraVia.Generic.DetailForm, decimal>(
+                () => UiGrid.DoubleClickCell(panel.GridControl, 0, "消费减额"),
+                detail => ((DataTable)detail.GridControl.DataSource).Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["金额"])));
+            Assert.Equal(855m, total);
             form.Close();
         }
 

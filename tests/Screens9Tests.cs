@@ -113,6 +113,16 @@ namespace CalraVia.Tests
         }
 
         [Fact]
+        public void RptXsphbbb_OwnShopsFigureOpensItsSalesWithoutASizeColumn()
+        {
+            Form form = Ui.Open("RptXsphbbb");
+            Ui.SetConditions(form, "popupEditE1=货号");
+            DataTable detail = DrillDown<CalraVia.Generic.DetailForm, DataTable>(form, "货号", "G1001", "自营$数量", Detail);
+            form.Close();
+            Assert.Equal(39m, detail.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["数量"])));
+        }
+
+        [Fact]
         public void RptZPrice_BillNumberOpensItsLinesWithThePricesTheUserMaySee()
         {
             Form form = Ui.Open("RptZPrice");
