@@ -12,7 +12,7 @@ namespace Torvoza.Fgs.Agent
         private const string RootItem = "输出项目";
         private static readonly System.Text.RegularExpressions.Regex cultureDate = new System.Text.RegularExpressions.Regex(@"^\d{1,4}/\d{1,2}/\d{1,4}\b");
 
-        /// <summary>The report of a module for the chosen output items and filters (tables ReportData and, with sizes across, SizeClass).</summary>
+        /// <summary>The report of a module for the chosen output items and filters (tables ReportData and, where the rows have size classes, SizeClass).</summary>
         public static DataSet GetRptData(string module, DataSet conditions, string operatorId)
         {
             return ReportQuery.Run(module, conditions);
