@@ -144,6 +144,17 @@ namespace CalraVia.Tests
         }
 
         [Fact]
+        public void RptWJCC_EX_ShopDeliveryAndTransferFiguresOpenTheirOwnMovements()
+        {
+            Form form = Ui.Open("RptWJCC_EX");
+            Ui.SetConditions(form, "popupEditE1=仓库编号,货号,颜色编号,内长;" + Year);
+            string[] lines = new[] { "G2001:仓库出货零售店铺$数量", "G2002:仓库调出$数量", "G3001:仓库出货批发店铺$数量" }.Select(x => x.Split(':'))
+                .SelectMany(x => Rows(DrillDown<CalraVia.Generic.DetailForm, DataTable>(form, "货号", x[0], x[1], Detail), "单号", "数量")).ToArray();
+            form.Close();
+            Assert.Equal(new[] { "B003|15", "B005|6", "B006|5" }, lines);
+        }
+
+        [Fact]
         public void RptZTKCWare_InTransitFigureWithoutWarehouseColumnSendsTheZippedWarehouseFilter()
         {
             Form form = Ui.Open("RptZTKCWare");

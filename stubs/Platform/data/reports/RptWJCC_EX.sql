@@ -108,16 +108,16 @@ INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptWJCC_EX', 'PuReceipt
 INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptWJCC_EX', 'PuReceipt32',
 'SELECT r.BillID AS 单号, r.Date AS 日期, r.Goods_No AS 货号, r.ColorID AS 颜色编号, r.Long AS 内长, r.Size AS 尺码, r.Quantity AS 数量 FROM RptWJCC_EX_Rows r LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID WHERE r.Kind = ''退货'' AND c.Mathod = ''自营'' AND r.Warehouse_No = @p0 AND r.Goods_No = @p1 AND r.ColorID = @p2 AND r.Date >= substr(@p5, 1, 10) AND r.Date <= substr(@p6, 1, 10) ORDER BY r.Date');
 
--- Drill-down Delivery2: @p0 warehouse, @p1 goods, @p2 colour, @p3 long, @p5/@p6 dates
-INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptWJCC_EX', 'Delivery2',
+-- Drill-down Delivery (仓库出货批发店铺): @p0 warehouse, @p1 goods, @p2 colour, @p3 long, @p5/@p6 dates
+INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptWJCC_EX', 'Delivery',
 'SELECT r.BillID AS 单号, r.Date AS 日期, r.Goods_No AS 货号, r.ColorID AS 颜色编号, r.Long AS 内长, r.Size AS 尺码, r.Quantity AS 数量 FROM RptWJCC_EX_Rows r LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID WHERE r.Kind = ''出货'' AND c.Mathod = ''加盟'' AND r.Warehouse_No = @p0 AND r.Goods_No = @p1 AND r.ColorID = @p2 AND r.Date >= substr(@p5, 1, 10) AND r.Date <= substr(@p6, 1, 10) ORDER BY r.Date');
 
--- Drill-down Delivery3: @p0 warehouse, @p1 goods, @p2 colour, @p3 long, @p5/@p6 dates
-INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptWJCC_EX', 'Delivery3',
+-- Drill-down Delivery2 (仓库出货零售店铺): @p0 warehouse, @p1 goods, @p2 colour, @p3 long, @p5/@p6 dates
+INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptWJCC_EX', 'Delivery2',
 'SELECT r.BillID AS 单号, r.Date AS 日期, r.Goods_No AS 货号, r.ColorID AS 颜色编号, r.Long AS 内长, r.Size AS 尺码, r.Quantity AS 数量 FROM RptWJCC_EX_Rows r LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID WHERE r.Kind = ''出货'' AND c.Mathod = ''自营'' AND r.Warehouse_No = @p0 AND r.Goods_No = @p1 AND r.ColorID = @p2 AND r.Date >= substr(@p5, 1, 10) AND r.Date <= substr(@p6, 1, 10) ORDER BY r.Date');
 
--- Drill-down Delivery: @p0 warehouse, @p1 goods, @p2 colour, @p3 long, @p5/@p6 dates
-INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptWJCC_EX', 'Delivery',
+-- Drill-down Delivery3 (仓库调出): @p0 warehouse, @p1 goods, @p2 colour, @p3 long, @p5/@p6 dates
+INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptWJCC_EX', 'Delivery3',
 'SELECT r.BillID AS 单号, r.Date AS 日期, r.Goods_No AS 货号, r.ColorID AS 颜色编号, r.Long AS 内长, r.Size AS 尺码, r.Quantity AS 数量 FROM RptWJCC_EX_Rows r LEFT JOIN Customer c ON c.Customer_ID = r.Customer_ID WHERE r.Kind = ''补货'' AND c.Mathod = ''加盟'' AND r.Warehouse_No = @p0 AND r.Goods_No = @p1 AND r.ColorID = @p2 AND r.Date >= substr(@p5, 1, 10) AND r.Date <= substr(@p6, 1, 10) ORDER BY r.Date');
 
 -- Drill-down PuReturn: @p0 warehouse, @p1 goods, @p2 colour, @p3 long, @p5/@p6 dates
