@@ -144,6 +144,16 @@ namespace CalraVia.Tests
         }
 
         [Fact]
+        public void RptWJCC_EX_FigureOfARowWithoutColourOpensTheReceiptsOfEveryColour()
+        {
+            Form form = Ui.Open("RptWJCC_EX");
+            Ui.SetConditions(form, "chkIsSizeVertical=1;popupEditE1=货号;" + Year + ";bmsWarehouse=W01");
+            DataTable detail = DrillDown<CalraVia.Generic.DetailForm, DataTable>(form, "货号", "G1001", "厂家来货$数量", Detail);
+            form.Close();
+            Assert.Equal(new[] { "B007|02|9", "B001|01|10", "B001|01|20" }, Rows(detail, "单号", "颜色编号", "数量"));
+        }
+
+        [Fact]
         public void RptWJCC_EX_ShopDeliveryAndTransferFiguresOpenTheirOwnMovements()
         {
             Form form = Ui.Open("RptWJCC_EX");

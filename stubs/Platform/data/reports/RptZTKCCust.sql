@@ -75,4 +75,4 @@ INSERT INTO ReportFixedItem (Module, Position, Caption, IsGroup) VALUES ('RptZTK
 
 -- Drill-down: @p0 goods, @p1 shop
 INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptZTKCCust', '',
-'SELECT r.BillID AS 单号, r.Date AS 日期, r.Goods_No AS 货号, r.ColorID AS 颜色编号, r.Long AS 内长, r.Size AS 尺码, r.Quantity AS 数量 FROM RptZTKCCust_Rows r WHERE (r.Posted = 0 OR r.Kind = ''补货'') AND r.Goods_No = @p0 AND r.Customer_ID = @p1 ORDER BY r.Date, r.Size');
+'SELECT r.BillID AS 单号, r.Date AS 日期, r.Goods_No AS 货号, r.ColorID AS 颜色编号, r.Long AS 内长, r.Size AS 尺码, r.Quantity AS 数量 FROM RptZTKCCust_Rows r WHERE (r.Posted = 0 OR r.Kind = ''补货'') AND (@p0 = '''' OR r.Goods_No = @p0) AND (@p1 = '''' OR r.Customer_ID = @p1) ORDER BY r.Date, r.Size');
