@@ -105,6 +105,21 @@ namespace CalraVia.Tests
         }
 
         [Fact]
+        public void RptGoodsIntegrateAnalysis_EachBandOpensTheLinesThatAddUpToItsFigure()
+        {
+            Form form = Ui.Open("RptGoodsIntegrateAnalysis");
+            Ui.SetConditions(form, "popupEditE1=年份;bmsGoods=G1001,G2001");
+            DataTable rows = Ui.Query(form);
+            DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
+            string[] bands = { "期货$数量", "补货$数量", "采购$数量" };
+            decimal[] totals = bands.Select(band => Ui.WhileModal<CalraVia.Generic.DetailForm, decimal>(
+                () => UiGrid.DoubleClickCell(panel.GridControl, 0, band),
+                d => ((DataTable)d.GridControl.DataSource).Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["数量"])))).ToArray();
+            form.Close();
+            Assert.Equal(bands.Select(band => Convert.ToDecimal(rows.Rows[0][band])).ToArray(), totals);
+        }
+
+        [Fact]
         public void RptHPYZ_DrillsDownFromAFigureToTheBillsOfTheRowsGoodsAndColour()
         {
             Form form = Ui.Open("RptHPYZ");

@@ -48,7 +48,8 @@ SELECT
     f.Customer_ID AS Customer_ID,
     f.Warehouse_No AS Warehouse_No,
     f.Supply_No AS Supply_No,
-    f.Date AS Date
+    f.Date AS Date,
+    f.rowid AS Line_No
 FROM RptGoodsIntegrateAnalysis_Rows f
 JOIN Goods g ON g.Goods_No = f.Goods_No
 LEFT JOIN Customer c ON c.Customer_ID = f.Customer_ID
@@ -70,8 +71,14 @@ INSERT INTO ReportFixedItem (Module, Position, Caption, IsGroup) VALUES
     ('RptGoodsIntegrateAnalysis', 11, '库存$店铺', 0),
     ('RptGoodsIntegrateAnalysis', 12, '销售$批发数', 0);
 
--- Drill-down (10 kinds from the band$column names): @p0 goods, @p1 the kind; one list of the goods' bills.
+-- Drill-down (10 kinds from the band$column names): @p0 goods, @p1 the kind; the goods' lines with their figure in
+-- that band's column of the view (WareReceipt and the rate WareReceiptRate: the net receipts, the rate with each line's rate).
 INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptGoodsIntegrateAnalysis', '',
 'SELECT @p1 AS 类型, f.BillNo AS 单据编号, f.Date AS 日期, f.Customer_ID AS 店铺编号, f.Warehouse_No AS 仓库编号, f.Goods_No AS 货号,
-        f.ColorID AS 颜色编号, f.Size AS 尺码, f.Quantity AS 数量
- FROM RptGoodsIntegrateAnalysis_Rows f WHERE f.Goods_No = @p0 ORDER BY f.Date, f.BillNo');
+        f.ColorID AS 颜色编号, f.Size AS 尺码,
+        CASE @p1 WHEN ''QiOrder'' THEN v."期货$数量" WHEN ''BuOrder'' THEN v."补货$数量" WHEN ''Purchase'' THEN v."采购$数量"
+          WHEN ''Delivery'' THEN v."发货$数量" WHEN ''Check'' THEN v."零售$数量" WHEN ''WarehouseStock'' THEN v."库存$仓库"
+          WHEN ''CustomerStock'' THEN v."库存$店铺" WHEN ''DeliveryWareReturn'' THEN v."销售$批发数" ELSE v."净回货$数量" END AS 数量,
+        CASE @p1 WHEN ''WareReceiptRate'' THEN v."净回货$净回货率" END AS 净回货率
+ FROM RptGoodsIntegrateAnalysis_Rows f JOIN RptGoodsIntegrateAnalysis v ON v.Line_No = f.rowid
+ WHERE f.Goods_No = @p0 AND 数量 <> 0 ORDER BY f.Date, f.BillNo');

@@ -75,7 +75,8 @@ SELECT
     g.Input_Date AS 货品录入日期,
     (SELECT x.Supply_Na FROM Supply x WHERE x.Supply_No = g.Supply_No) AS 货品供应商名称,
     g.CostPrice AS 进货价,
-    f.Goods_No AS Goods_No
+    f.Goods_No AS Goods_No,
+    f.rowid AS Line_No
 FROM RptHPYZ_Rows f
 JOIN Goods g ON g.Goods_No = f.Goods_No
 LEFT JOIN Customer c ON c.Customer_ID = f.Customer_ID
@@ -83,8 +84,15 @@ LEFT JOIN Warehouse w ON w.Warehouse_No = f.Warehouse_No
 LEFT JOIN Supply s ON s.Supply_No = f.Supply_No
 LEFT JOIN Color cl ON cl.ColorID = f.ColorID;
 
--- Drill-down (19 kinds, DetailForm): @p0 goods id, @p1 goods, @p2 colour, @p3 inner length, @p4 the kind (a caption).
+-- Drill-down (19 kinds, DetailForm): @p0 goods id, @p1 goods, @p2 colour, @p3 inner length (empty: any), @p4 the kind (a caption):
+-- the lines with their figure in that column of the view (the three date kinds: all lines with their quantity).
 INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptHPYZ', '',
 'SELECT @p4 AS 类型, f.BillNo AS 单据编号, f.Date AS 日期, f.Customer_ID AS 店铺编号, f.Warehouse_No AS 仓库编号, f.Goods_No AS 货号,
-        f.ColorID AS 颜色编号, f.Size AS 尺码, f.Quantity AS 数量
- FROM RptHPYZ_Rows f WHERE f.Goods_No = @p1 AND f.ColorID = @p2 ORDER BY f.Date, f.BillNo');
+        f.ColorID AS 颜色编号, f.Size AS 尺码,
+        CASE @p4 WHEN ''采购数'' THEN v.采购数 WHEN ''出货'' THEN v.出货 WHEN ''期货订货'' THEN v.期货订货 WHEN ''期货出货'' THEN v.期货出货
+          WHEN ''现货订货'' THEN v.现货订货 WHEN ''现货出货'' THEN v.现货出货 WHEN ''批发出货'' THEN v.批发出货 WHEN ''配货出货'' THEN v.配货出货
+          WHEN ''厂家来货'' THEN v.厂家来货 WHEN ''采购退货'' THEN v.采购退货 WHEN ''收批发退货'' THEN v.收批发退货 WHEN ''自营零售'' THEN v.自营零售
+          WHEN ''加盟零售'' THEN v.加盟零售 WHEN ''自营库存'' THEN v.自营库存 WHEN ''加盟库存'' THEN v.加盟库存 WHEN ''仓库库存'' THEN v.仓库库存
+          ELSE f.Quantity END AS 数量
+ FROM RptHPYZ_Rows f JOIN RptHPYZ v ON v.Line_No = f.rowid
+ WHERE (@p1 = '''' OR f.Goods_No = @p1) AND (@p2 = '''' OR f.ColorID = @p2) AND (@p3 = '''' OR f.Long = @p3) AND 数量 <> 0 ORDER BY f.Date, f.BillNo');

@@ -69,7 +69,8 @@ SELECT
     f.Goods_No AS Goods_No,
     f.Customer_ID AS Customer_ID,
     f.Date AS Date,
-    f.Kind AS SortingType
+    f.Kind AS SortingType,
+    f.rowid AS Line_No
 FROM RptOrdersTrack_Rows f
 JOIN Goods g ON g.Goods_No = f.Goods_No
 LEFT JOIN Customer c ON c.Customer_ID = f.Customer_ID
@@ -77,8 +78,11 @@ LEFT JOIN Warehouse w ON w.Warehouse_No = f.Warehouse_No
 LEFT JOIN Supply s ON s.Supply_No = f.Supply_No
 LEFT JOIN Color cl ON cl.ColorID = f.ColorID;
 
--- Drill-down (Rpt_Detail): @p0 the band (订货/配货/装箱/出货), @p1 order date, @p2 order, @p3 shop, @p4 goods, @p5 colour.
+-- Drill-down (Rpt_Detail): @p0 the band (订货/配货/装箱/出货), @p1 order date, @p2 order, @p3 shop, @p4 goods, @p5 colour;
+-- the lines with that band's figures from the view.
 INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptOrdersTrack', '',
 'SELECT @p0 AS 类型, f.BillNo AS 单据编号, f.Date AS 日期, f.Customer_ID AS 店铺编号, f.Goods_No AS 货号, f.ColorID AS 颜色编号,
-        f.Size AS 尺码, f.Quantity AS 数量
- FROM RptOrdersTrack_Rows f WHERE f.BillNo = @p2 AND f.Customer_ID = @p3 AND f.Goods_No = @p4 AND f.ColorID = @p5 ORDER BY f.Size');
+        f.Size AS 尺码, CASE @p0 WHEN ''配货'' THEN v."配货$数量" WHEN ''出货'' THEN v."出货$数量" ELSE v."订货$数量" END AS 数量,
+        CASE @p0 WHEN ''出货'' THEN v."出货$金额" WHEN ''订货'' THEN v."订货$金额" END AS 金额,
+        CASE @p0 WHEN ''配货'' THEN v."配货$吊牌额" WHEN ''出货'' THEN v."出货$吊牌额" ELSE v."订货$吊牌额" END AS 吊牌额
+ FROM RptOrdersTrack_Rows f JOIN RptOrdersTrack v ON v.Line_No = f.rowid WHERE f.BillNo = @p2 AND f.Customer_ID = @p3 AND f.Goods_No = @p4 AND f.ColorID = @p5 ORDER BY f.Size');

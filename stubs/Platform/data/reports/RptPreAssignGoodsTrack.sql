@@ -72,8 +72,8 @@ INSERT INTO ReportFixedItem (Module, Position, Caption, IsGroup) VALUES
     ('RptPreAssignGoodsTrack', 10, '配货$数量', 0),
     ('RptPreAssignGoodsTrack', 11, '出货$数量', 0);
 
--- Drill-down (DetailForm): @p0 notice number, @p1 the kind (NotifyBillDetail / Sorting / Delivery).
+-- Drill-down (DetailForm): @p0 notice number, @p1 the kind (NotifyBillDetail / Sorting / Delivery: the lines of the 预分货 / 配货 / 出货 band).
 INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptPreAssignGoodsTrack', '',
 'SELECT @p1 AS 类型, f.BillNo AS 单据编号, f.Date AS 日期, f.Customer_ID AS 店铺编号, f.Goods_No AS 货号, f.ColorID AS 颜色编号,
-        f.Size AS 尺码, f.Quantity AS 数量
- FROM RptPreAssignGoodsTrack_Rows f WHERE f.BillNo = @p0 ORDER BY f.Goods_No, f.Size');
+        f.Size AS 尺码, CASE @p1 WHEN ''Sorting'' THEN f.Quantity - f.Flag WHEN ''Delivery'' THEN f.Quantity - f.Flag - f.Posted ELSE f.Quantity END AS 数量
+ FROM RptPreAssignGoodsTrack_Rows f WHERE f.BillNo = @p0 AND 数量 <> 0 ORDER BY f.Goods_No, f.Size');

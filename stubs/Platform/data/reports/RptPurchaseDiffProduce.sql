@@ -66,8 +66,9 @@ INSERT INTO ReportFixedItem (Module, Position, Caption, IsGroup) VALUES
     ('RptPurchaseDiffProduce', 4, '采购退货$数量', 0),
     ('RptPurchaseDiffProduce', 5, '净收货$数量', 0);
 
--- Drill-down (DetailForm, kinds Purchase / Arrival / PuReceipt / PuReturn): @p0 supplier, @p1 goods, @p2 colour, @p3 inner length, @p4 kind.
+-- Drill-down (DetailForm, kinds Purchase / Arrival / PuReceipt / PuReturn: the lines of that band's column): @p0 supplier, @p1 goods, @p2 colour, @p3 inner length, @p4 kind.
 INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptPurchaseDiffProduce', '',
 'SELECT @p4 AS 类型, f.BillNo AS 单据编号, f.Date AS 日期, f.Supply_No AS 供应商编号, f.Goods_No AS 货号, f.ColorID AS 颜色编号,
-        f.Size AS 尺码, f.Quantity AS 数量
- FROM RptPurchaseDiffProduce_Rows f WHERE f.Supply_No = @p0 AND f.Goods_No = @p1 AND f.ColorID = @p2 ORDER BY f.Date, f.Size');
+        f.Size AS 尺码, CASE @p4 WHEN ''PuReceipt'' THEN f.Quantity - f.Flag WHEN ''PuReturn'' THEN f.Flag ELSE f.Quantity END AS 数量
+ FROM RptPurchaseDiffProduce_Rows f WHERE (@p0 = '''' OR f.Supply_No = @p0) AND (@p1 = '''' OR f.Goods_No = @p1) AND (@p2 = '''' OR f.ColorID = @p2)
+   AND (@p3 = '''' OR f.Long = @p3) AND 数量 <> 0 ORDER BY f.Date, f.Size');
