@@ -78,6 +78,14 @@ LEFT JOIN Warehouse w ON w.Warehouse_No = f.Warehouse_No
 LEFT JOIN Supply s ON s.Supply_No = f.Supply_No
 LEFT JOIN Color cl ON cl.ColorID = f.ColorID;
 
+-- The double-click reads these captions from every row.
+INSERT INTO ReportFixedItem (Module, Position, Caption, IsGroup) VALUES
+    ('RptOrdersTrack', 1, '订货单号', 1),
+    ('RptOrdersTrack', 2, '订货日期', 1),
+    ('RptOrdersTrack', 3, '店铺编号', 1),
+    ('RptOrdersTrack', 4, '货号', 1),
+    ('RptOrdersTrack', 5, '颜色编号', 1);
+
 -- Drill-down (Rpt_Detail): @p0 the band (订货/配货/装箱/出货), @p1 order date, @p2 order, @p3 shop, @p4 goods, @p5 colour;
 -- the lines with that band's figures from the view.
 INSERT INTO ReportDetailSql (Module, Kind, Sql) VALUES ('RptOrdersTrack', '',
