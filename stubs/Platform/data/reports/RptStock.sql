@@ -16,7 +16,8 @@
 --  5. Columns always returned whatever is chosen: ReportFixedItem (Module, Position, Caption, IsGroup).
 --  6. Drill-down: ReportDetailSql (Module, Kind, Sql); args bound as @p0, @p1 ...; Kind '' is the
 --     default, else the row whose Kind equals a string argument; a DataSet argument is a temp table
---     named like its table, its @p holds the row count. Dates arrive as 'yyyy-MM-dd[ HH:mm:ss]'.
+--     named like its table (Filter appended where the name lacks it), its @p holds the row count. Dates
+--     arrive as 'yyyy-MM-dd[ HH:mm:ss]'.
 --  7. Server-side output item lists (GetExportItemDataSet), when the form asks for them: ReportOutItem.
 -- 6-10 rows are enough, spread so that each filter and each chosen output item changes the answer.
 
