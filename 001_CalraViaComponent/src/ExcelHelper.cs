@@ -173,6 +173,8 @@ namespace CalraVia.Component
                 // The workbook must be closed before the OLE DB connection opens the same file.
                 // Otherwise the exclusive save leaves it locked.
                 oWB.Close(Type.Missing, Type.Missing, Type.Missing);
+                Marshal.ReleaseComObject(oWB);
+                oWB = null;
 
                 #region 通过OLE的方式给文件赋值
 
