@@ -208,6 +208,7 @@ namespace CalraVia.Component
                     // AcceptChanges below.
                     foreach (DataRow dr in multiSelect1.DataTable2.Rows)
                     {
+                        if (dr.RowState == DataRowState.Deleted) continue;
                         object[] keyValues = new object[multiSelect1.DataTable1.PrimaryKey.Length];
                         for (int i = 0; i < multiSelect1.DataTable1.PrimaryKey.Length; i++)
                         {
