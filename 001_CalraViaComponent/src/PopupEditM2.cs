@@ -135,7 +135,11 @@ namespace CalraVia.Component
                 // Setting the selected table refreshes the shown text and raises
                 // ValueChangedEvents just as a pick would.
                 popupForm.MultiSelect2.MultiSelect.DataTable2 = value;
+                bool fromSelect = this.textChangedFromSelect;
+                this.textChangedFromSelect = true;
+                this.isTextChanged = false;
                 ValueChange();
+                this.textChangedFromSelect = fromSelect;
             }
         }
         #endregion
