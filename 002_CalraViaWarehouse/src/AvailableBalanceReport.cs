@@ -40,6 +40,7 @@ namespace CalraVia.Warehouse
         public AvailableBalanceReport(BoolState isAgent)
         {
             this.InitializeComponent();
+            this.queryPanel1.ExportButtonVisible = Dorvitec.Generic.RightAddList.IsHaveModuleRightStatic("AllowToExcel");
         }
 
         private void locale()
