@@ -1084,7 +1084,7 @@ namespace CalraVia.Warehouse
                 // 由于对应的图片索引跟原始绑定不一致,现在要修改对应这个索引为对象类型
                 int colIndex = dt.Columns[strColName].Ordinal;
                 // Changing DataType works only while the column holds no data. Otherwise DataTable
-                // throws.
+                // throws; the screens select 图片 as CAST(NULL AS IMAGE), so it is byte[] already.
                 dt.Columns[strColName].DataType = typeof(byte[]);
 
 
@@ -1161,11 +1161,14 @@ namespace CalraVia.Warehouse
                     }
                     //从url得到图片流    
                     System.Net.WebRequest req = System.Net.WebRequest.Create(imgPath);
-                    // The response and stream are not disposed. Any download or decode failure
+                    // The response and stream are disposed after use. Any download or decode failure
                     // skips only that row.
-                    System.IO.Stream s = req.GetResponse().GetResponseStream();
-                    Image _image = Image.FromStream(s);
-                    bys = GenericCommon.ImageToBytes(_image);
+                    using (System.Net.WebResponse resp = req.GetResponse())
+                    using (System.IO.Stream s = resp.GetResponseStream())
+                    using (Image _image = Image.FromStream(s))
+                    {
+                        bys = GenericCommon.ImageToBytes(_image);
+                    }
 
                     bw.ReportProgress(i, new object[] { dr, bys });
                 }
