@@ -78,7 +78,7 @@ namespace CalraVia.Warehouse
         private void GridView_DoubleClick(object sender, EventArgs e)
         {
             GridView gvData = queryPanel1.GridControl.GridView;
-            if (gvData == null) return;
+            if (gvData == null || gvData.FocusedColumn == null) return;
 
             string DetailOption = string.Empty;
             string FieldName = gvData.FocusedColumn.FieldName;
@@ -99,13 +99,13 @@ namespace CalraVia.Warehouse
             // The output columns are user-chosen, so each key field is read only when that column
             // is in the grid; a missing column is sent as an empty string.
             if (gvData.Columns.ColumnByFieldName("货号") != null)
-                goodsNo = gvData.GetFocusedRowCellValue("货号").ToString().Trim();
+                goodsNo = Convert.ToString(gvData.GetFocusedRowCellValue("货号")).Trim();
             if (gvData.Columns.ColumnByFieldName("颜色编号") != null)
-                colorNo = gvData.GetFocusedRowCellValue("颜色编号").ToString().Trim();
+                colorNo = Convert.ToString(gvData.GetFocusedRowCellValue("颜色编号")).Trim();
             if (gvData.Columns.ColumnByFieldName("内长") != null)
-                inLong = gvData.GetFocusedRowCellValue("内长").ToString().Trim();
+                inLong = Convert.ToString(gvData.GetFocusedRowCellValue("内长")).Trim();
             if (gvData.Columns.ColumnByFieldName("尺码") != null)
-                size = gvData.GetFocusedRowCellValue("尺码").ToString().Trim();
+                size = Convert.ToString(gvData.GetFocusedRowCellValue("尺码")).Trim();
 
             // The warehouse comes from the current filter control, not from the row, so changing
             // the selection after a query changes which warehouse the detail is read for.
