@@ -288,9 +288,9 @@ namespace CalraVia.Warehouse
                 this.Invoke(new SetControlEnable(SetControlEnableValue), false);
                 this.Invoke(new SetRptStatus(SetRptStatusValue), "正在统计数据......");
 
-                // The condition set is built on the worker thread and reads control values
-                // directly from it.
-                DataSet conditionDataSet = this.getConditonDataSet();
+                // The condition set is built on the UI thread through Invoke, since it reads
+                // control values.
+                DataSet conditionDataSet = (DataSet)this.Invoke(new Func<DataSet>(this.getConditonDataSet));
 
                 DateTime today1 = DateTime.Now;
                 DataSet dataSet = Agent.Report.GetRptData(Module_Name, conditionDataSet, ReportHelper.Operator);
@@ -301,15 +301,24 @@ namespace CalraVia.Warehouse
             }
             catch (Exception ex)
             {
-                this.Invoke(new SetException(SetExceptionValue), ex);
+                InvokeIfAlive(new SetException(SetExceptionValue), ex);
             }
             finally
             {
                 // Runs after success or failure, so the query panel is always re-enabled once the
-                // worker finishes.
-                this.Invoke(new SetControlEnable(SetControlEnableValue), true);
+                // worker finishes; nothing is left to do once the form is closed.
+                InvokeIfAlive(new SetControlEnable(SetControlEnableValue), true);
             }
 
+        }
+        private void InvokeIfAlive(Delegate method, params object[] args)
+        {
+            try
+            {
+                this.Invoke(method, args);
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
         }
         private void SetControlEnableValue(bool b)
         {
@@ -418,6 +427,8 @@ namespace CalraVia.Warehouse
             string colorId = GenericObject.ConvertToString(queryPanel1.GridControl.GridView.GetFocusedRowCellValue("颜色编号"));
             string longNO = GenericObject.ConvertToString(queryPanel1.GridControl.GridView.GetFocusedRowCellValue("内长"));
 
+            if (queryPanel1.GridControl.DataSource == null)
+                return;
             DataSet ds = queryPanel1.GridControl.DataSource.DataSet;
             // The size class table is copied so the detail form cannot alter the grid's own size
             // layout.
