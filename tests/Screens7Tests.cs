@@ -309,5 +309,23 @@ namespace CalraVia.Tests
             Assert.Equal(new[] { "B0001|M|10", "B0001|S|5" }, bills);
             form.Close();
         }
+
+        [Fact]
+        public void RptCheck_QuantityPerBillKeepsItsDecimals()
+        {
+            Form form = Ui.Open("RptCheck");
+            Ui.SetConditions(form, "popupEditE1=连单率");
+            DataTable chosen = Ui.Find<CalraVia.Component.PopupEditE>(form, "popupEditE1").ResultValue;
+            form.Close();
+            // The item's SQL over five items in two bills, whole-number quantities as the server holds them.
+            using (var db = new Mono.Data.Sqlite.SqliteConnection("Data Source=:memory:"))
+            {
+                db.Open();
+                var cmd = db.CreateCommand();
+                cmd.CommandText = "SELECT " + chosen.Select("FieldCaption='连单率'")[0]["FieldName"] +
+                    " FROM (SELECT 'B1' AS CheckID, 3 AS Quantity UNION ALL SELECT 'B2', 2) a";
+                Assert.Equal(2.5m, Convert.ToDecimal(cmd.ExecuteScalar()));
+            }
+        }
     }
 }

@@ -297,7 +297,7 @@ namespace CalraVia.Warehouse
 
             ConditionGeneric.OutItemAdd(dt, "开单数", "COUNT(DISTINCT a.CheckID)", true, false);
             // This is the quantity per bill. The zero-bill case returns 0.
-            ConditionGeneric.OutItemAdd(dt, "连单率", string.Format("CAST(CASE COUNT(DISTINCT a.CheckID) WHEN 0 THEN 0 ELSE SUM(a.Quantity) / COUNT(DISTINCT a.CheckID) END AS NUMERIC(10, {0}))", DecimalPalces.Discount_DecimalPlaces), true, false);
+            ConditionGeneric.OutItemAdd(dt, "连单率", string.Format("CAST(CASE COUNT(DISTINCT a.CheckID) WHEN 0 THEN 0 ELSE SUM(a.Quantity) * 1.0 / COUNT(DISTINCT a.CheckID) END AS NUMERIC(10, {0}))", DecimalPalces.Discount_DecimalPlaces), true, false);
             ConditionGeneric.OutItemAdd(dt, "平均成交额", string.Format("CAST(CASE COUNT(DISTINCT a.CheckID) WHEN 0 THEN 0 ELSE SUM(a.Quantity * a.DiscountPrice)/COUNT(DISTINCT a.CheckID) END as numeric(18,{0}))", DecimalPalces.Discount_DecimalPlaces), true, false);
             // Distinct bills divided by store visitor counts. The *1.0 keeps the division from
             // being done as whole numbers. For example, 30 bills over 120 visitors gives 0.25.
@@ -593,7 +593,8 @@ namespace CalraVia.Warehouse
                 this.Invoke(new SetControlEnable(SetControlEnableValue), false);
                 this.Invoke(new SetRptStatus(SetRptStatusValue), "正在统计数据......");
 
-                DataSet dsCondition = getConditonDataSet();
+                DataSet dsCondition = null;
+                this.Invoke(new MethodInvoker(delegate { dsCondition = getConditonDataSet(); }));
 
                 DateTime continueDateTime = DateTime.Now;
                 DataSet dsResult = Torvoza.Fgs.Agent.Report.GetRptData(Module_Name, dsCondition, ReportHelper.Operator);
@@ -605,12 +606,22 @@ namespace CalraVia.Warehouse
             }
             catch (System.Exception ex)
             {
-                this.Invoke(new SetException(SetExceptionValue), ex);
+                InvokeIfAlive(new SetException(SetExceptionValue), ex);
             }
             finally
             {
-                this.Invoke(new SetControlEnable(SetControlEnableValue), new object[] { true });
+                InvokeIfAlive(new SetControlEnable(SetControlEnableValue), new object[] { true });
             }
+        }
+
+        private void InvokeIfAlive(System.Delegate method, params object[] args)
+        {
+            try
+            {
+                this.Invoke(method, args);
+            }
+            catch (System.ObjectDisposedException) { }
+            catch (System.InvalidOperationException) { }
         }
 
 		private delegate void SetControlEnable(bool b);
