@@ -37,8 +37,8 @@ namespace CalraVia.Warehouse {
         private void initialize() {
             //多语言
             locale();
-            // A fresh random key is set here, replacing the designer value Module_Name.
-            popupEditE1.Module = Guid.NewGuid().ToString("N");
+            // The module key is set here to Module_Name, matching the key used to load saved items.
+            popupEditE1.Module = Module_Name;
 
             queryPanel1.QueryClick += new EventHandler(QueryButtonPanel_QueryClick);
 
