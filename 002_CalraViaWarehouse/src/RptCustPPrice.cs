@@ -105,8 +105,8 @@ namespace CalraVia.Warehouse
             try
             {
                 // The wait dialog is shown before the server call and closed in finally, so it
-                // disappears even when the query throws; unlike the other report, the exception is
-                // not caught here and reaches the caller.
+                // disappears even when the query throws; the exception is caught here and shown
+                // to the user.
                 waitDlg = new DevExpress.Utils.WaitDialogForm();
                 waitDlg.Caption = "正在统计数据......";
 
@@ -121,6 +121,12 @@ namespace CalraVia.Warehouse
                 }
                 waitDlg.Caption = "完成";
                 
+            }
+            catch (Exception ex)
+            {
+                if (waitDlg != null) waitDlg.Close();
+                waitDlg = null;
+                XtraMessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
