@@ -327,5 +327,12 @@ namespace CalraVia.Tests
                 Assert.Equal(2.5m, Convert.ToDecimal(cmd.ExecuteScalar()));
             }
         }
+
+        [Fact]
+        public void RptCustomerAccountPeriod_BlankEndDateCountsUpToToday()
+        {
+            DataTable rows = Ui.QueryScreen("RptCustomerAccountPeriod", "cTreCustomer=C01;detEndDate=");
+            Assert.Equal(new[] { "34" }, Column(rows, "数量"));
+        }
     }
 }

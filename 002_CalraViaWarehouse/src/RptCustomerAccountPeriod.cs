@@ -139,10 +139,10 @@ namespace CalraVia.Warehouse
             dsConditon.Tables.Add(dtExportItem);
 
 
-            // When the date box is blank, the current year number is written as its text before
+            // When the date box is blank, the current date is set before
             // DateTime is read, so the query is not sent without an end date.
             if (this.detEndDate.Text.Trim().Length == 0)
-                this.detEndDate.Text = System.DateTime.Now.Year.ToString();
+                this.detEndDate.DateTime = System.DateTime.Now.Date;
             ConditionGeneric.AppendOtherFilterTable(dsConditon, "EndDate", this.detEndDate.DateTime.ToString());
 
             // The condition set is sent with every row marked unchanged.
