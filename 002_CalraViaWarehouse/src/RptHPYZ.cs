@@ -475,7 +475,7 @@ namespace CalraVia.Warehouse
         private void GridView_DoubleClick(object sender, EventArgs e)
         {
             string goodsId = Dorvitec.Generic.GenericObject.ConvertToString(
-                this.queryPanel1.GridControl.GridView.FocusedValue.ToString());
+                this.queryPanel1.GridControl.GridView.FocusedValue);
 
             string goodsNo = Dorvitec.Generic.GenericObject.ConvertToString(
                   this.queryPanel1.GridControl.GridView.GetFocusedRowCellValue("货号"));
