@@ -42,8 +42,7 @@ namespace CalraVia.Warehouse
         }
 
         /// <summary>
-        /// Only this constructor shows or hides the export button by the AllowToExcel right. The
-        /// agent constructor leaves it as the designer set it, which is visible.
+        /// Both constructors show or hide the export button by the AllowToExcel right.
         /// </summary>
         public RptOrder()
         {
@@ -59,6 +58,7 @@ namespace CalraVia.Warehouse
         {
             _IsAgent = isAgent;
             InitializeComponent();
+            queryPanel1.ExportButtonVisible = Dorvitec.Generic.RightAddList.IsHaveModuleRightStatic("AllowToExcel");
             if (isAgent == BoolState.TrueValue)
             {
                 this.Text = "代理订货";
@@ -379,6 +379,7 @@ namespace CalraVia.Warehouse
             this.KeyPreview = true;
             this.KeyDown += new KeyEventHandler(RptShopTinBy1_KeyDown);
             queryPanel1.GridControl.GridView.FocusedRowChanged += new FocusedRowChangedEventHandler(GridView_FocusedRowChanged);
+            btnPic.Visible = Torvoza.Eip.AccessRightManager.IsHaveRight("AllowPictureToExcel");
 
         }
         private void GridView_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
