@@ -36,6 +36,7 @@ namespace CalraVia.Tests
         [InlineData("RptOrdersTrack", "popupEditE1=订货单号,订货$数量;dateBegin=;dateEnd=;OrderDateBegin=2024-06-01;OrderDateEnd=2024-06-30;DeliveryDateBegin=;DeliveryDateEnd=", 3)]
         [InlineData("RptOrderUnReceipt", "popupEditE1=颜色编号,数量;checkBoxIsVertical=1;txtMode=补货", 2)]
         [InlineData("RptPaycharge", "popupEditE1=费用单号,费用金额;dateBegin=2024-05-01;dateEnd=2024-06-30;deBeginPost=;deEndPost=;rgPost=#1", 3)]
+        [InlineData("RptPaycharge", "popupEditE1=费用单号,费用金额;dateBegin=2024-05-01;dateEnd=2024-06-30;deBeginPost=2024-05-10;deEndPost=2024-05-31", 2)]
         [InlineData("RptPDDiffCustomer", "popupEditE1=店铺编号,尺码,数量;chkIsSizeVertical=0;datePD=2024-05-31", 3)]
         [InlineData("RptPDDiffWarehouse", "popupEditE1=仓库编号,数量;chkIsSizeVertical=1;datePD=2024-05-31", 2)]
         [InlineData("RptPdStockByWarehouse", "popupEditE1=单号,数量;chkVerticalSize=1;dateBegin=2024-05-01;dateEnd=2024-06-30;postDateBegin=;postDateEnd=;inputDateBegin=;inputDateEnd=;bmsWarehouse=W02", 2)]

@@ -199,10 +199,10 @@ namespace CalraVia.Warehouse
         ConditionGeneric.AppendOtherFilterTable(ds, "DateBegin", dateBegin.Text);
       if (dateEnd.Checked)
         ConditionGeneric.AppendOtherFilterTable(ds, "DateEnd", dateEnd.Text);
-      if (postDateBegin.Checked)
-        ConditionGeneric.AppendOtherFilterTable(ds, "PostedDateBegin", postDateBegin.Text);
-      if (postDateEnd.Checked)
-        ConditionGeneric.AppendOtherFilterTable(ds, "PostedDateEnd", postDateEnd.Text);
+      if (deBeginPost.Checked)
+        ConditionGeneric.AppendOtherFilterTable(ds, "PostedDateBegin", deBeginPost.Text);
+      if (deEndPost.Checked)
+        ConditionGeneric.AppendOtherFilterTable(ds, "PostedDateEnd", deEndPost.Text);
 
       // Whitespace-only input is skipped, but a non-blank value is sent untrimmed.
       if (!txtBillNo.Text.Trim().Equals(""))
