@@ -102,6 +102,7 @@ namespace CalraVia.Warehouse
 			// initializeExportItem() read it later on Load. Set IsAgent before the form loads or
 			// the agent layout will not apply.
 			InitializeComponent();
+			queryPanel1.ExportButtonVisible = Dorvitec.Generic.RightAddList.IsHaveModuleRightStatic("AllowToExcel");
 		}
 
 		/// <summary>语言初始化.</summary>
