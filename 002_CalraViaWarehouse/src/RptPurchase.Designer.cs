@@ -1,4 +1,3 @@
-using Report = CalraVia;
 namespace CalraVia.Warehouse
 {
     partial class RptPurchase
@@ -509,11 +508,11 @@ namespace CalraVia.Warehouse
         private DevExpress.XtraBars.Docking.ControlContainer dockPanel2_Container;
         private DevExpress.XtraEditors.CheckEdit chkVerticalSize;
         private DevExpress.XtraEditors.RadioGroup rgFlag;
-        private Report.Component.DateEdit dateEnd;
+        private CalraVia.Component.DateEdit dateEnd;
         private DevExpress.XtraEditors.LabelControl lblOutput;
-        private Report.Component.DateEdit dateBegin;
+        private CalraVia.Component.DateEdit dateBegin;
         private DevExpress.XtraEditors.LabelControl lblSupply;
-        private Report.Component.PopupEditE popupEditE1;
+        private CalraVia.Component.PopupEditE popupEditE1;
         private DevExpress.XtraEditors.LabelControl lblBeginDate;
         private DevExpress.XtraEditors.LabelControl lblEndDate;
         private DevExpress.XtraEditors.LabelControl lblGoods;
