@@ -141,7 +141,8 @@ namespace CalraVia.Warehouse
 
             ConditionGeneric.OutItemAdd(dt, "采购价", "A.Price", true, true);
             ConditionGeneric.OutItemAdd(dt, "采购金额", "SUM(A.Amount)", true, false);
-            ConditionGeneric.OutItemAdd(dt, "物料金额", "SUM(A.MaterialAmount)", true, false);
+            if (Dorvitec.Generic.RightAddList.IsHaveModuleRightStatic("BrowseCostPrice"))
+                ConditionGeneric.OutItemAdd(dt, "物料金额", "SUM(A.MaterialAmount)", true, false);
             ConditionGeneric.OutItemAdd(dt, "制单人", "A.Operator", true, true);
             ConditionGeneric.OutItemAdd(dt, "制单人姓名", "A.OperatorName", true, true);
             ConditionGeneric.OutItemAdd(dt, "审核人", "A.PostUser", true, true);
