@@ -333,9 +333,10 @@ namespace CalraVia.Warehouse
             string colorID = GenericObject.ConvertToString(queryPanel1.GridControl.GridView.GetFocusedRowCellValue("颜色编号"));
             string LongStr = GenericObject.ConvertToString(queryPanel1.GridControl.GridView.GetFocusedRowCellValue("内长"));
 
-            // This reads the size table from the DataSet of the grid's current source. It assumes
-            // a query has already filled a "SizeClass" table.
-            DataSet ds = queryPanel1.GridControl.DataSource.DataSet;
+            // This reads the size table from the DataSet of the grid's current source. Without a
+            // query result holding a "SizeClass" table, the double-click does nothing.
+            DataSet ds = queryPanel1.GridControl.DataSource == null ? null : queryPanel1.GridControl.DataSource.DataSet;
+            if (ds == null || ds.Tables["SizeClass"] == null) return;
             DataTable dtSizeClass = ds.Tables["SizeClass"].Copy();
 
 
