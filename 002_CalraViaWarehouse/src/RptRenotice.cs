@@ -34,9 +34,9 @@ namespace CalraVia.Warehouse
 
             dockPanel1.Show();
 
-            radioGroupPostStatus.SelectedIndex = 0;
-            radioGroupWaster.SelectedIndex = 0;
-            radioGroupFlag.SelectedIndex = 0;
+            radioGroupPostStatus.SelectedIndex = 2;
+            radioGroupWaster.SelectedIndex = 2;
+            radioGroupFlag.SelectedIndex = 2;
         }
 
         private void locale()
@@ -87,9 +87,8 @@ namespace CalraVia.Warehouse
 
             BusinessControlComm.InitGoodsMultiSelectControl(this.bmsGoods, false, null, false);
 
-            // This overrides the index 0 set in the constructor, because the constructor calls
-            // initialize before it sets index 0, so all three groups end up on index 0, not on
-            // "全部".
+            // Index 2 is "全部" in all three groups; the constructor sets the same index again
+            // after it calls initialize.
             radioGroupFlag.SelectedIndex = 2;
             radioGroupPostStatus.SelectedIndex = 2;
             radioGroupWaster.SelectedIndex = 2;
