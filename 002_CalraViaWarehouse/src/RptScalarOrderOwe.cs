@@ -87,7 +87,7 @@ namespace CalraVia.Warehouse
         private void GridView_DoubleClick(object sender, EventArgs e)
         {
             GridView view = this.queryPanel1.GridControl.GridView;
-            if (view == null) return;
+            if (view == null || view.FocusedColumn == null) return;
             // The fields below are matched case-insensitively against Chinese captions; only the
             // owed-but-unshipped and shipped figures open a detail window, any other column
             // returns here.
