@@ -337,10 +337,8 @@ namespace CalraVia.Warehouse
                 this.Invoke(new SetControlEnable(SetControlEnableValue), new object[] { false });
                 this.Invoke(new SetRptStatus(SetRptStatusValue), new object[] { "正在统计数据......" });
 
-                // Called on the worker thread, yet it reads editor state directly. Changes to
-                // getConditonDataSet must keep those reads free of work that has to run on the UI
-                // thread.
-                DataSet dsCondition = getConditonDataSet();
+                // getConditonDataSet reads editor state, so it runs on the UI thread through Invoke.
+                DataSet dsCondition = (DataSet)this.Invoke(new Func<DataSet>(getConditonDataSet));
 
                 // The elapsed time is measured around the fetch alone and shown as a TimeSpan,
                 // e.g. "耗时00:00:03.2500000". Condition building and grid binding are not counted.
@@ -353,11 +351,25 @@ namespace CalraVia.Warehouse
             }
             catch (Exception ex)
             {
-                this.Invoke(new SetException(SetExceptionValue), new object[] { ex });
+                InvokeIfAlive(new SetException(SetExceptionValue), new object[] { ex });
             }
             finally
             {
-                this.Invoke(new SetControlEnable(SetControlEnableValue), new object[] { true });
+                InvokeIfAlive(new SetControlEnable(SetControlEnableValue), new object[] { true });
+            }
+        }
+
+        private void InvokeIfAlive(Delegate method, object[] args)
+        {
+            try
+            {
+                this.Invoke(method, args);
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            catch (InvalidOperationException)
+            {
             }
         }
 
