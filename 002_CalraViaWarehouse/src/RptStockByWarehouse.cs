@@ -372,7 +372,7 @@ namespace CalraVia.Warehouse
                 this.Invoke(new SetControlEnable(SetControlEnableValue), false);
                 this.Invoke(new SetRptStatus(SetRptStatusValue), "正在统计数据......");
 
-                DataSet ds0 = getConditonDataSet();
+                DataSet ds0 = (DataSet)this.Invoke(new Func<DataSet>(getConditonDataSet));
                 DateTime d0 = DateTime.Now;
                 DataSet ds = Torvoza.Fgs.Agent.Report.GetRptData(Module_Name, ds0, ReportHelper.Operator);
                 DateTime d1 = DateTime.Now;
@@ -386,12 +386,23 @@ namespace CalraVia.Warehouse
             {
                 // Exceptions are shown as a message on the UI thread instead of ending the worker
                 // thread unhandled.
-                this.Invoke(new SetException(SetExceptionValue), ex);
+                InvokeIfAlive(new SetException(SetExceptionValue), ex);
             }
             finally
             {
-                this.Invoke(new SetControlEnable(SetControlEnableValue), true);
+                InvokeIfAlive(new SetControlEnable(SetControlEnableValue), true);
             }
+        }
+
+        private void InvokeIfAlive(Delegate method, params object[] args)
+        {
+            try
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                    this.Invoke(method, args);
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
         }
 
         private void SetControlEnableValue(bool b)
