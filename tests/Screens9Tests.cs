@@ -255,5 +255,22 @@ namespace CalraVia.Tests
             Assert.Equal(new[] { "货号", "原单数$实际成本单价", "实收数$实际成本单价", "差异数$实际成本单价" },
                 rows.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(n => !n.StartsWith("__")).ToArray());
         }
+
+        [Theory]
+        [InlineData("RptCheck", "")]
+        [InlineData("RptCJCC12_EX", "")]
+        [InlineData("RptStockByCustomer", "")]
+        [InlineData("RptStockByWarehouse", "")]
+        [InlineData("RptStockDistribute", ";cTreCustomer=C03;bmsWarehouse=W02")]
+        public void Screen_ClosedWhileItsQueryRuns_LeavesTheProgramRunning(string screen, string conditions)
+        {
+            Form form = Ui.Open(screen);
+            Ui.SetConditions(form, "popupEditE1=货号" + conditions);
+            All(form).OfType<Button>().First(b => b.Name == "Query").PerformClick();
+            form.Close();
+            // The query's thread finishes against the closed form; an exception escaping it would end the program.
+            Pump(() => false, 1500);
+            Assert.Empty(Messages);
+        }
     }
 }

@@ -187,9 +187,9 @@ namespace CalraVia.Warehouse
                 // starting while this one runs.
                 this.Invoke(new SetControlEnable(SetControlEnableValue), false);
                 this.Invoke(new SetRptStatus(SetRptStatusValue), "正在统计数据......");
-                // getConditonDataSet reads control values from this worker thread, not through
+                // getConditonDataSet reads control values, so it runs on the UI thread through
                 // Invoke.
-                DataSet ds = getConditonDataSet();
+                DataSet ds = (DataSet)this.Invoke(new Func<DataSet>(getConditonDataSet));
                 DateTime beginTime = DateTime.Now;
                 DataSet dsResult = Torvoza.Fgs.Agent.Report.GetRptData(Module_Name, ds, ReportHelper.Operator);
                 DateTime endTime = DateTime.Now;
@@ -200,15 +200,25 @@ namespace CalraVia.Warehouse
             }
             catch (Exception ex)
             {
-                this.Invoke(new SetException(SetExceptionValue), ex);
+                InvokeIfAlive(new SetException(SetExceptionValue), ex);
             }
             finally
             {
                 // Re-enabling sits in finally so the panel is usable again after a failed query as
-                // well as a successful one.
-                this.Invoke(new SetControlEnable(SetControlEnableValue), true);
+                // well as a successful one; nothing is left to do once the form is closed.
+                InvokeIfAlive(new SetControlEnable(SetControlEnableValue), true);
             }
 
+        }
+
+        private void InvokeIfAlive(Delegate method, params object[] args)
+        {
+            try
+            {
+                this.Invoke(method, args);
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
         }
 
         private void SetControlEnableValue(bool b)
