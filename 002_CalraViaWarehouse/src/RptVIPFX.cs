@@ -105,8 +105,9 @@ namespace CalraVia.Warehouse
 			ConditionGeneric.OutItemAdd(table, "尺码", "gs.size", true, true);
 			ConditionGeneric.OutItemAdd(table, "数量", "sum(a.Quantity)", true, false);
 			ConditionGeneric.OutItemAdd(table, "累计消费次数", "count(distinct a.CheckID)", true, false);
-			// The day span uses the sale dates held when this list is built, not at query time. A
-			// 30-day span over 4 distinct checks gives 7.5 days per visit.
+			// The day span here uses the sale dates held when this list is built; getConditonDataSet
+			// sets it again from the chosen dates at query time. A 30-day span over 4 distinct
+			// checks gives 7.5 days per visit.
 			ConditionGeneric.OutItemAdd(table, "平均消费天数", string.Format("cast(datediff(day,'{0}','{1}')*1.0/Count(distinct a.CheckID) as numeric(30,{2}))", dateBegin.DateTime.ToShortDateString(), dateEnd.DateTime.ToShortDateString(), DecimalPalces.Discount_DecimalPlaces), true, false);
 			// The tag price and tag amount columns are offered only to users holding the
 			// BrowseDpPrice right. Saved selections that name them are then skipped below.
@@ -192,6 +193,8 @@ namespace CalraVia.Warehouse
 			// change the editor's own table.
 			DataTable dataTable = ((DataTable)popupEditE1.ResultValue).Copy();
 			dataTable.TableName = "OutItem";
+			foreach (DataRow row in dataTable.Select("FieldCaption = '平均消费天数'"))
+				row["FieldName"] = string.Format("cast(datediff(day,'{0}','{1}')*1.0/Count(distinct a.CheckID) as numeric(30,{2}))", dateBegin.DateTime.ToShortDateString(), dateEnd.DateTime.ToShortDateString(), DecimalPalces.Discount_DecimalPlaces);
 			dataSet.Tables.Add(dataTable);
 			// AcceptChanges leaves every row Unchanged before the set is sent.
 			dataSet.AcceptChanges();
