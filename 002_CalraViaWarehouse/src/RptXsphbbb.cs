@@ -219,6 +219,7 @@ namespace CalraVia.Warehouse
 			string sGoodID = GenericObject.ConvertToString(queryPanel1.GridControl.GridView.GetFocusedRowCellValue("货号"));
 			string sColorID = GenericObject.ConvertToString(queryPanel1.GridControl.GridView.GetFocusedRowCellValue("颜色编号"));
 			string sGoodsLong = GenericObject.ConvertToString(queryPanel1.GridControl.GridView.GetFocusedRowCellValue("内长"));
+			if (queryPanel1.GridControl.DataSource == null) return;
 			DataSet dsResult = queryPanel1.GridControl.DataSource.DataSet;
 			// The detail form needs the SizeClass table that came back with the last query, so a
 			// double-click only works after a query has run.
