@@ -115,7 +115,7 @@ namespace CalraVia.Warehouse
                 // The discount is the price divided by the tag price, rounded to two places; a tag
                 // price of 0 gives 0 instead of a division by zero. For example, 79.00 / 158.00
                 // gives 0.50.
-                ConditionGeneric.OutItemAdd(dt, "零售折扣", "cast(case when g.unitprice=0 then 0 else c.unitprice/g.unitprice end as decimal(20,2))", true, true);
+                ConditionGeneric.OutItemAdd(dt, "零售折扣", "cast(case when g.unitprice=0 then 0 else p.unitprice/g.unitprice end as decimal(20,2))", true, true);
             }
             if ((RightAddList.IsHaveModuleRightStatic("BrowseDpPrice")) && (RightAddList.IsHaveModuleRightStatic("BrowseBalancePrice")))
             {
