@@ -183,6 +183,10 @@ namespace CalraVia.Warehouse
         private void GridView_DoubleClick(object sender, EventArgs e)
         {
             String VIP = GenericObject.ConvertToString(queryPanel1.GridControl.GridView.GetFocusedRowCellValue("VIP卡号"));
+            if (queryPanel1.GridControl.GridView.FocusedColumn == null)
+            {
+                return;
+            }
             // Only the adjustment and spending columns open a detail. Double-clicks on any other
             // column do nothing.
             if (queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "余额调整")
