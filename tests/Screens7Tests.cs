@@ -334,5 +334,22 @@ namespace CalraVia.Tests
             DataTable rows = Ui.QueryScreen("RptCustomerAccountPeriod", "cTreCustomer=C01;detEndDate=");
             Assert.Equal(new[] { "34" }, Column(rows, "数量"));
         }
+
+        [Fact]
+        public void Rpt_Warehouse_UseableStock_QueryWithoutWarehouseDrillsDownWithoutTheEarlierPick()
+        {
+            Form form = Ui.Open("Rpt_Warehouse_UseableStock");
+            Ui.SetConditions(form, "popupEditE1=仓库名称,货号,颜色,内长;bmsWarehouse=W01");
+            Ui.Query(form);
+            Ui.SetConditions(form, "bmsWarehouse=");
+            DataTable rows = Ui.Query(form);
+            int row = RowOf(rows, "仓库名称", "华南仓");
+            DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
+            string[] bills = Ui.WhileModal<CalraVia.Generic.DetailForm, string[]>(
+                () => UiGrid.DoubleClickCell(panel.GridControl, row, "占用数"),
+                detail => ((DataTable)detail.GridControl.DataSource).Rows.Cast<DataRow>().Select(r => r["单号"] + "|" + r["数量"]).ToArray());
+            Assert.Equal(new[] { "PH103|6" }, bills);
+            form.Close();
+        }
     }
 }

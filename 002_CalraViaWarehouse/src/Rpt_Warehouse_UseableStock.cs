@@ -147,11 +147,12 @@ namespace CalraVia.Warehouse
         {
             DataSet ds = new DataSet(Module_Name);
             //仓库过滤参数
+            dtWarehouseFilter = null;
             if (bmsWarehouse.SelectProperties.GetSelectedDataTable(true) != null)
             {
                 // The filter is kept in a field because a later double-click reuses it to rebuild
-                // the warehouse list. It is replaced only when a selection exists, so a query with
-                // no warehouse chosen leaves the previous selection in place.
+                // the warehouse list. It is cleared on every query, so a query with no warehouse
+                // chosen keeps no earlier selection.
                 dtWarehouseFilter = bmsWarehouse.SelectProperties.GetSelectedDataTable(true).Copy();
                 dtWarehouseFilter.TableName = "WarehouseFilter";
                 ds.Tables.Add(dtWarehouseFilter);
