@@ -35,6 +35,7 @@ namespace CalraVia.Tests
         [InlineData("RptShopLoadOut", May + "popupEditE1=调出单号,货号,数量;bmsGoods=G1001", "调出单号", "T0001")]
         [InlineData("RptShopTinBy1", May + "popupEditE1=收货单号,货号,数量;bmsWarehouse=W02", "收货单号", "S0002,S0005")]
         [InlineData("RptSpromoCheck", May + "popupEditE1=单号,货号,生意额;rgPost=#2", "单号", "K0004")]
+        [InlineData("RptSpromoCheck", May + "popupEditE1=单号,货号,生意额;rgPost=#1", "单号", "K0001,K0002,K0003,K0005")]
         [InlineData("RptSpromoCheckL", May + "popupEditE1=单号,货号,生意额;customerTreeIn=C02", "单号", "K0003,K0004")]
         [InlineData("RptSpromoGoodsMatch", May + "popupEditE1=促销单号,销售数量,来源;txtBillID=SP0002", "促销单号", "SP0002")]
         [InlineData("RptSpromoGSCheck", May + "popupEditE1=核销单号,数量;bmsGoods=G1001", "核销单号", "K0001")]

@@ -236,8 +236,7 @@ namespace CalraVia.POS
             ConditionGeneric.OutItemAdd(dtExp, "促销备注", "sp.Remark");
             ConditionGeneric.OutItemAdd(dtExp, "促销选项", "sp.[Options] ");
             ConditionGeneric.OutItemAdd(dtExp, "原折让价", "a.Pre_DiscountPrice");
-            // The multiplication pairs Pre_DiscountPrice with UnitPrice, not with Quantity.
-            ConditionGeneric.OutItemAdd(dtExp, "原折让额", "SUM(a.Pre_DiscountPrice * IsNull(a.[UnitPrice],0) )", true, false);
+            ConditionGeneric.OutItemAdd(dtExp, "原折让额", "SUM(a.Quantity * IsNull(a.Pre_DiscountPrice,0) )", true, false);
 
             ConditionGeneric.OutItemAddCustItem(dtExp, "ct.", "店铺资料");            // 店铺自定义栏位
             
@@ -341,7 +340,7 @@ namespace CalraVia.POS
             if (!txtMaker.Text.Trim().Equals(""))
                 ConditionGeneric.AppendOtherFilterTable(dsTable, "Operator", txtMaker.Text);
             // rgPost values map to the Posted filter as 1 → "1", 2 → "0", 0 → "2"; the designer
-            // gives the middle item a null value, so ConvertToInt decides which branch it takes.
+            // gives the middle item the value 1, so it takes the posted branch.
             // Any other value adds no Posted filter at all.
             if (ConvertService.ConvertToInt(rgPost.EditValue) == 1)
                 ConditionGeneric.AppendOtherFilterTable(dsTable, "Posted", "1");
@@ -585,7 +584,7 @@ namespace CalraVia.POS
             this.rgPost.Name = "rgPost";
             this.rgPost.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "全部"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "审核", true, 1),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "审核", true, 1),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "未审核")});
             this.rgPost.Size = new System.Drawing.Size(240, 29);
             this.rgPost.TabIndex = 18;
