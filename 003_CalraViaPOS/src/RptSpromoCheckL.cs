@@ -96,11 +96,11 @@ namespace CalraVia.POS
             // the user ticks them.
             postDateBegin.DateTime = System.DateTime.Today;
             postDateEnd.DateTime = System.DateTime.Today;
-            inputDateBegin.Control.Properties.DisplayFormat.FormatString = "hh:mm:ss";
+            inputDateBegin.Control.Properties.DisplayFormat.FormatString = "HH:mm:ss";
             // Only the time part of these two controls is used as the check-time range. The
             // default covers the whole day, 00:00:00 to 23:59:59.
             inputDateBegin.DateTime = Convert.ToDateTime("00:00:00");
-            inputDateEnd.Control.Properties.DisplayFormat.FormatString = "hh:mm:ss";
+            inputDateEnd.Control.Properties.DisplayFormat.FormatString = "HH:mm:ss";
             inputDateEnd.DateTime = Convert.ToDateTime("23:59:59");
             // The module name is the key under which the output-column layout is saved and the
             // report is run; it must match Module_Name.
