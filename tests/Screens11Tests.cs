@@ -39,6 +39,7 @@ namespace CalraVia.Tests
         [InlineData("RptSpromoCheckL", May + "popupEditE1=单号,货号,生意额;customerTreeIn=C02", "单号", "K0003,K0004")]
         [InlineData("RptSpromoGoodsMatch", May + "popupEditE1=促销单号,销售数量,来源;txtBillID=SP0002", "促销单号", "SP0002")]
         [InlineData("RptSpromoGSCheck", May + "popupEditE1=核销单号,数量;bmsGoods=G1001", "核销单号", "K0001")]
+        [InlineData("RptSpromoGSCheck", May + "popupEditE1=核销单号,让利价;bmsGoods=G1001", "让利价", "10")]
         [InlineData("RptSPromoRet", May + "popupEditE1=促销单号,促销店铺编号;customerTreeIn=C01", "促销单号", "SP0001,SP0002")]
         [InlineData("RptSPromoType", May + "popupEditE1=店铺编号;customerTreeIn=C03", "促销类型", "折扣")]
         [InlineData("RptTokenCoilTrack", "popupEditE1=代用券号,状态,金额;deCheckDateBegin=2024-05-01;deCheckDateEnd=2024-05-31;cboState=使用", "代用券号", "Q0001,Q0002,Q0003,Q0005")]

@@ -139,7 +139,7 @@ namespace CalraVia.POS
             // discount price together.
             if (RightAddList.IsHaveModuleRightStatic("BrowseUnitPrice") && RightAddList.IsHaveModuleRightStatic("BrowseDiscountPrice"))
             {
-                ConditionGeneric.OutItemAdd(allItemTable, "让利价", "isnull(a.[UnitPrice],0)-isnull(a.[DiscountPrice],0)", true, false);
+                ConditionGeneric.OutItemAdd(allItemTable, "让利价", "isnull(a.[UnitPrice],0)-isnull(a.[DiscountPrice],0)", true, true);
                 ConditionGeneric.OutItemAdd(allItemTable, "让利额", "SUM(Total * (isnull(a.[UnitPrice],0)-isnull(a.[DiscountPrice],0)) )", true, false);
             }
 
