@@ -87,6 +87,32 @@ namespace CalraVia.Tests
         }
 
         [Fact]
+        public void Rpt_CustomerDaliy_ExportsSizesWithoutSalesAsEmptyTextCells()
+        {
+            Form form = Ui.Open("Rpt_CustomerDaliy");
+            Ui.SetConditions(form, "cTreCustomer=C01;deFrom=2024-05-01;deTo=2024-05-31");
+            Ui.Click(form, "btnInquire");
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+            try
+            {
+                Ui.WhileModal<Form, bool>(() => Ui.Click(form, "btnExport"), dialog =>
+                {
+                    Ui.All(dialog).OfType<ComboBox>().First(c => c.Text == "Book1.xls").Text = file;
+                    Ui.All(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                    return true;
+                });
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // The written file is then opened through the desktop, which has no program for .xls here.
+            }
+            form.Close();
+            string xml = System.IO.File.ReadAllText(file);
+            Assert.Contains("<Data ss:Type=\"Number\">", xml);
+            Assert.DoesNotContain("<Data ss:Type=\"Number\"></Data>", xml);
+        }
+
+        [Fact]
         public void Rpt_CustZK_OpensTheBillOfTheClickedRow_AndAsksForShopAndGoods()
         {
             Form form = Ui.Open("Rpt_CustZK");

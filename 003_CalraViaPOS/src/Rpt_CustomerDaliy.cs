@@ -136,8 +136,8 @@ namespace CalraVia.POS
                 {
                     
                     // When the filter-days option is 1 or more, the month-to-date sales columns
-                    // are dropped. The fixed caption row in the export still lists "本月累计销售", so
-                    // the two must be kept in step.
+                    // are dropped. The fixed caption row in the export leaves out "本月累计销售" on
+                    // the same condition, so the two must be kept in step.
                     if (GenericBusiness.Utility.GetFindBillFilterDays() >= 1)
                     {
                         ds.Tables[0].Columns.Remove("本月累计销售$数量");
@@ -488,7 +488,7 @@ namespace CalraVia.POS
                                 }
                                 writer.WriteLine("<Cell ss:StyleID=\"{0}\">", _styleId);
                                 bool isEmptyStr = string.IsNullOrEmpty(_cellText.ToString());
-                                writer.WriteLine("<Data ss:Type=\"{0}\">{1}</Data>", (isNumberic ? "Number" : "String"), gve.EncodeXml(_cellText));
+                                writer.WriteLine("<Data ss:Type=\"{0}\">{1}</Data>", (isNumberic && !isEmptyStr ? "Number" : "String"), gve.EncodeXml(_cellText));
                                 writer.WriteLine("</Cell>");
                             }
                             writer.WriteLine("</Row>");
@@ -534,7 +534,7 @@ namespace CalraVia.POS
                     // The last row holds the column footer summaries, written with the Footer
                     // style. Hidden columns are skipped so the cells line up with VisibleColumns.
                     writer.WriteLine("<Row ss:AutoFitHeight=\"1\">");
-                    foreach (GridColumn column in gridView.Columns)
+                    foreach (GridColumn column in gridView.VisibleColumns)
                     {
                         if (!column.Visible)
                             continue;
@@ -592,6 +592,8 @@ namespace CalraVia.POS
                     int width;
                     foreach (string name in netViewName)
                     {
+                        if (name == "本月累计销售" && GenericBusiness.Utility.GetFindBillFilterDays() >= 1)
+                            continue;
                         width = 1;
                         // These four groups each span three columns, since MergeAcross=2 means two
                         // extra. Every other group spans two columns. A change in the query's
@@ -670,7 +672,7 @@ namespace CalraVia.POS
                                 }
                                 writer.WriteLine("<Cell ss:StyleID=\"{0}\">", _styleId);
                                 bool isEmptyStr = string.IsNullOrEmpty(_cellText.ToString());
-                                writer.WriteLine("<Data ss:Type=\"{0}\">{1}</Data>", (isNumberic ? "Number" : "String"), gve.EncodeXml(_cellText));
+                                writer.WriteLine("<Data ss:Type=\"{0}\">{1}</Data>", (isNumberic && !isEmptyStr ? "Number" : "String"), gve.EncodeXml(_cellText));
                                 writer.WriteLine("</Cell>");
                             }
                             writer.WriteLine("</Row>");
@@ -704,7 +706,7 @@ namespace CalraVia.POS
 
 
                     writer.WriteLine("<Row ss:AutoFitHeight=\"1\">");
-                    foreach (GridColumn column in gridView2.Columns)
+                    foreach (GridColumn column in gridView2.VisibleColumns)
                     {
                         if (!column.Visible)
                             continue;
@@ -832,7 +834,7 @@ namespace CalraVia.POS
                         }
                         tw.WriteLine("<Cell ss:StyleID=\"{0}\">", _styleId);
                         bool isEmptyStr = string.IsNullOrEmpty(_cellText.ToString());
-                        tw.WriteLine("<Data ss:Type=\"{0}\">{1}</Data>", (isNumberic ? "Number" : "String"), gve.EncodeXml(_cellText));
+                        tw.WriteLine("<Data ss:Type=\"{0}\">{1}</Data>", (isNumberic && !isEmptyStr ? "Number" : "String"), gve.EncodeXml(_cellText));
                         tw.WriteLine("</Cell>");
                     }
                     tw.WriteLine("</Row>");
