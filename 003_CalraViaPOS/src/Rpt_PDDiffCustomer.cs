@@ -154,12 +154,12 @@ namespace CalraVia.POS
         private void Rpt_PDDiffCustomer_Load(object sender, EventArgs e)
         {
             Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine;
-            key = key.CreateSubKey("Software\\TorvoZa");
+            key = key.OpenSubKey("Software\\TorvoZa");
             bool r = true;
             // The stored value is read back through its string form; if it does not parse as a
             // bool, TryParse leaves r false, so an unreadable value unticks the box, while a
             // missing value falls back to true.
-            bool.TryParse(key.GetValue("CustomerPDDiffMethod", true).ToString(), out r);
+            bool.TryParse((key == null ? true : key.GetValue("CustomerPDDiffMethod", true)).ToString(), out r);
             chkDiffMethod.Checked = r;
         }        
         #endregion
