@@ -426,6 +426,7 @@ namespace CalraVia.POS
         {
             DevExpress.XtraGrid.Views.BandedGrid.BandedGridView gv = (DevExpress.XtraGrid.Views.BandedGrid.BandedGridView)sender;
             DataRowView dr = gv.GetRow(gv.FocusedRowHandle) as DataRowView;
+            if (dr == null) return;
             string billNo = dr["单据编号"].ToString();
             string business = dr["业务类型"].ToString().Trim();
             if (business == "提货")
