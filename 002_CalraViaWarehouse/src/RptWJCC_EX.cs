@@ -350,6 +350,8 @@ namespace CalraVia.Warehouse
 			string color_id = queryPanel1.GridControl.GridView.GetFocusedRowCellValue("颜色编号").ConvertToString();
 			string goods_long = queryPanel1.GridControl.GridView.GetFocusedRowCellValue("内长").ConvertToString();
 
+			if (queryPanel1.GridControl.DataSource == null)
+				return;
 			// The size table is copied so that the detail form works on its own table and not on
 			// the one bound to the grid.
 			DataSet ds = queryPanel1.GridControl.DataSource.DataSet;
