@@ -123,15 +123,15 @@ namespace CalraVia.Warehouse
                 string FieldName1 = col.FieldName;
                 listColumnName.Add(FieldName1);
             }
-            if (listColumnName.Contains("仓库编号")) WarehouseID = view.GetFocusedRowCellValue("仓库编号").ToString().Trim();
-            if (listColumnName.Contains("额度编号")) Assign_Scalar_ID = view.GetFocusedRowCellValue("额度编号").ToString().Trim();
-            if (listColumnName.Contains("店铺编号")) Xiaoshou_Channel_ID = view.GetFocusedRowCellValue("店铺编号").ToString().Trim();
-            if (listColumnName.Contains("出货方式")) OutFromWay = view.GetFocusedRowCellValue("出货方式").ToString().Trim();
-            if (listColumnName.Contains("订单")) OrderID = view.GetFocusedRowCellValue("订单").ToString().Trim();
-            if (listColumnName.Contains("货号")) GoodsNO = view.GetFocusedRowCellValue("货号").ToString().Trim();
-            if (listColumnName.Contains("颜色")) Color = view.GetFocusedRowCellValue("颜色").ToString().Trim();
-            if (listColumnName.Contains("内长")) Long = view.GetFocusedRowCellValue("内长").ToString().Trim();
-            if (listColumnName.Contains("尺码")) Size = view.GetFocusedRowCellValue("尺码").ToString().Trim();
+            if (listColumnName.Contains("仓库编号")) WarehouseID = Convert.ToString(view.GetFocusedRowCellValue("仓库编号")).Trim();
+            if (listColumnName.Contains("额度编号")) Assign_Scalar_ID = Convert.ToString(view.GetFocusedRowCellValue("额度编号")).Trim();
+            if (listColumnName.Contains("店铺编号")) Xiaoshou_Channel_ID = Convert.ToString(view.GetFocusedRowCellValue("店铺编号")).Trim();
+            if (listColumnName.Contains("出货方式")) OutFromWay = Convert.ToString(view.GetFocusedRowCellValue("出货方式")).Trim();
+            if (listColumnName.Contains("订单")) OrderID = Convert.ToString(view.GetFocusedRowCellValue("订单")).Trim();
+            if (listColumnName.Contains("货号")) GoodsNO = Convert.ToString(view.GetFocusedRowCellValue("货号")).Trim();
+            if (listColumnName.Contains("颜色")) Color = Convert.ToString(view.GetFocusedRowCellValue("颜色")).Trim();
+            if (listColumnName.Contains("内长")) Long = Convert.ToString(view.GetFocusedRowCellValue("内长")).Trim();
+            if (listColumnName.Contains("尺码")) Size = Convert.ToString(view.GetFocusedRowCellValue("尺码")).Trim();
 
             // The detail query receives the same module name as the main report, so the server
             // side must accept both under one key.
