@@ -274,6 +274,7 @@ namespace CalraVia.Warehouse
         #region 双击单元格，如果是占用数，显示明晰数据
         private void GridView_DoubleClick(object sender, EventArgs e)
         {
+            if (queryPanel1.GridControl.GridView.FocusedColumn == null) return;
             // Only reserved-quantity columns open a detail: a single "占用数" column, or one per size
             // named with the "占用$" prefix when sizes run across the row. Double-clicks on any
             // other column do nothing.
