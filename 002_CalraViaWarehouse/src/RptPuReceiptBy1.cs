@@ -497,6 +497,7 @@ namespace CalraVia.Warehouse
         private void RptPuReceiptBy1_Load(object sender, EventArgs e)
         {
             initialize();
+            btnExportEx.Visible = AccessRightManager.IsHaveRight("AllowPictureToExcel");
         }
 
 		private void ShowPic(bool isRefresh)

@@ -33,6 +33,7 @@ namespace CalraVia.Warehouse
             this.Load +=new EventHandler(RptPurchase_Load);
             //根据用户权限显示导出excel按钮
             queryPanel1.ExportButtonVisible = Dorvitec.Generic.RightAddList.IsHaveModuleRightStatic("AllowToExcel");
+            btnExportEx.Visible = AccessRightManager.IsHaveRight("AllowPictureToExcel");
         }
 
         void RptPurchase_Load(object sender, EventArgs e)

@@ -98,6 +98,7 @@ namespace CalraVia.Warehouse
 
             // The export button is shown only to users with the AllowToExcel right.
             queryPanel1.ExportButtonVisible = Dorvitec.Generic.RightAddList.IsHaveModuleRightStatic("AllowToExcel");
+            btnPic.Visible = Torvoza.Eip.AccessRightManager.IsHaveRight("AllowPictureToExcel");
 
             #endregion
 
