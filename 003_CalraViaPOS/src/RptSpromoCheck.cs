@@ -85,11 +85,10 @@ namespace CalraVia.POS
             postDateBegin.DateTime = DateTime.Today;
             postDateEnd.DateTime = DateTime.Today;
 
-            // The "hh" format shows a 12-hour clock, so 23:59:59 displays as 11:59:59. The values
-            // below carry today's date with only the time part meant to matter.
-            inputDateBegin.Control.Properties.DisplayFormat.FormatString = "hh:mm:ss";
+            // The values below carry today's date with only the time part meant to matter.
+            inputDateBegin.Control.Properties.DisplayFormat.FormatString = "HH:mm:ss";
             inputDateBegin.DateTime = Convert.ToDateTime("00:00:00");
-            inputDateEnd.Control.Properties.DisplayFormat.FormatString = "hh:mm:ss";
+            inputDateEnd.Control.Properties.DisplayFormat.FormatString = "HH:mm:ss";
             inputDateEnd.DateTime = Convert.ToDateTime("23:59:59");
           
             //输出项目初始化
