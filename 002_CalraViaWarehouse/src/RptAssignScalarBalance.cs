@@ -210,6 +210,7 @@ namespace CalraVia.Warehouse
 
         void GridView_DoubleClick(object sender, EventArgs e)
         {
+            if (queryPanel1.GridControl.DataSource == null || queryPanel1.GridControl.GridView.FocusedColumn == null) return;
             // The selected output columns are copied, so the Select calls below do not touch the
             // editor's own table.
             DataTable tableBottom = ((DataTable)popupEditE1.ResultValue).Copy();

@@ -302,6 +302,7 @@ namespace CalraVia.Warehouse
             // The cell value is read before the column check. Only a double-click on the "消息"
             // column opens the full message.
             string Message = GenericObject.ConvertToString(this.queryPanel1.GridControl.GridView.GetFocusedRowCellValue("消息"));
+            if (queryPanel1.GridControl.GridView.FocusedColumn == null) return;
             if (queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "消息")
             {
                 ShowLogDataMessageForm showMessageForm = new ShowLogDataMessageForm();

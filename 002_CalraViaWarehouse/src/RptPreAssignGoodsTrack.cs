@@ -79,6 +79,7 @@ namespace CalraVia.Warehouse
         private void GridView_DoubleClick(object sender, EventArgs e)
         {
             string ChkType = string.Empty;
+            if (queryPanel1.GridControl.GridView.FocusedColumn == null) return;
             string ChkColumn = queryPanel1.GridControl.GridView.FocusedColumn.FieldName.Trim();
             // The detail type comes from the focused column's field-name prefix. If several
             // prefixes matched, the later check would win. A column with none of these prefixes

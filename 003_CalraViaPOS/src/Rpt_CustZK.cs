@@ -206,13 +206,13 @@ namespace CalraVia.POS
             {
                 return;
             }
-            string strNum = queryPanel1.GridControl.GridView.GetFocusedValue().ToString();
+            string strNum = Convert.ToString(queryPanel1.GridControl.GridView.GetFocusedValue());
             // The detail form gets the same outlet and start date as the current query conditions,
             // not values taken from the row.
             string dtpOrDate = this.dateBegin.Text;
             string wh_Id =ConvertService.ConvertToString(this.cTreCustomer.Value).Trim();
 
-            string sType = queryPanel1.GridControl.GridView.GetFocusedRowCellValue("单据类型").ToString();
+            string sType = Convert.ToString(queryPanel1.GridControl.GridView.GetFocusedRowCellValue("单据类型"));
             Rpt_DetailsZK frm = new Rpt_DetailsZK();
             frm.Text = sType + "[" + strNum + "]";
             frm.Num = strNum;
