@@ -162,10 +162,11 @@ namespace CalraVia.Warehouse
             dt.TableName = "GoodsFilter";
             result.Tables.Add(dt);
          }
+         dtWarehouseFilter = null;
          if (bmsWarehouse.SelectProperties.GetSelectedDataTable(true) != null)
          {
             // This is kept in a field because the double-click detail reuses the filter from the
-            // most recent query.
+            // most recent query; it is cleared first, so a query with no warehouse keeps none.
             dtWarehouseFilter = bmsWarehouse.SelectProperties.GetSelectedDataTable(true).Copy();
             dtWarehouseFilter.TableName = "WarehouseFilter";
             result.Tables.Add(dtWarehouseFilter);
