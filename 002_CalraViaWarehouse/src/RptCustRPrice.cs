@@ -198,10 +198,16 @@ namespace CalraVia.Warehouse
                 }
                 wdf.Caption = "完成";
             }
+            catch (Exception ex)
+            {
+                if (wdf != null) wdf.Close();
+                wdf = null;
+                XtraMessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally
             {
                 // Closes the wait dialog even if building the conditions or the server call
-                // throws; the exception still propagates.
+                // throws; the exception is shown to the user.
                 if (wdf != null)
                     wdf.Close();
             }
