@@ -172,7 +172,7 @@ namespace CalraVia.Warehouse
             }
 
             ConditionGeneric.OutItemAdd(dtAll, "原折让价", "a.Pre_DiscountPrice", true, true);
-            ConditionGeneric.OutItemAdd(dtAll, "原折让额", "SUM(isnull(a.Pre_DiscountPrice,0) * isnull(a.UnitPrice,0))", true, false);
+            ConditionGeneric.OutItemAdd(dtAll, "原折让额", "SUM(isnull(a.Pre_DiscountPrice,0) * isnull(a.Quantity,0))", true, false);
 
             if (isCanUnitPrice && isCanDiscountPrice)
             {
