@@ -99,9 +99,8 @@ namespace CalraVia.Warehouse
             ConditionGeneric.OutItemAdd(source, "内长", "a.Long", true, true);
             ConditionGeneric.OutItemAdd(source, "尺码", "a.Size", true, true);
             ConditionGeneric.OutItemAdd(source, "上柜日期", "MIN(b.Tin_Date)", true, false);
-            // DateEnd.Text is read once, here, when the output list is built during initialize, so
-            // this expression keeps whatever end date locale set at that moment. Changing DateEnd
-            // later does not change the 销售天数 SQL sent with the query.
+            // DateEnd.Text is read here when the output list is built during initialize;
+            // getConditonDataSet sets it again from the chosen end date at query time.
             ConditionGeneric.OutItemAdd(source, "销售天数", string.Format("MAX(DateDiff(DAY, b.Tin_Date, '{0}'))", DateEnd.Text), true, false);
             ConditionGeneric.OutItemAdd(source, "图片", "CAST(NULL AS IMAGE)", true, false);
             // Price and cost output items are added only under the matching module right, so users
@@ -234,6 +233,8 @@ namespace CalraVia.Warehouse
             //添加输出条件
             DataTable outTable = popupEditE1.ResultValue.Copy();
             outTable.TableName = "OutItem";
+            foreach (DataRow row in outTable.Select("FieldCaption = '销售天数'"))
+                row["FieldName"] = string.Format("MAX(DateDiff(DAY, b.Tin_Date, '{0}'))", DateEnd.Text);
             ds.Tables.Add(outTable);
             // AcceptChanges clears the row states of the copied tables before the set is sent.
             ds.AcceptChanges();
