@@ -47,6 +47,7 @@ namespace CalraVia.Warehouse
 			InitializeComponent();
 			// Excel export is shown only to operators who hold the AllowToExcel right.
 			queryPanel1.ExportButtonVisible = Dorvitec.Generic.RightAddList.IsHaveModuleRightStatic("AllowToExcel");
+			btnExportEx.Visible = Torvoza.Eip.AccessRightManager.IsHaveRight("AllowPictureToExcel");
 		}
 		/// <summary>
 		/// 本地化
