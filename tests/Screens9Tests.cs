@@ -273,6 +273,7 @@ namespace CalraVia.Tests
 
         [Theory]
         [InlineData("RptCheck", "")]
+        [InlineData("RptStock", "")]
         [InlineData("RptCJCC12_EX", "")]
         [InlineData("RptStockByCustomer", "")]
         [InlineData("RptStockByWarehouse", "")]

@@ -248,9 +248,8 @@ namespace CalraVia.Warehouse
             {
                 this.Invoke(new SetControlEnable(SetControlEnableValue), false);
                 this.Invoke(new SetRptStatus(SetRptStatusValue), "正在统计数据......");
-                // Reads control values from the worker thread without Invoke; the panel is
-                // disabled first so the filters are not changed while the query is running.
-                System.Data.DataSet dsCondition = this.getConditonDataSet();
+                // getConditonDataSet reads control values, so it runs on the UI thread through Invoke.
+                System.Data.DataSet dsCondition = (System.Data.DataSet)this.Invoke(new Func<System.Data.DataSet>(this.getConditonDataSet));
 
                 System.DateTime dtStart = System.DateTime.Now;
 
@@ -265,12 +264,23 @@ namespace CalraVia.Warehouse
             {
                 // Server errors are shown as a message box on the UI thread instead of escaping
                 // the worker thread.
-                this.Invoke(new SetException(SetExceptionValue), ex);
+                InvokeIfAlive(new SetException(SetExceptionValue), ex);
             }
             finally
             {
-                this.Invoke(new SetControlEnable(SetControlEnableValue), true);
+                InvokeIfAlive(new SetControlEnable(SetControlEnableValue), true);
             }
+        }
+
+        private void InvokeIfAlive(Delegate method, params object[] args)
+        {
+            try
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                    this.Invoke(method, args);
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
         }
 
         private delegate void SetControlEnable(bool b);
