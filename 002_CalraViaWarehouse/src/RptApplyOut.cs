@@ -208,7 +208,7 @@ namespace CalraVia.Warehouse
                 // Discount_DecimalPlaces.
                 if (RightAddList.IsHaveModuleRightStatic("BrowseBalancePrice"))
                 {
-                    ConditionGeneric.OutItemAdd(dtTemp, "折扣", string.Format("CONVERT(Numeric(10,{0}),CASE WHEN IsNull(G.[UnitPrice],0)<>0 THEN IsNull(a.[Balanceprice],0)/IsNull(G.[UnitPrice],0) ELSE 0 END)", DecimalPalces.Discount_DecimalPlaces), true, false);
+                    ConditionGeneric.OutItemAdd(dtTemp, "折扣", string.Format("CONVERT(Numeric(10,{0}),CASE WHEN IsNull(G.[UnitPrice],0)<>0 THEN IsNull(a.[Balanceprice],0)/IsNull(G.[UnitPrice],0) ELSE 0 END)", DecimalPalces.Discount_DecimalPlaces), true, true);
                 }
             }
             if (RightAddList.IsHaveModuleRightStatic("BrowseBalancePrice"))

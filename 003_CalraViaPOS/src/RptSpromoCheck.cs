@@ -152,7 +152,7 @@ namespace CalraVia.POS
                     // The CASE returns 0 when the channel tag price is 0 or null, so no row
                     // divides by zero. Example: retail 80 over a channel tag price of 100 gives
                     // 0.80.
-                    ConditionGeneric.OutItemAdd(dtExp, "渠道零售折扣", string.Format("CONVERT(Numeric(18,{0}),CASE WHEN IsNull(vdp.DpPriceByRetail,0)<>0 THEN IsNull(a.[UnitPrice],0)/IsNull(vdp.DpPriceByRetail,0) ELSE 0 END)", CalraVia.Warehouse.DecimalPalces.Discount_DecimalPlaces), true, false);
+                    ConditionGeneric.OutItemAdd(dtExp, "渠道零售折扣", string.Format("CONVERT(Numeric(18,{0}),CASE WHEN IsNull(vdp.DpPriceByRetail,0)<>0 THEN IsNull(a.[UnitPrice],0)/IsNull(vdp.DpPriceByRetail,0) ELSE 0 END)", CalraVia.Warehouse.DecimalPalces.Discount_DecimalPlaces), true, true);
                     // This is a weighted ratio of summed amounts, not an average of per-row
                     // discounts. Example: 2×80 + 1×50 = 210 over 2×100 + 1×100 = 300 gives 0.70.
                     ConditionGeneric.OutItemAdd(dtExp, "渠道零售平均折扣", string.Format("CONVERT(Numeric(18,{0}),CASE WHEN IsNull(SUM(a.Quantity * IsNull(vdp.DpPriceByRetail,0) ),0)<>0 THEN IsNull(SUM(a.Quantity * IsNull(a.[UnitPrice],0) ),0)/IsNull(SUM(a.Quantity * IsNull(vdp.DpPriceByRetail,0) ),0) ELSE 0 END)", CalraVia.Warehouse.DecimalPalces.Discount_DecimalPlaces), true, false);
@@ -172,7 +172,7 @@ namespace CalraVia.POS
                 {
                     ConditionGeneric.OutItemAdd(dtExp, "结算价", "a.BalancePrice");
                     // A null or 0 DiscountPrice yields 0 instead of a division error.
-                    ConditionGeneric.OutItemAdd(dtExp, "商场结算折扣", string.Format("cast(CASE isnull(a.DiscountPrice,0) WHEN 0 THEN 0 ELSE a.BalancePrice/a.DiscountPrice END as decimal(18,{0}))", CalraVia.Warehouse.DecimalPalces.Discount_DecimalPlaces), true, false);
+                    ConditionGeneric.OutItemAdd(dtExp, "商场结算折扣", string.Format("cast(CASE isnull(a.DiscountPrice,0) WHEN 0 THEN 0 ELSE a.BalancePrice/a.DiscountPrice END as decimal(18,{0}))", CalraVia.Warehouse.DecimalPalces.Discount_DecimalPlaces), true, true);
                     // As with the retail average, the sums are divided, so quantity weights each
                     // line.
                     ConditionGeneric.OutItemAdd(dtExp, "商场结算平均折扣", string.Format("CONVERT(Numeric(18,{0}),CASE WHEN IsNull(SUM(a.Quantity * IsNull(a.DiscountPrice,0) ),0)<>0 THEN IsNull(SUM(a.Quantity * IsNull(a.[BalancePrice],0) ),0)/IsNull(SUM(a.Quantity * IsNull(a.DiscountPrice,0) ),0) ELSE 0 END)", CalraVia.Warehouse.DecimalPalces.Discount_DecimalPlaces), true, false);

@@ -163,7 +163,7 @@ namespace CalraVia.POS
                     // The CASE returns 0 when the divisor is null or 0, which avoids a
                     // divide-by-zero error in SQL. For example, UnitPrice 80 over DpPriceByRetail
                     // 100 gives 0.80, and a missing channel price gives 0.
-                    ConditionGeneric.OutItemAdd(tbDefault, "渠道零售折扣", String.Format("CONVERT(Numeric(18,{0}),CASE WHEN IsNull(vdp.DpPriceByRetail,0)<>0 THEN IsNull(a.[UnitPrice],0)/IsNull(vdp.DpPriceByRetail,0) ELSE 0 END)", DecimalPalces.Discount_DecimalPlaces), true, false);
+                    ConditionGeneric.OutItemAdd(tbDefault, "渠道零售折扣", String.Format("CONVERT(Numeric(18,{0}),CASE WHEN IsNull(vdp.DpPriceByRetail,0)<>0 THEN IsNull(a.[UnitPrice],0)/IsNull(vdp.DpPriceByRetail,0) ELSE 0 END)", DecimalPalces.Discount_DecimalPlaces), true, true);
                     // The average discount is a ratio of sums rather than an average of the
                     // per-row ratios, so each line is weighted by its quantity.
                     ConditionGeneric.OutItemAdd(tbDefault, "渠道零售平均折扣", String.Format("CONVERT(Numeric(18,{0}),CASE WHEN IsNull(SUM(a.Quantity * IsNull(vdp.DpPriceByRetail,0) ),0)<>0 THEN IsNull(SUM(a.Quantity * IsNull(a.[UnitPrice],0) ),0)/IsNull(SUM(a.Quantity * IsNull(vdp.DpPriceByRetail,0) ),0) ELSE 0 END)", DecimalPalces.Discount_DecimalPlaces), true, false);
@@ -176,7 +176,7 @@ namespace CalraVia.POS
                 if (Dorvitec.Generic.RightAddList.IsHaveModuleRightStatic("BrowseUnitPrice"))
                 {
                     ConditionGeneric.OutItemAdd(tbDefault, "结算价", "a.BalancePrice", true, true);
-                    ConditionGeneric.OutItemAdd(tbDefault, "商场结算折扣", String.Format("cast(CASE isnull(a.DiscountPrice,0) WHEN 0 THEN 0 ELSE a.BalancePrice/a.DiscountPrice END as decimal(18,{0}))", DecimalPalces.Discount_DecimalPlaces), true, false);
+                    ConditionGeneric.OutItemAdd(tbDefault, "商场结算折扣", String.Format("cast(CASE isnull(a.DiscountPrice,0) WHEN 0 THEN 0 ELSE a.BalancePrice/a.DiscountPrice END as decimal(18,{0}))", DecimalPalces.Discount_DecimalPlaces), true, true);
                     ConditionGeneric.OutItemAdd(tbDefault, "商场结算平均折扣", String.Format("CONVERT(Numeric(18,{0}),CASE WHEN IsNull(SUM(a.Quantity * IsNull(a.DiscountPrice,0) ),0)<>0 THEN IsNull(SUM(a.Quantity * IsNull(a.[BalancePrice],0) ),0)/IsNull(SUM(a.Quantity * IsNull(a.DiscountPrice,0) ),0) ELSE 0 END)", DecimalPalces.Discount_DecimalPlaces), true, false);
                 }
             }
