@@ -5,7 +5,7 @@ using Xunit;
 
 namespace CalraVia.Tests
 {
-    /// <summary>Output item 图片 (issue 14): the screen loads the goods' pictures into the rows it got.</summary>
+    /// <summary>Output item 图片: the screen loads the goods' pictures into the rows it got.</summary>
     [Collection("ui")]
     public class PictureTests
     {

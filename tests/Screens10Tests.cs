@@ -7,7 +7,7 @@ using static CalraVia.Tests.Ui;
 
 namespace CalraVia.Tests
 {
-    /// <summary>Issue 10: the 003 screens of part 1, each opened from the start, queried with conditions.</summary>
+    /// <summary>003 screens Rpt_* and RptCardDetailGoods … RptCheckAlipayDetail: each opened from the start, queried with conditions.</summary>
     [Collection("ui")]
     public class Screens10Tests
     {

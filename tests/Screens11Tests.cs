@@ -8,7 +8,7 @@ using static CalraVia.Tests.Ui;
 
 namespace CalraVia.Tests
 {
-    /// <summary>003 report screens, part 2 of 2: each opened from the main window, queried with conditions that narrow the answer.</summary>
+    /// <summary>003 screens RptCheckWeiXin … RptZYZDRJ: each opened from the main window, queried with conditions that narrow the answer.</summary>
     [Collection("ui")]
     public class Screens11Tests
     {

@@ -7,7 +7,7 @@ using static CalraVia.Tests.Ui;
 
 namespace CalraVia.Tests
 {
-    /// <summary>Screens of issue 7 (002, part 1): each opened from the start, queried with its conditions.</summary>
+    /// <summary>002 screens AvailableBalanceReport, Rpt_* and RptAgentHPYZ … RptCustomerPerformance: each opened from the start, queried with its conditions.</summary>
     [Collection("ui")]
     public class Screens7Tests
     {

@@ -7,7 +7,7 @@ using static CalraVia.Tests.Ui;
 
 namespace CalraVia.Tests
 {
-    /// <summary>Screens of issue 8 (002, part 2 of 3): each opened from the start, queried with conditions that narrow the rows.</summary>
+    /// <summary>002 screens RptCustomerSaleStructAnalysis … RptPurchaseDiffProduceByBill: each opened from the start, queried with conditions that narrow the rows.</summary>
     [Collection("ui")]
     public class Screens8Tests
     {

@@ -7,7 +7,7 @@ using static CalraVia.Tests.Ui;
 
 namespace CalraVia.Tests
 {
-    /// <summary>Screens of issue 9 (002, part 3): each opened from the start, queried with conditions that narrow its rows.</summary>
+    /// <summary>002 screens RptPurchasePerformance … RptZYZDLSFX: each opened from the start, queried with conditions that narrow its rows.</summary>
     [Collection("ui")]
     public class Screens9Tests
     {

@@ -7,7 +7,7 @@ using static CalraVia.Tests.Ui;
 
 namespace CalraVia.Tests
 {
-    /// <summary>Issue 18: conditions the server stand-in must answer as the screens mean them.</summary>
+    /// <summary>Conditions the server stand-in must answer as the screens mean them.</summary>
     [Collection("ui")]
     public class ServerConditionsTests
     {
