@@ -11,7 +11,7 @@ namespace CalraVia.Tests
     [Collection("ui")]
     public class Screens7Tests
     {
-        private const string May = "dateBegin=2024-05-01;dateEnd=2024-06-30";
+        private const string MayJune = "dateBegin=2024-05-01;dateEnd=2024-06-30";
         private const string Carton = "BillDateBegin=2024-05-01;BillDateEnd=2024-06-30;PostedDateBegin=;PostedDateEnd=";
 
         [Theory]
@@ -21,28 +21,28 @@ namespace CalraVia.Tests
         [InlineData("Rpt_GoodsInfo", "popupEditE1=货号,吊牌价;bmsGoods=G1001,G2001", 2)]
         [InlineData("Rpt_ReceivableDetail", "cTreCustomer=C01;dateBegin=2024-05-01;dateEnd=2024-05-31", 4)]
         [InlineData("Rpt_SupplyInfo", "popupEditE1=供应商编号,供应商简称;bmsSupply=S02", 1)]
-        [InlineData("Rpt_Warehouse_Delivery1", "popupEditE1=店铺编号,货号,数量;" + May + ";bmsWarehouse=W01", 2)]
-        [InlineData("Rpt_Warehouse_Delivery3", "popupEditE1=调出仓库,货号,数量;" + May + ";bmsWarehouseOut=W02", 2)]
-        [InlineData("Rpt_Warehouse_IO", "pemWarehouse=W01;" + May + ";popupEditE1=货号,进货数量,发货数量", 2)]
-        [InlineData("Rpt_Warehouse_Pureceipt2", "popupEditE1=调入仓库,货号,数量;" + May + ";bmsGoods=G1001", 1)]
-        [InlineData("Rpt_Warehouse_Pureturn", "popupEditE1=供应商编号,货号,数量;" + May + ";bmsSupply=S01", 2)]
+        [InlineData("Rpt_Warehouse_Delivery1", "popupEditE1=店铺编号,货号,数量;" + MayJune + ";bmsWarehouse=W01", 2)]
+        [InlineData("Rpt_Warehouse_Delivery3", "popupEditE1=调出仓库,货号,数量;" + MayJune + ";bmsWarehouseOut=W02", 2)]
+        [InlineData("Rpt_Warehouse_IO", "pemWarehouse=W01;" + MayJune + ";popupEditE1=货号,进货数量,发货数量", 2)]
+        [InlineData("Rpt_Warehouse_Pureceipt2", "popupEditE1=调入仓库,货号,数量;" + MayJune + ";bmsGoods=G1001", 1)]
+        [InlineData("Rpt_Warehouse_Pureturn", "popupEditE1=供应商编号,货号,数量;" + MayJune + ";bmsSupply=S01", 2)]
         [InlineData("Rpt_Warehouse_UseableStock", "popupEditE1=仓库编号,货号,吊牌额;bmsWarehouse=W02", 2)]
         [InlineData("Rpt_WarehouseInfo", "popupEditE1=仓库编号,仓库名称;bmsWarehouse=W01,W03", 2)]
         [InlineData("RptAgentHPYZ", "popupEditE1=货号,采购数,销售;bmsGoods=G2001", 1)]
         [InlineData("RptAgentPurenotice1", "popupEditE1=仓库编号,货号,数量;BillDateBegin=2024-05-01;BillDateEnd=2024-06-30;PostedDateBegin=;PostedDateEnd=;radioGroupPostStatus=#2;bmsWarehouse=W01", 2)]
         [InlineData("RptAgentPuReturn", "popupEditE1=退货仓库编号,货号,数量;BillDateBegin=2024-05-01;BillDateEnd=2024-06-30;PostedDateBegin=;PostedDateEnd=;radioGroupPostStatus=#2;bmsGoods=G1001", 1)]
-        [InlineData("RptApplyOut", "popupEditE1=调出仓库编号,货号,数量;" + May + ";bmsWarehouseOut=W01", 2)]
-        [InlineData("RptApplyOutTrack", May + ";bmsGoods=G1001", 1)]
+        [InlineData("RptApplyOut", "popupEditE1=调出仓库编号,货号,数量;" + MayJune + ";bmsWarehouseOut=W01", 2)]
+        [InlineData("RptApplyOutTrack", MayJune + ";bmsGoods=G1001", 1)]
         [InlineData("RptArrival", "popupEditE1=供应商编号,货号,数量;bmsSupply=S01", 2)]
         [InlineData("RptAssignScalarAutoUsableStock", "popupEditE1=;bssWarehouse=W01;bmsGoods=G1001", 1)]
         [InlineData("RptBarcode", "popupEditE1=货号,条形码;bmsGoods=G1001", 3)]
-        [InlineData("RptChargesEx", "popupEditE1=店铺编号,费用金额;" + May + ";cTreCustomer=C01", 1)]
+        [InlineData("RptChargesEx", "popupEditE1=店铺编号,费用金额;" + MayJune + ";cTreCustomer=C01", 1)]
         [InlineData("RptCarton", Carton + ";bmsDeliveryWarehouse=W01", 2)]
         [InlineData("RptCarton", Carton + ";chkOutMode=调出装箱,仓库收退货装箱;bmsWarehouse=W01", 2)]
-        [InlineData("RptCheck", "popupEditE1=店铺编号,货号,数量;" + May + ";cTreCustomer=C02", 2)]
-        [InlineData("RptCIOS", "popupEditE1=货号,数量;" + May + ";bmsGoods=G1001", 1)]
-        [InlineData("RptCJCC12_EX", "popupEditE1=店铺编号,货号,数量;" + May + ";cTreCustomer=C01", 1)]
-        [InlineData("RptCommissionIO", "popupEditE1=货号,数量;" + May + ";bmsGoods=G1001", 1)]
+        [InlineData("RptCheck", "popupEditE1=店铺编号,货号,数量;" + MayJune + ";cTreCustomer=C02", 2)]
+        [InlineData("RptCIOS", "popupEditE1=货号,数量;" + MayJune + ";bmsGoods=G1001", 1)]
+        [InlineData("RptCJCC12_EX", "popupEditE1=店铺编号,货号,数量;" + MayJune + ";cTreCustomer=C01", 1)]
+        [InlineData("RptCommissionIO", "popupEditE1=货号,数量;" + MayJune + ";bmsGoods=G1001", 1)]
         [InlineData("RptCompanyCostPlan", "popupEditE1=货号,成本价;bmsGoods=G1001", 1)]
         [InlineData("RptCostAdjust", "popupEditE1=货号,调整金额;dateBegin=2024-05-01;dateEnd=2024-05-12", 3)]
         [InlineData("RptCostSummary", "pesCostAccount=CA01;cbEndDate=#1;popupEditE1=季节", 3)]
@@ -50,7 +50,7 @@ namespace CalraVia.Tests
         [InlineData("RptCustomerAccountGather", "cTreCustomer=C01;detBeginDate=2024-05-01;detEndDate=2024-06-30", 1)]
         [InlineData("RptCustomerAccountPeriod", "cTreCustomer=C01", 1)]
         [InlineData("RptCustomerAssignScalar", "bmsWarehouse=W02", 3)]
-        [InlineData("RptCustomerCategoryPerformanceGuide", "cTreCustomer=C01;" + May, 1)]
+        [InlineData("RptCustomerCategoryPerformanceGuide", "cTreCustomer=C01;" + MayJune, 1)]
         [InlineData("RptCustomerLowestPrice", "popupEditE1=店铺编号,货号,最低零售价", 6)]
         [InlineData("RptCustomerPerformance", "popupEditE1=店铺编号,货品编号;cTreCustomer=C02", 2)]
         public void Screen_QueriesRowsOfItsConditions(string screen, string conditions, int rows)
@@ -242,7 +242,7 @@ namespace CalraVia.Tests
         {
             Form form = Ui.Open("RptCheck");
             // The weather items are offered because the server's Check table has a Weather column.
-            Ui.SetConditions(form, "popupEditE1=店铺编号,货号,天气,数量;" + May + ";cTreCustomer=C01");
+            Ui.SetConditions(form, "popupEditE1=店铺编号,货号,天气,数量;" + MayJune + ";cTreCustomer=C01");
             DataTable rows = Ui.Query(form);
             Assert.Equal("G1001", Distinct(rows, "货号"));
             Assert.Equal("晴,雷阵雨", Distinct(rows, "天气"));
