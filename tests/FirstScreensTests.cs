@@ -105,7 +105,7 @@ namespace CalraVia.Tests
             DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
             string[] bills = Ui.WhileModal<CalraVia.Warehouse.Rpt_Detail, string[]>(
                 () => UiGrid.DoubleClickCell(panel.GridControl, 0, "卡号"),
-                detail => Column((DataTable)detail.dorvitecGridControl1.DataSource, "单据编号"));
+                detail => Column(detail.dorvitecGridControl1.DataSource, "单据编号"));
             Assert.Equal(new[] { "D0001", "K0001", "K0005" }, bills.OrderBy(s => s).ToArray());
             form.Close();
         }

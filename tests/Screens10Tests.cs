@@ -72,8 +72,8 @@ namespace CalraVia.Tests
 
             Ui.SetConditions(form, "cTreCustomer=C01;deFrom=2024-05-01;deTo=2024-05-31");
             Ui.Click(form, "btnInquire");
-            DataTable lines = (DataTable)Ui.Find<DorvitecControls.DorvitecGridControl>(form, "gridControlEx1").DataSource;
-            DataTable totals = (DataTable)Ui.Find<CalraVia.Component.GridControlEx>(form, "gridControlEx2").DataSource;
+            DataTable lines = Ui.Find<DorvitecControls.DorvitecGridControl>(form, "gridControlEx1").DataSource;
+            DataTable totals = Ui.Find<CalraVia.Component.GridControlEx>(form, "gridControlEx2").DataSource;
             Assert.Equal("G1001,G1002,G2001,G3001", Distinct(lines, "货号"));
             Assert.Contains("S1", lines.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal("C01", Distinct(totals, "店铺编号"));
@@ -81,7 +81,7 @@ namespace CalraVia.Tests
 
             Ui.SetConditions(form, "deFrom=2024-05-05");
             Ui.Click(form, "btnInquire");
-            lines = (DataTable)Ui.Find<DorvitecControls.DorvitecGridControl>(form, "gridControlEx1").DataSource;
+            lines = Ui.Find<DorvitecControls.DorvitecGridControl>(form, "gridControlEx1").DataSource;
             Assert.Equal("G1001,G2001,G3001", Distinct(lines, "货号"));
             form.Close();
         }
@@ -126,7 +126,7 @@ namespace CalraVia.Tests
             DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
             string sizes = Ui.WhileModal<CalraVia.Component.Rpt_DetailsZK, string>(
                 () => UiGrid.DoubleClickCell(panel.GridControl, row, "单号"),
-                detail => Distinct((DataTable)detail.GridControl.DataSource, "尺码"));
+                detail => Distinct(detail.GridControl.DataSource, "尺码"));
             Assert.Equal("L,M", sizes);
             form.Close();
         }
@@ -145,11 +145,11 @@ namespace CalraVia.Tests
                 () => UiGrid.DoubleClickCell(panel.GridControl, 0, "卡号"),
                 detail =>
                 {
-                    DataTable moves = (DataTable)detail.dorvitecGridControl1.DataSource;
+                    DataTable moves = detail.dorvitecGridControl1.DataSource;
                     int pickup = moves.Rows.Cast<DataRow>().ToList().FindIndex(r => Convert.ToString(r["单据编号"]) == "V03");
                     goods = Ui.WhileModal<CalraVia.Generic.Rpt_CheckDetail, string>(
                         () => UiGrid.DoubleClickCell(detail.dorvitecGridControl1, pickup, "单据编号"),
-                        bill => Distinct((DataTable)bill.GridControl.DataSource, "货号"));
+                        bill => Distinct(bill.GridControl.DataSource, "货号"));
                     return Distinct(moves, "单据编号");
                 });
             Assert.Equal("V03,V04,Z03,Z04", bills);

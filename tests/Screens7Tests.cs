@@ -108,7 +108,7 @@ namespace CalraVia.Tests
             DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
             string bills = Ui.WhileModal<CalraVia.Generic.DetailForm, string>(
                 () => UiGrid.DoubleClickCell(panel.GridControl, row, "发货数"),
-                detail => Distinct((DataTable)detail.GridControl.DataSource, "发货单号"));
+                detail => Distinct(detail.GridControl.DataSource, "发货单号"));
             Assert.Equal("FH001,FH002", bills);
             form.Close();
         }
@@ -126,7 +126,7 @@ namespace CalraVia.Tests
             DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
             string bills = Ui.WhileModal<CalraVia.Generic.DetailForm, string>(
                 () => UiGrid.DoubleClickCell(panel.GridControl, RowOf(rows, "货号", "G1001"), "占用数"),
-                detail => Distinct((DataTable)detail.GridControl.DataSource, "单号"));
+                detail => Distinct(detail.GridControl.DataSource, "单号"));
             Assert.Equal("PH101,PH102", bills);
             form.Close();
         }
@@ -144,7 +144,7 @@ namespace CalraVia.Tests
             DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
             string[] bills = Ui.WhileModal<CalraVia.Generic.DetailForm, string[]>(
                 () => UiGrid.DoubleClickCell(panel.GridControl, row, "占用数"),
-                detail => ((DataTable)detail.GridControl.DataSource).Rows.Cast<DataRow>().Select(r => r["单号"] + "|" + r["数量"]).ToArray());
+                detail => detail.GridControl.DataSource.Rows.Cast<DataRow>().Select(r => r["单号"] + "|" + r["数量"]).ToArray());
             Assert.Equal(new[] { "PH103|6" }, bills);
             form.Close();
         }
@@ -162,7 +162,7 @@ namespace CalraVia.Tests
             DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
             string bills = Ui.WhileModal<CalraVia.Generic.DetailForm, string>(
                 () => UiGrid.DoubleClickCell(panel.GridControl, row, "店铺核销$数量"),
-                detail => Distinct((DataTable)detail.GridControl.DataSource, "单号"));
+                detail => Distinct(detail.GridControl.DataSource, "单号"));
             Assert.Equal("K0007,K0008", bills);
             form.Close();
         }
@@ -179,11 +179,11 @@ namespace CalraVia.Tests
             DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
             string shipped = Ui.WhileModal<CalraVia.Generic.DetailForm, string>(
                 () => UiGrid.DoubleClickCell(panel.GridControl, 0, "出货"),
-                detail => Distinct((DataTable)detail.GridControl.DataSource, "单号"));
+                detail => Distinct(detail.GridControl.DataSource, "单号"));
             Assert.Equal("FH001,FH002", shipped);
             string returned = Ui.WhileModal<CalraVia.Generic.DetailForm, string>(
                 () => UiGrid.DoubleClickCell(panel.GridControl, 0, "退货"),
-                detail => Distinct((DataTable)detail.GridControl.DataSource, "单号"));
+                detail => Distinct(detail.GridControl.DataSource, "单号"));
             Assert.Equal("TH001", returned);
             form.Close();
         }
@@ -199,7 +199,7 @@ namespace CalraVia.Tests
             DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
             string bills = Ui.WhileModal<CalraVia.Generic.DetailForm, string>(
                 () => UiGrid.DoubleClickCell(panel.GridControl, 0, "消费减额"),
-                detail => Distinct((DataTable)detail.GridControl.DataSource, "单号"));
+                detail => Distinct(detail.GridControl.DataSource, "单号"));
             Assert.Equal("K0001,K0005", bills);
             form.Close();
         }
@@ -215,7 +215,7 @@ namespace CalraVia.Tests
             DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
             decimal total = Ui.WhileModal<CalraVia.Generic.DetailForm, decimal>(
                 () => UiGrid.DoubleClickCell(panel.GridControl, 0, "消费减额"),
-                detail => ((DataTable)detail.GridControl.DataSource).Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["金额"])));
+                detail => detail.GridControl.DataSource.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["金额"])));
             Assert.Equal(855m, total);
             form.Close();
         }
@@ -278,7 +278,7 @@ namespace CalraVia.Tests
             DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
             string goods = Ui.WhileModal<CalraVia.Warehouse.Rpt_Detail, string>(
                 () => UiGrid.DoubleClickCell(panel.GridControl, RowOf(rows, "单号", "F0001"), "单号"),
-                detail => Distinct((DataTable)detail.dorvitecGridControl1.DataSource, "货号"));
+                detail => Distinct(detail.dorvitecGridControl1.DataSource, "货号"));
             Assert.Equal("G1001,G1002", goods);
             form.Close();
         }
@@ -347,7 +347,7 @@ namespace CalraVia.Tests
             DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
             string[] bills = Ui.WhileModal<CalraVia.Generic.DetailForm, string[]>(
                 () => UiGrid.DoubleClickCell(panel.GridControl, row, "占用数"),
-                detail => ((DataTable)detail.GridControl.DataSource).Rows.Cast<DataRow>().Select(r => r["单号"] + "|" + r["数量"]).ToArray());
+                detail => detail.GridControl.DataSource.Rows.Cast<DataRow>().Select(r => r["单号"] + "|" + r["数量"]).ToArray());
             Assert.Equal(new[] { "PH103|6" }, bills);
             form.Close();
         }

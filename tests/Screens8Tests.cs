@@ -68,7 +68,7 @@ namespace CalraVia.Tests
             DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
             string[] sizes = Ui.WhileModal<CalraVia.Warehouse.Rpt_Detail, string[]>(
                 () => UiGrid.DoubleClickCell(panel.GridControl, 0, "订货$数量"),
-                detail => Column((DataTable)detail.dorvitecGridControl1.DataSource, "尺码"));
+                detail => Column(detail.dorvitecGridControl1.DataSource, "尺码"));
             Assert.Equal(new[] { "L", "M" }, sizes);
             form.Close();
         }
@@ -83,7 +83,7 @@ namespace CalraVia.Tests
             DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
             string[] bills = Ui.WhileModal<CalraVia.Generic.DetailForm, string[]>(
                 () => UiGrid.DoubleClickCell(panel.GridControl, 0, "采购$数量"),
-                detail => Column((DataTable)detail.GridControl.DataSource, "单据编号"));
+                detail => Column(detail.GridControl.DataSource, "单据编号"));
             Assert.Equal(new[] { "B0003", "B0003" }, bills);
             form.Close();
         }
@@ -98,7 +98,7 @@ namespace CalraVia.Tests
             DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
             DataTable detail = Ui.WhileModal<CalraVia.Generic.DetailForm, DataTable>(
                 () => UiGrid.DoubleClickCell(panel.GridControl, 1, "采购$数量"),
-                d => (DataTable)d.GridControl.DataSource);
+                d => d.GridControl.DataSource);
             Assert.Equal(new[] { "G2001", "G2001" }, Column(detail, "货号"));
             Assert.Equal(new[] { "30", "32" }, Column(detail, "尺码").OrderBy(x => x, StringComparer.Ordinal).ToArray());
             Assert.Equal(new[] { "Purchase" }, Column(detail, "类型").Distinct().ToArray());
@@ -115,7 +115,7 @@ namespace CalraVia.Tests
             string[] bands = { "期货$数量", "补货$数量", "采购$数量" };
             decimal[] totals = bands.Select(band => Ui.WhileModal<CalraVia.Generic.DetailForm, decimal>(
                 () => UiGrid.DoubleClickCell(panel.GridControl, 0, band),
-                d => ((DataTable)d.GridControl.DataSource).Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["数量"])))).ToArray();
+                d => d.GridControl.DataSource.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["数量"])))).ToArray();
             form.Close();
             Assert.Equal(bands.Select(band => Convert.ToDecimal(rows.Rows[0][band])).ToArray(), totals);
         }
@@ -130,7 +130,7 @@ namespace CalraVia.Tests
             DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
             DataTable detail = Ui.WhileModal<CalraVia.Generic.DetailForm, DataTable>(
                 () => UiGrid.DoubleClickCell(panel.GridControl, 1, "采购数"),
-                d => (DataTable)d.GridControl.DataSource);
+                d => d.GridControl.DataSource);
             Assert.Equal(new[] { "B0006" }, Column(detail, "单据编号"));
             Assert.Equal(new[] { "02" }, Column(detail, "颜色编号"));
             Assert.Equal(new[] { "采购数" }, Column(detail, "类型"));
@@ -147,7 +147,7 @@ namespace CalraVia.Tests
             DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
             DataTable detail = Ui.WhileModal<CalraVia.Generic.DetailForm, DataTable>(
                 () => UiGrid.DoubleClickCell(panel.GridControl, 2, "到货通知$数量"),
-                d => (DataTable)d.GridControl.DataSource);
+                d => d.GridControl.DataSource);
             Assert.Equal(new[] { "P0002" }, Column(detail, "单据编号"));
             Assert.Equal(new[] { "S02|G2001|03|30|12" }, detail.Rows.Cast<DataRow>()
                 .Select(r => r["供应商编号"] + "|" + r["货号"] + "|" + r["颜色编号"] + "|" + r["尺码"] + "|" + r["数量"]).ToArray());
@@ -257,7 +257,7 @@ namespace CalraVia.Tests
             Ui.SetConditions(form, "popupEditE1=订货单号,数量;chkVerticalSize=1;dateBegin=2024-03-01;dateEnd=2024-04-30");
             Torvoza.Controls.ButtonEditMultiSelect orders = Ui.Find<Torvoza.Controls.ButtonEditMultiSelect>(form, "bmsOrder");
             Func<string[]> listed = () => Ui.WhileModal<Form, string[]>(() => orders.ShowSelectDialog(),
-                dialog => Column((DataTable)orders.SelectProperties.DataSource, "OrderID"));
+                dialog => Column(orders.SelectProperties.DataSource, "OrderID"));
             Assert.Equal(new[] { "O0001", "O0002", "O0003" }, listed());
             Ui.SetConditions(form, "checkEditBu=0");
             Assert.Equal(new[] { "O0001", "O0003" }, listed());
@@ -317,7 +317,7 @@ namespace CalraVia.Tests
         {
             Form form = Ui.Open("RptLogData");
             Torvoza.Controls.ButtonEditCheckedMultiSelect action = Ui.Find<Torvoza.Controls.ButtonEditCheckedMultiSelect>(form, "chkAction");
-            Assert.Equal(new[] { "审核", "新增", "查询", "登录" }, Column((DataTable)action.SelectProperties.DataSource, "Action").OrderBy(x => x, StringComparer.Ordinal).ToArray());
+            Assert.Equal(new[] { "审核", "新增", "查询", "登录" }, Column(action.SelectProperties.DataSource, "Action").OrderBy(x => x, StringComparer.Ordinal).ToArray());
             DevExpress.XtraEditors.ComboBoxEdit logType = Ui.Find<DevExpress.XtraEditors.ComboBoxEdit>(form, "cboLogTypeID");
             Assert.Equal(new[] { "消息", "错误" }, logType.Properties.Items.Cast<object>().Select(Convert.ToString).ToArray());
             Ui.SetConditions(form, "deLogTimeBegin=2024-05-01;deLogTimeEnd=2024-05-31");

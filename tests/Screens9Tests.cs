@@ -83,7 +83,7 @@ namespace CalraVia.Tests
 
         private static DataTable Detail(Form form)
         {
-            return (DataTable)((CalraVia.Generic.DetailForm)form).GridControl.DataSource;
+            return ((CalraVia.Generic.DetailForm)form).GridControl.DataSource;
         }
 
         private static string[] Rows(DataTable table, params string[] columns)

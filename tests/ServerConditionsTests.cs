@@ -59,7 +59,7 @@ namespace CalraVia.Tests
             DorvitecControls.ReportQueryPanel panel = Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
             decimal pickups = WhileModal<CalraVia.Warehouse.Rpt_Detail, decimal>(
                 () => UiGrid.DoubleClickCell(panel.GridControl, 0, "提货面额"),
-                detail => ((DataTable)detail.dorvitecGridControl1.DataSource).Rows.Cast<DataRow>()
+                detail => detail.dorvitecGridControl1.DataSource.Rows.Cast<DataRow>()
                     .Where(r => Convert.ToString(r["业务类型"]) == "提货").Sum(r => Convert.ToDecimal(r["金额"])));
             Assert.Equal(Math.Round(Convert.ToDecimal(rows.Rows[0]["提货面额"]), 2), Math.Round(pickups, 2));
             form.Close();
