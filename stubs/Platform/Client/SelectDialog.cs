@@ -58,9 +58,9 @@ namespace Torvoza.Controls
             if (!owner.SelectProperties.IsSingleSelect)
             {
                 Button btnNone = new Button { Text = "全清" };
-                btnNone.Click += (sender, e) => SetAllVisible(false);
+                btnNone.Click += (sender, e) => SetAllShownChecked(false);
                 Button btnAll = new Button { Text = "全选" };
-                btnAll.Click += (sender, e) => SetAllVisible(true);
+                btnAll.Click += (sender, e) => SetAllShownChecked(true);
                 buttons.Controls.Add(btnNone);
                 buttons.Controls.Add(btnAll);
             }
@@ -146,7 +146,7 @@ namespace Torvoza.Controls
             view.RowFilter = string.Join(" OR ", parts);
         }
 
-        private void SetAllVisible(bool value)
+        private void SetAllShownChecked(bool value)
         {
             grid.EndEdit();
             DataView view = grid.DataSource as DataView;
