@@ -379,10 +379,6 @@ namespace Torvoza.Eip
         }
     }
 
-    /// <summary>
-    /// Filter shown in the goods picker's dialog: a goods number / name search that narrows the
-    /// goods list and reports the new list through DatsSourceChanged.
-    /// </summary>
     /// <summary>Filter of the quota (AssignScalar) picker: lists the quotas of the warehouse it is given.</summary>
     public class AssignScalarSelectFilter : UserControl
     {
@@ -416,6 +412,10 @@ namespace Torvoza.Eip
         }
     }
 
+    /// <summary>
+    /// Filter shown in the goods picker's dialog: a goods number / name search that narrows the
+    /// goods list and reports the new list through DatsSourceChanged.
+    /// </summary>
     public class GoodsSelectFilter : UserControl
     {
         private readonly TextBox txtGoods = new TextBox();
