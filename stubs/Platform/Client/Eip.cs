@@ -361,24 +361,6 @@ namespace Torvoza.Eip
         }
     }
 
-    /// <summary>Output-item helpers of the platform.</summary>
-    public static class ConditionGeneric
-    {
-        /// <summary>An output-item table (ID, ParentID, FieldName, FieldCaption, IsAllowAs, IsGroup) with its root row.</summary>
-        public static DataTable CreateOutItemTable()
-        {
-            DataTable t = new DataTable("OutItem");
-            t.Columns.Add("ID", typeof(string));
-            t.Columns.Add("ParentID", typeof(string));
-            t.Columns.Add("FieldName", typeof(string));
-            t.Columns.Add("FieldCaption", typeof(string));
-            t.Columns.Add("IsAllowAs", typeof(bool));
-            t.Columns.Add("IsGroup", typeof(bool));
-            t.Rows.Add("输出项目", "", "", "输出项目", false, false);
-            return t;
-        }
-    }
-
     /// <summary>Filter of the quota (AssignScalar) picker: lists the quotas of the warehouse it is given.</summary>
     public class AssignScalarSelectFilter : UserControl
     {
