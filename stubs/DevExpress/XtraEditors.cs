@@ -739,7 +739,6 @@ namespace DevExpress.XtraEditors
     {
         readonly List<RadioButton> buttons = new List<RadioButton>();
         int explicitIndex = -1;
-        bool building;
         public event EventHandler SelectedIndexChanged;
         public RadioGroup() { Size = new Size(100, 96); BuildButtons(); }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemRadioGroup(); }
@@ -780,16 +779,13 @@ namespace DevExpress.XtraEditors
         protected override void OnEditValueChanged() { UpdateChecks(); }
         void UpdateChecks()
         {
-            building = true;
             int sel = SelectedIndex;
             for (int i = 0; i < buttons.Count; i++) buttons[i].Checked = i == sel;
-            building = false;
         }
         protected override void OnPropertiesChanged() { BuildButtons(); }
         protected override void OnResize(EventArgs e) { base.OnResize(e); LayoutButtons(); }
         void BuildButtons()
         {
-            building = true;
             SuspendLayout();
             foreach (RadioButton b in buttons) { Controls.Remove(b); b.Dispose(); }
             buttons.Clear();
@@ -805,7 +801,6 @@ namespace DevExpress.XtraEditors
             }
             LayoutButtons();
             ResumeLayout();
-            building = false;
             UpdateChecks();
         }
         void LayoutButtons()

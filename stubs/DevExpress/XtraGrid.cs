@@ -76,7 +76,7 @@ namespace DevExpress.XtraGrid
             Grid.LostFocus += (s, e) => ColMain?.RaiseLostFocus(e);
             Grid.GotFocus += (s, e) => ColMain?.RaiseGotFocus(e);
             Footer.Paint += (s, e) => GridMain?.OnFooterPaint(Grid, e);
-            ViewCollection = new ViewRepositoryCollection(this);
+            ViewCollection = new ViewRepositoryCollection();
             Size = new Size(400, 200);
         }
 
@@ -164,8 +164,7 @@ namespace DevExpress.XtraGrid
 
     public class ViewRepositoryCollection : CollectionBase
     {
-        readonly GridControl owner;
-        internal ViewRepositoryCollection(GridControl owner) { this.owner = owner; }
+        internal ViewRepositoryCollection() { }
         public BaseView this[int index] { get { return (BaseView)List[index]; } }
         public int Add(BaseView view) { return List.Add(view); }
         public void AddRange(BaseView[] views) { foreach (BaseView v in views) if (!List.Contains(v)) List.Add(v); }
