@@ -55,7 +55,7 @@ namespace DevExpress.XtraEditors
             Appearance.Changed += (s, e) => ApplyAppearance();
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public new LabelAutoSizeMode AutoSizeMode
+        public LabelAutoSizeMode AutoSizeMode
         {
             get { return autoSizeMode; }
             set

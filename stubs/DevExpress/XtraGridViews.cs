@@ -186,7 +186,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CellValueChangedEventHandler CellValueChanged;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event EventHandler DoubleClick;
-        public new event EventHandler Click;
+        public event EventHandler Click;
         public event KeyEventHandler KeyDown;
         public event KeyEventHandler KeyUp;
         public event KeyPressEventHandler KeyPress;
