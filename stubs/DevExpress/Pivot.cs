@@ -237,8 +237,7 @@ namespace DevExpress.XtraPivotGrid
                 for (int i = 0; i < cells.Count; i++)
                 {
                     IEnumerable<DataRow> set = cells[i].Key == null ? rk.Value : rk.Value.Where(r => keyOf(r, colF) == cells[i].Key);
-                    object v = Aggregate(cells[i].Value, set.ToList());
-                    nr[rowF.Count + i] = v ?? DBNull.Value;
+                    nr[rowF.Count + i] = Aggregate(cells[i].Value, set.ToList()) ?? DBNull.Value;
                 }
                 t.Rows.Add(nr);
             }

@@ -136,8 +136,7 @@ namespace DevExpress.XtraGrid
             if (set != null)
             {
                 if (set.Tables.Count == 0) return null;
-                DataTable t = !string.IsNullOrEmpty(dataMember) && set.Tables.Contains(dataMember) ? set.Tables[dataMember] : set.Tables[0];
-                return t.DefaultView;
+                return (!string.IsNullOrEmpty(dataMember) && set.Tables.Contains(dataMember) ? set.Tables[dataMember] : set.Tables[0]).DefaultView;
             }
             DataTable table = ds as DataTable;
             if (table != null) return table.DefaultView;

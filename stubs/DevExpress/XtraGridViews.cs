@@ -393,8 +393,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
             if (column == null) return "";
-            object v = GetRowCellValue(rowHandle, column);
-            return DisplayText(column, v, GetDataSourceRowIndex(rowHandle), IsGroupRow(rowHandle));
+            return DisplayText(column, GetRowCellValue(rowHandle, column), GetDataSourceRowIndex(rowHandle), IsGroupRow(rowHandle));
         }
         internal string DisplayText(GridColumn column, object v, int listIndex, bool forGroup)
         {

@@ -90,8 +90,7 @@ namespace Torvoza.Controls
             DataTable source = owner.SelectProperties.DataSource;
             rows = source == null ? new DataTable() : source.Copy();
             if (rows.Columns.Contains(CheckColumn)) rows.Columns.Remove(CheckColumn);
-            DataColumn check = rows.Columns.Add(CheckColumn, typeof(bool));
-            check.SetOrdinal(0);
+            rows.Columns.Add(CheckColumn, typeof(bool)).SetOrdinal(0);
             foreach (DataRow row in rows.Rows)
             {
                 row[CheckColumn] = checkedKeys.Contains(KeyOf(row));

@@ -221,8 +221,7 @@ namespace Torvoza.Fgs.Agent
                 object[] row = new object[count];
                 for (int i = 0; i < count; i++)
                 {
-                    object v = reader.IsDBNull(i) ? null : reader.GetValue(i);
-                    row[i] = v;
+                    row[i] = reader.IsDBNull(i) ? null : reader.GetValue(i);
                 }
                 rows.Add(row);
             }
