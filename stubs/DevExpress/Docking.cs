@@ -149,7 +149,7 @@ namespace DevExpress.XtraBars.Docking
             foreach (Button b in new[] { closeButton, pinButton })
             {
                 b.Dock = DockStyle.Right;
-                b.Width = 22;
+                b.Width = CaptionHeight;
                 b.FlatStyle = FlatStyle.Flat;
                 b.FlatAppearance.BorderSize = 0;
                 b.TabStop = false;
