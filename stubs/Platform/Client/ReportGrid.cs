@@ -23,7 +23,7 @@ namespace DorvitecControls
         private readonly BandedGridView gridView;
         private readonly List<string> xlsHeader = new List<string>();
         private readonly List<string> excludedSummaryColumns = new List<string>();
-        private readonly List<string> alwaysHidenColumns = new List<string>();
+        private readonly List<string> alwaysHiddenColumns = new List<string>();
         private DataTable dataSource;
 
         public BaseGridControl()
@@ -94,7 +94,7 @@ namespace DorvitecControls
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public List<string> AlwaysHidenColumns
         {
-            get { return alwaysHidenColumns; }
+            get { return alwaysHiddenColumns; }
         }
 
         public char BandedSeparator { get; set; } = '$';
@@ -136,7 +136,7 @@ namespace DorvitecControls
                 {
                     string band, caption;
                     SheetExport.SplitBand(dataColumn.ColumnName, BandedSeparator, out band, out caption);
-                    bool hidden = dataColumn.ColumnName == SizeClassFieldName || alwaysHidenColumns.Contains(dataColumn.ColumnName);
+                    bool hidden = dataColumn.ColumnName == SizeClassFieldName || alwaysHiddenColumns.Contains(dataColumn.ColumnName);
 
                     Match size = SizeField.Match(caption);
                     if (size.Success && SizeTable != null)
