@@ -199,49 +199,49 @@ namespace DevExpress.XtraPivotGrid
         DataTable Compute()
         {
             DataTable src = SourceTable;
-            DataTable t = new DataTable("Pivot");
-            if (src == null) return t;
+            DataTable pivot = new DataTable("Pivot");
+            if (src == null) return pivot;
             string grand = PivotGridLocalizer.Active.GetLocalizedString(PivotGridStringId.GrandTotal);
-            List<PivotGridField> rowF = FieldsIn(PivotArea.RowArea, src), colF = FieldsIn(PivotArea.ColumnArea, src), dataF = FieldsIn(PivotArea.DataArea, src);
+            List<PivotGridField> rowFields = FieldsIn(PivotArea.RowArea, src), columnFields = FieldsIn(PivotArea.ColumnArea, src), dataFields = FieldsIn(PivotArea.DataArea, src);
             DataRow[] rows = src.Select();
             Func<DataRow, List<PivotGridField>, string> keyOf = (r, fs) => string.Join("\u0001", fs.Select(f => Convert.ToString(r[f.FieldName])).ToArray());
-            List<string> rowKeys = rows.Select(r => keyOf(r, rowF)).Distinct().OrderBy(k => k, StringComparer.Ordinal).ToList();
-            List<string> colKeys = colF.Count == 0 ? new List<string>() : rows.Select(r => keyOf(r, colF)).Distinct().OrderBy(k => k, StringComparer.Ordinal).ToList();
+            List<string> rowKeys = rows.Select(r => keyOf(r, rowFields)).Distinct().OrderBy(k => k, StringComparer.Ordinal).ToList();
+            List<string> columnKeys = columnFields.Count == 0 ? new List<string>() : rows.Select(r => keyOf(r, columnFields)).Distinct().OrderBy(k => k, StringComparer.Ordinal).ToList();
 
-            foreach (PivotGridField f in rowF) t.Columns.Add(Unique(t, f.GetCaption()), typeof(string));
+            foreach (PivotGridField field in rowFields) pivot.Columns.Add(Unique(pivot, field.GetCaption()), typeof(string));
             List<KeyValuePair<string, PivotGridField>> cells = new List<KeyValuePair<string, PivotGridField>>();
-            foreach (string ck in colKeys)
-                foreach (PivotGridField d in dataF) cells.Add(new KeyValuePair<string, PivotGridField>(ck, d));
-            foreach (PivotGridField d in dataF) cells.Add(new KeyValuePair<string, PivotGridField>(null, d));
-            foreach (KeyValuePair<string, PivotGridField> c in cells)
+            foreach (string columnKey in columnKeys)
+                foreach (PivotGridField dataField in dataFields) cells.Add(new KeyValuePair<string, PivotGridField>(columnKey, dataField));
+            foreach (PivotGridField dataField in dataFields) cells.Add(new KeyValuePair<string, PivotGridField>(null, dataField));
+            foreach (KeyValuePair<string, PivotGridField> cell in cells)
             {
-                string head = c.Key == null ? (colF.Count > 0 ? grand : "") : c.Key.Replace("\u0001", " / ");
-                if (dataF.Count > 1 || head.Length == 0) head = head.Length == 0 ? c.Value.GetCaption() : head + " | " + c.Value.GetCaption();
-                DataColumn dc = t.Columns.Add(Unique(t, head), typeof(object));
-                dc.ExtendedProperties["field"] = c.Value;
+                string head = cell.Key == null ? (columnFields.Count > 0 ? grand : "") : cell.Key.Replace("\u0001", " / ");
+                if (dataFields.Count > 1 || head.Length == 0) head = head.Length == 0 ? cell.Value.GetCaption() : head + " | " + cell.Value.GetCaption();
+                DataColumn column = pivot.Columns.Add(Unique(pivot, head), typeof(object));
+                column.ExtendedProperties["field"] = cell.Value;
             }
-            if (t.Columns.Count == 0) return t;
+            if (pivot.Columns.Count == 0) return pivot;
 
-            Dictionary<string, List<DataRow>> byRow = rows.GroupBy(r => keyOf(r, rowF)).ToDictionary(g => g.Key, g => g.ToList());
+            Dictionary<string, List<DataRow>> byRow = rows.GroupBy(r => keyOf(r, rowFields)).ToDictionary(g => g.Key, g => g.ToList());
             List<KeyValuePair<string, List<DataRow>>> outRows = rowKeys.Select(k => new KeyValuePair<string, List<DataRow>>(k, byRow[k])).ToList();
-            if (rowF.Count > 0) outRows.Add(new KeyValuePair<string, List<DataRow>>(null, rows.ToList()));
-            foreach (KeyValuePair<string, List<DataRow>> rk in outRows)
+            if (rowFields.Count > 0) outRows.Add(new KeyValuePair<string, List<DataRow>>(null, rows.ToList()));
+            foreach (KeyValuePair<string, List<DataRow>> outRow in outRows)
             {
-                DataRow nr = t.NewRow();
-                if (rk.Key == null) { if (rowF.Count > 0) nr[0] = grand; }
+                DataRow pivotRow = pivot.NewRow();
+                if (outRow.Key == null) { if (rowFields.Count > 0) pivotRow[0] = grand; }
                 else
                 {
-                    string[] parts = rk.Key.Split('\u0001');
-                    for (int i = 0; i < rowF.Count; i++) nr[i] = parts[i];
+                    string[] parts = outRow.Key.Split('\u0001');
+                    for (int i = 0; i < rowFields.Count; i++) pivotRow[i] = parts[i];
                 }
                 for (int i = 0; i < cells.Count; i++)
                 {
-                    IEnumerable<DataRow> set = cells[i].Key == null ? rk.Value : rk.Value.Where(r => keyOf(r, colF) == cells[i].Key);
-                    nr[rowF.Count + i] = Aggregate(cells[i].Value, set.ToList()) ?? DBNull.Value;
+                    IEnumerable<DataRow> set = cells[i].Key == null ? outRow.Value : outRow.Value.Where(r => keyOf(r, columnFields) == cells[i].Key);
+                    pivotRow[rowFields.Count + i] = Aggregate(cells[i].Value, set.ToList()) ?? DBNull.Value;
                 }
-                t.Rows.Add(nr);
+                pivot.Rows.Add(pivotRow);
             }
-            return t;
+            return pivot;
         }
         static string Unique(DataTable t, string name)
         {
