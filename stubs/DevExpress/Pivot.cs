@@ -267,7 +267,7 @@ namespace DevExpress.XtraPivotGrid
                 decimal d;
                 if (decimal.TryParse(Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out d)) { sum += d; n++; }
             }
-            if (f.SummaryType == PivotSummaryType.Average) return n == 0 ? (object)null : sum / n;
+            if (f.SummaryType == PivotSummaryType.Average) return n == 0 ? null : sum / n;
             return sum;
         }
         internal string CellText(DataColumn dc, object v)

@@ -481,7 +481,7 @@ namespace DevExpress.XtraEditors
             string s = Convert.ToString(value).Trim();
             if (s.Length == 0) return null;
             DateTime d;
-            return TryParse(s, out d) ? (object)d : null;
+            return TryParse(s, out d) ? d : null;
         }
         bool TryParse(string s, out DateTime d)
         {
@@ -629,7 +629,7 @@ namespace DevExpress.XtraEditors
         public override object EditValue
         {
             get { return base.EditValue; }
-            set { base.EditValue = value == null || value == DBNull.Value ? (object)0m : Clamp(Convert.ToDecimal(value)); }
+            set { base.EditValue = value == null || value == DBNull.Value ? 0m : Clamp(Convert.ToDecimal(value)); }
         }
         decimal Clamp(decimal v)
         {
@@ -698,7 +698,7 @@ namespace DevExpress.XtraEditors
         public CheckState CheckState
         {
             get { return checkBox.CheckState; }
-            set { EditValue = value == CheckState.Indeterminate ? null : (object)(value == CheckState.Checked); }
+            set { EditValue = value == CheckState.Indeterminate ? null : value == CheckState.Checked; }
         }
         public override string Text
         {

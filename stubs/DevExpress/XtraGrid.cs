@@ -242,7 +242,7 @@ namespace DevExpress.XtraGrid
             {
                 case SummaryItemType.Sum: return sum;
                 case SummaryItemType.Count: return count;
-                case SummaryItemType.Average: return numeric == 0 || !isDecimal ? (object)null : sum / numeric;
+                case SummaryItemType.Average: return numeric == 0 || !isDecimal ? null : sum / numeric;
                 case SummaryItemType.Min: return min;
                 case SummaryItemType.Max: return max;
                 default: return null;

@@ -302,7 +302,7 @@ namespace Torvoza.Fgs.Agent
             {
                 if (v is DateTime) return v;
                 DateTime d;
-                return TryParseDate(System.Convert.ToString(v, CultureInfo.InvariantCulture), out d) ? (object)d : DBNull.Value;
+                return TryParseDate(System.Convert.ToString(v, CultureInfo.InvariantCulture), out d) ? d : DBNull.Value;
             }
             if (type == typeof(decimal))
             {
