@@ -44,7 +44,7 @@ namespace CalraVia.Component
         {
             DataSet ds = Run(module, conditions, needExport);
             if (ds.Tables.Count == 0) return;
-            DorvitecControls.BaseGridControl grid = (DorvitecControls.BaseGridControl)queryPanel.GridControl;
+            DorvitecControls.BaseGridControl grid = queryPanel.GridControl;
             if (needSize && ds.Tables.Contains("SizeClass")) grid.SizeTable = ds.Tables["SizeClass"];
             grid.DataSource = ds.Tables[0];
         }
