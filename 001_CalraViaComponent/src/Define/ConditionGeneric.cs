@@ -165,8 +165,8 @@ namespace CalraVia.Define
         {
             if (isInitialize)
             {
-                Dorvitec.Generic.WebServiceDorvitecGeneric bsSA = new Dorvitec.Generic.WebServiceDorvitecGeneric();
-                dateBegin.DateTime = bsSA.GetServerDate().AddMonths(-1);
+                Dorvitec.Generic.WebServiceDorvitecGeneric webService = new Dorvitec.Generic.WebServiceDorvitecGeneric();
+                dateBegin.DateTime = webService.GetServerDate().AddMonths(-1);
             }
             DateTime dtBegin = Dorvitec.GenericBusiness.Utility.GetFromDateByOptions(dateBegin.Checked ? dateBegin.DateTime : DateTime.MinValue);
             if (!dtBegin.Equals(DateTime.MinValue))
