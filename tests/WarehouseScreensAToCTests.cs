@@ -9,7 +9,7 @@ namespace CalraVia.Tests
 {
     /// <summary>002 screens AvailableBalanceReport, Rpt_* and RptAgentHPYZ … RptCustomerPerformance: each opened from the start, queried with its conditions.</summary>
     [Collection("ui")]
-    public class Screens7Tests
+    public class WarehouseScreensAToCTests
     {
         private const string MayJune = "dateBegin=2024-05-01;dateEnd=2024-06-30";
         private const string Carton = "BillDateBegin=2024-05-01;BillDateEnd=2024-06-30;PostedDateBegin=;PostedDateEnd=";
