@@ -9,7 +9,7 @@ namespace CalraVia.Tests
 {
     /// <summary>002 screens RptCustomerSaleStructAnalysis … RptPurchaseDiffProduceByBill: each opened from the start, queried with conditions that narrow the rows.</summary>
     [Collection("ui")]
-    public class Screens8Tests
+    public class WarehouseScreensCToPTests
     {
         [Theory]
         [InlineData("RptCustomerSaleStructAnalysis", "popupEditE1=店铺编号,货品编号;bmsGoods=G1001", 2)]
