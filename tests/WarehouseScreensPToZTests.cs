@@ -9,7 +9,7 @@ namespace CalraVia.Tests
 {
     /// <summary>002 screens RptPurchasePerformance … RptZYZDLSFX: each opened from the start, queried with conditions that narrow its rows.</summary>
     [Collection("ui")]
-    public class Screens9Tests
+    public class WarehouseScreensPToZTests
     {
         private const string Year = "dateBegin=2024-01-01;dateEnd=2024-12-31";
         private const string NoPostInput = "postDateBegin=;postDateEnd=;inputDateBegin=;inputDateEnd=";
