@@ -9,7 +9,7 @@ namespace CalraVia.Tests
 {
     /// <summary>003 screens Rpt_* and RptCardDetailGoods … RptCheckAlipayDetail: each opened from the start, queried with conditions.</summary>
     [Collection("ui")]
-    public class Screens10Tests
+    public class PosScreensAToCTests
     {
         private const string May = "dateBegin=2024-05-01;dateEnd=2024-05-31";
         private const string MayJune = "dateBegin=2024-05-01;dateEnd=2024-06-30";
