@@ -10,7 +10,7 @@ namespace CalraVia.Tests
 {
     /// <summary>003 screens RptCheckWeiXin … RptZYZDRJ: each opened from the main window, queried with conditions that narrow the answer.</summary>
     [Collection("ui")]
-    public class Screens11Tests
+    public class PosScreensCToZTests
     {
         private const string May = "dateBegin=2024-05-01;dateEnd=2024-05-31;";
 
