@@ -9,7 +9,7 @@ using static CalraVia.Tests.Ui;
 namespace CalraVia.Tests
 {
     [Collection("ui")]
-    public class FirstScreensTests
+    public class StockAndVipPointsTests
     {
         [Fact]
         public void RptStock_QueriesStockOfThePickedWarehousesAndGoods_SizesAcrossOrDown()
