@@ -13,7 +13,6 @@ using Torvoza.Fgs.Agent;
 using DorvitecConsole;
 using Torvoza.Common.GenericCommon;
 using DorvitecControls;
-using Report = CalraVia;
 
 namespace CalraVia.Warehouse
 {
@@ -169,13 +168,13 @@ namespace CalraVia.Warehouse
                 // throw on null and a query with no output columns has nothing to show.
                 if (popupEditE1.ResultValue == null)
                 {
-                    XtraMessageBox.Show("请选择输出项目", Report.Define.ReportHelper.Generic_Tip, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    XtraMessageBox.Show("请选择输出项目", CalraVia.Define.ReportHelper.Generic_Tip, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     popupEditE1.Focus();
                     return;
                 }
                 if (((DataTable)popupEditE1.ResultValue).Rows.Count == 0)
                 {
-                    XtraMessageBox.Show("请选择输出项目", Report.Define.ReportHelper.Generic_Tip, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    XtraMessageBox.Show("请选择输出项目", CalraVia.Define.ReportHelper.Generic_Tip, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     popupEditE1.Focus();
                     return;
                 }
@@ -194,7 +193,7 @@ namespace CalraVia.Warehouse
             }
             catch (Exception ex)
             {
-                XtraMessageBox.Show(ex.Message, Report.Define.ReportHelper.Generic_Tip, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show(ex.Message, CalraVia.Define.ReportHelper.Generic_Tip, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         #endregion

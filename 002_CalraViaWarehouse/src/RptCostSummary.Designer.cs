@@ -1,4 +1,3 @@
-using Report = CalraVia;
 namespace CalraVia.Warehouse
 {
     partial class RptCostSummary
@@ -201,9 +200,9 @@ namespace CalraVia.Warehouse
         private DevExpress.XtraBars.Docking.ControlContainer dockPanel1_Container;
         private DevExpress.XtraEditors.LabelControl lblEndDate;
         private DevExpress.XtraEditors.LabelControl lblCostAccount;
-        private Report.Component.PopupEditS pesCostAccount;
+        private CalraVia.Component.PopupEditS pesCostAccount;
         private DevExpress.XtraEditors.ComboBoxEdit cbEndDate;
-        private Report.Component.PopupEditE popupEditE1;
+        private CalraVia.Component.PopupEditE popupEditE1;
         private DevExpress.XtraEditors.LabelControl lblOutput;
     }
 }

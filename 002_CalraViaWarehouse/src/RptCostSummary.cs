@@ -9,7 +9,6 @@ using CalraVia.Generic;
 using Torvoza.Core;
 using Torvoza.Fgs.Agent;
 using Regentsoft = Torvoza;
-using Report = CalraVia;
 
 namespace CalraVia.Warehouse {
     public partial class RptCostSummary : XtraForm {
@@ -42,7 +41,7 @@ namespace CalraVia.Warehouse {
 
             queryPanel1.QueryClick += new EventHandler(QueryButtonPanel_QueryClick);
 
-            this.pesCostAccount.ValueChangedEvents += new Report.Define.ReportEvents.ValueChangedEventHandler(pesCostAccount_ValueChangedEvents);
+            this.pesCostAccount.ValueChangedEvents += new CalraVia.Define.ReportEvents.ValueChangedEventHandler(pesCostAccount_ValueChangedEvents);
             initializeExportItem();
         }
 

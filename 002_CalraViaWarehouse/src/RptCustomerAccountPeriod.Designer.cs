@@ -1,4 +1,3 @@
-using Report = CalraVia;
 namespace CalraVia.Warehouse
 {
     partial class RptCustomerAccountPeriod
@@ -190,7 +189,7 @@ namespace CalraVia.Warehouse
         private DevExpress.XtraBars.Docking.ControlContainer dockPanel1_Container;
         private DorvitecControls.ReportQueryPanel queryPanel1;
         private DevExpress.XtraEditors.LabelControl lblCustomer;
-        private Report.Component.PopupEditE popupEditE1;
+        private CalraVia.Component.PopupEditE popupEditE1;
         private DevExpress.XtraEditors.LabelControl lblOutput;
         private DevExpress.XtraEditors.DateEdit detEndDate;
         private DevExpress.XtraEditors.LabelControl lblEndDate;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using CalraVia.Define;
 using DevExpress.XtraGrid.Views.Base;
-using Report = CalraVia;
 using DetailForm = CalraVia.Generic.DetailForm;
 
 namespace CalraVia.Warehouse
@@ -40,10 +39,10 @@ namespace CalraVia.Warehouse
         private void locale()
         {
             System.Data.PropertyCollection propColl = CalraVia.Generic.Util.GetLocaleStrings(Module_Name);
-            this.Text = Report.Generic.Util.GetItem(propColl, "Title", this.Text);
+            this.Text = CalraVia.Generic.Util.GetItem(propColl, "Title", this.Text);
             // Falls back to the key text itself when the locale table has no entry.
-            noGoods = Report.Generic.Util.GetItem(propColl, "NoGoods", "NoGoods");
-            msgCaption = Report.Generic.Util.GetItem(propColl, "MsgCaption", "MsgCaption");
+            noGoods = CalraVia.Generic.Util.GetItem(propColl, "NoGoods", "NoGoods");
+            msgCaption = CalraVia.Generic.Util.GetItem(propColl, "MsgCaption", "MsgCaption");
 
             dockPanel1.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.Condition, dockPanel1.Text);
             lblWarehouse.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.Warehouse, lblWarehouse.Text);

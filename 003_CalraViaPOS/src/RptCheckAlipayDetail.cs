@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Report = CalraVia;
 
 namespace CalraVia.POS
 {
@@ -27,7 +26,7 @@ namespace CalraVia.POS
         private void locale()
         {
             PropertyCollection ps = CalraVia.Generic.Util.GetLocaleStrings(Module_Name);
-            this.Text = Report.Generic.Util.GetItem(ps, "Title", this.Text);
+            this.Text = CalraVia.Generic.Util.GetItem(ps, "Title", this.Text);
             //过滤条件
             this.dockPanel1.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.Condition, this.dockPanel1.Text);
             //主查输出

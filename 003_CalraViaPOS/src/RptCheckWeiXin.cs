@@ -3,7 +3,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using System.Drawing;
 using System.Windows.Forms;
 using CalraVia.Define;
-using Report = CalraVia;
 
 namespace CalraVia.POS
 {
@@ -30,8 +29,8 @@ namespace CalraVia.POS
 
         private void locale()
         {
-            System.Data.PropertyCollection ht = Report.Generic.Util.GetLocaleStrings( Module_Name );
-            Text = Report.Generic.Util.GetItem( ht, "Title", Text );
+            System.Data.PropertyCollection ht = CalraVia.Generic.Util.GetLocaleStrings( Module_Name );
+            Text = CalraVia.Generic.Util.GetItem( ht, "Title", Text );
 
             dockPanel1.Text = ConditionGeneric.GetCaption( ConditionGeneric.Module.Condition, dockPanel1.Text );
             lblBeginDate.Text = ConditionGeneric.GetLabelCaption( ConditionGeneric.Module.BeginDate, lblBeginDate.Text );

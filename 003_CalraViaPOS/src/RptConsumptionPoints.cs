@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using CalraVia.Define;
 using CalraVia.Warehouse;
-using Report = CalraVia;
 
 namespace CalraVia.POS
 {
@@ -23,8 +22,8 @@ namespace CalraVia.POS
 
         private void locale()
         {
-            PropertyCollection pcLocale = Report.Generic.Util.GetLocaleStrings(Module_Name);
-            this.Text = Report.Generic.Util.GetItem(pcLocale, "Title", this.Text);
+            PropertyCollection pcLocale = CalraVia.Generic.Util.GetLocaleStrings(Module_Name);
+            this.Text = CalraVia.Generic.Util.GetItem(pcLocale, "Title", this.Text);
 
             this.dockPanel1.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.Condition, this.dockPanel1.Text);
             this.lblOutput.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.Output, this.lblOutput.Text);

@@ -16,7 +16,6 @@ using DevExpress.XtraEditors;
 using Dorvitec.Generic;
 
 using R = Dorvitec;
-using Report = CalraVia;
 #endregion
 namespace CalraVia.POS
 {
@@ -69,9 +68,9 @@ namespace CalraVia.POS
         //语言
         private void locale()
         {
-            System.Data.PropertyCollection resource = Report.Generic.Util.GetLocaleStrings("Rpt_RptDressing");
+            System.Data.PropertyCollection resource = CalraVia.Generic.Util.GetLocaleStrings("Rpt_RptDressing");
 
-            this.Text = Report.Generic.Util.GetItem(resource, "Title", this.Text);
+            this.Text = CalraVia.Generic.Util.GetItem(resource, "Title", this.Text);
             dockPanel1.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.Condition, dockPanel1.Text);
             lblBillId.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.BillId, lblBillId.Text);
             this.lblBeginDate.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.BeginDate, this.lblBeginDate.Text);

@@ -10,7 +10,6 @@ using Torvoza.Fgs.Agent;
 using CalraVia.Define;
 using CalraVia.Generic;
 using CalraVia.Warehouse;
-using Report = CalraVia;
 namespace CalraVia.POS
 {
     /// <summary>
@@ -224,7 +223,7 @@ namespace CalraVia.POS
             string description = "正在操作数据，请等待";
             // Locale "C" switches the wait text to English; any other value keeps the Chinese
             // text.
-            if(Report.Define.ReportHelper.Locale=="C"){description ="Waiting for query...";caption = "Waiting for query...";}
+            if(CalraVia.Define.ReportHelper.Locale=="C"){description ="Waiting for query...";caption = "Waiting for query...";}
 
             // The dialog is shown before the try, so the finally block always closes it, even when
             // building the conditions or the server call throws.
@@ -233,7 +232,7 @@ namespace CalraVia.POS
             {
                 wait.Caption = caption;
                 DataSet dataSet = getConditonDataSet();
-                DataSet retDataSet = Torvoza.Fgs.Agent.Report.GetRptData(Module_Name, dataSet, Report.Define.ReportHelper.Operator);
+                DataSet retDataSet = Torvoza.Fgs.Agent.Report.GetRptData(Module_Name, dataSet, CalraVia.Define.ReportHelper.Operator);
 
                 // With no result tables the grid keeps the data of the previous query.
                 if (retDataSet.Tables.Count > 0)
@@ -245,7 +244,7 @@ namespace CalraVia.POS
             {
                 // Any error, from the server or from building the conditions, is shown as a
                 // message and the form stays open.
-                MessageBox.Show(exp.Message, Report.Define.ReportHelper.Generic_Tip, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(exp.Message, CalraVia.Define.ReportHelper.Generic_Tip, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             finally
             {

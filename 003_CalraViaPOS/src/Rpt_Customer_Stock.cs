@@ -8,7 +8,6 @@ using DevExpress.XtraBars.Docking;
 using CalraVia.Generic;
 using CalraVia.Define;
 using CalraVia.Component;
-using Report = CalraVia;
 
 namespace CalraVia.POS
 {
@@ -40,12 +39,12 @@ namespace CalraVia.POS
         private void locale()
         {
             string moduleName = "Rpt_Customer_Stock";
-            PropertyCollection dic = Report.Generic.Util.GetLocaleStrings(moduleName);
+            PropertyCollection dic = CalraVia.Generic.Util.GetLocaleStrings(moduleName);
             //窗体
-            this.Text = Report.Generic.Util.GetItem(dic, "Title", this.Text);
+            this.Text = CalraVia.Generic.Util.GetItem(dic, "Title", this.Text);
             // Each default is its own resource key and is kept when no localized text is found.
-            noGoods = Report.Generic.Util.GetItem(dic, "NoGoods", noGoods);
-            msgCaption = Report.Generic.Util.GetItem(dic, "MsgCaption", msgCaption);
+            noGoods = CalraVia.Generic.Util.GetItem(dic, "NoGoods", noGoods);
+            msgCaption = CalraVia.Generic.Util.GetItem(dic, "MsgCaption", msgCaption);
 
             //过滤条件
             dockPanel1.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.Condition, dockPanel1.Text);
@@ -77,7 +76,7 @@ namespace CalraVia.POS
         /// </summary>
         private void initializeExportItem()
         {
-            DataSet ds = Report.Generic.ReportBusiness.GetExportItemDataSet(Module_Name, false, true);
+            DataSet ds = CalraVia.Generic.ReportBusiness.GetExportItemDataSet(Module_Name, false, true);
             this.popupEditE1.DataTable1 = ds.Tables[0];
             // The second table of output items is optional and is assigned only when the server
             // returns it.

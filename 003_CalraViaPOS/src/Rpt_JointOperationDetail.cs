@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using CalraVia.Define;
 using Regentsoft = Torvoza;
-using Report = CalraVia;
 
 namespace CalraVia.POS
 {
@@ -104,7 +103,7 @@ namespace CalraVia.POS
 
         private void initializeExportItem()
         {
-            DataSet dsExportItem = Report.Generic.ReportBusiness.GetExportItemDataSet(Module_Name, false, true);
+            DataSet dsExportItem = CalraVia.Generic.ReportBusiness.GetExportItemDataSet(Module_Name, false, true);
             popupEditE1.DataTable1 = dsExportItem.Tables[0];
             if (dsExportItem.Tables.Count >= 2)
                 popupEditE1.DataTable2 = dsExportItem.Tables[1];
