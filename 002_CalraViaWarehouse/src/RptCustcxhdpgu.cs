@@ -13,7 +13,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraPivotGrid;
 using Dorvitec.Generic;
-using BusinessCommon = Torvoza.Eip.BusinessCommon;
 using CalraVia.Component;
 using CalraVia.Define;
 using CalraVia.Warehouse;

@@ -15,7 +15,6 @@ using DevExpress.XtraEditors;
 
 using Dorvitec.Generic;
 
-using R = Dorvitec;
 #endregion
 namespace CalraVia.POS
 {
