@@ -10,7 +10,6 @@ using DorvitecControls;
 using Dorvitec.Generic;
 using Dorvitec.GenericBusiness;
 using CalraVia.Generic;
-using CalraVia.Generic;
 using CalraVia.Define;
 using Agent = Torvoza.Fgs.Agent;
 using Torvoza.Common;

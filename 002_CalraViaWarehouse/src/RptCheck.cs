@@ -14,7 +14,6 @@ using Dorvitec.GenericBusiness;
 using CalraVia.Define;
 using CalraVia.Generic;
 using CalraVia.Warehouse;
-using CalraVia.Warehouse;
 
 using Torvoza.Core;
 using Torvoza.Eip;

@@ -20,7 +20,6 @@ using Dorvitec.Generic;
 using static Torvoza.Eip.LanguageManager;
 using Torvoza.Eip.DefinitionManager;
 using Torvoza.Eip.BusinessControl;
-using CalraVia.Generic;
 using Torvoza.Fgs.Agent;
 
 namespace CalraVia.Warehouse

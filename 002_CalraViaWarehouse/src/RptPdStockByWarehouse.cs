@@ -12,7 +12,6 @@ namespace CalraVia.Warehouse
     using Torvoza.Eip;
     using Torvoza.Fgs.Agent;
     using DorvitecControls;
-    using Dorvitec.Generic;
     using System;
     using System.ComponentModel;
     using System.Data;

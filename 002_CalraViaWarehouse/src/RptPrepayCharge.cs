@@ -17,7 +17,6 @@ using Torvoza.Eip.BusinessControl;
 using Torvoza.Eip.SupplySelectFilter;
 using DorvitecControls;
 using Torvoza.Controls;
-using Dorvitec.GenericBusiness;
 using static Torvoza.Eip.BusinessCommon;
 
 namespace CalraVia.Warehouse

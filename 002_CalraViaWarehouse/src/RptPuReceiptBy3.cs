@@ -9,7 +9,6 @@ using CalraVia.Component;
 using CalraVia.Define;
 using CalraVia.Generic;
 using CalraVia.Warehouse;
-using CalraVia.Warehouse;
 using Torvoza.Core;
 using Torvoza.Controls;
 using Torvoza.Eip;

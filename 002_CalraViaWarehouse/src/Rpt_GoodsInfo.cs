@@ -9,7 +9,6 @@ using CalraVia.Generic;
 using CalraVia.Define;
 using Torvoza.Fgs.Agent;
 using Dorvitec.Generic;
-using Dorvitec.Generic;
 using Dorvitec.GenericBusiness;
 using CalraVia.Component;
 using DevExpress.XtraGrid.Columns;

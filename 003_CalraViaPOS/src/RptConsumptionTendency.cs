@@ -21,7 +21,6 @@ using CalraVia.Generic;
 using CalraVia.Component;
 
 using DorvitecControls;
-using Dorvitec.Generic;
 
 using Torvoza.Eip.BusinessControl;
 using static Torvoza.Eip.BusinessCommon;

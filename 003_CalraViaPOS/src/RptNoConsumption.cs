@@ -15,7 +15,6 @@ using CalraVia.Component;
 using CalraVia.Warehouse;
 using Dorvitec.Generic;
 using Dorvitec.GenericBusiness;
-using Dorvitec.Generic;
 using DorvitecConsole.DorvitecGeneric;
 using Dorvitec.Windows;
 using Torvoza.Fgs.Agent;

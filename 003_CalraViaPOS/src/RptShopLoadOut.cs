@@ -8,8 +8,6 @@ using System.ComponentModel;
 using System.Drawing.Printing;
 
 using Dorvitec.Windows;
-using Dorvitec.Generic;
-using Dorvitec.GenericBusiness;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using Torvoza.Eip;

@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using CalraVia.Component;
 using Dorvitec.GenericBusiness;
 using Dorvitec.Generic;
-using Dorvitec.GenericBusiness;
 using CalraVia.Generic;
 using CalraVia.Warehouse;
 using DateEdit = CalraVia.Component.DateEdit;
