@@ -29,7 +29,6 @@ using Dorvitec.GenericBusiness;
 using CalraVia.Component;
 using CalraVia.Define;
 using CalraVia.Generic;
-using CalraVia.Warehouse;
 
 namespace CalraVia.Warehouse
 {

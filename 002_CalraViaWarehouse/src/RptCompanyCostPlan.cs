@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Columns;
 using Dorvitec.Generic;
 using CalraVia.Define;
 using CalraVia.Generic;
-using CalraVia.Warehouse;
 using Torvoza.Fgs.Agent;
 using DorvitecConsole;
 using Torvoza.Common.GenericCommon;

@@ -15,7 +15,6 @@ using DevExpress.XtraPivotGrid;
 using Dorvitec.Generic;
 using CalraVia.Component;
 using CalraVia.Define;
-using CalraVia.Warehouse;
 using DorvitecControls;
 using CalraVia.Generic;
 

@@ -9,7 +9,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 using Reg = DorvitecControls;
 using CalraVia.Component;
 using CalraVia.Define;
-using CalraVia.Warehouse;
 using CalraVia.Generic;
 using Dorvitec.Generic;
 using Torvoza.Fgs.Agent;

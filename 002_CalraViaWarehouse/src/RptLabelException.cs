@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using Dorvitec.Generic;
 using CalraVia.Component;
 using CalraVia.Define;
-using CalraVia.Warehouse;
 using DorvitecControls;
 using Torvoza.Fgs.Agent;
 using Torvoza.Eip.BusinessControl;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using CalraVia.Define;
 using CalraVia.Component;
 using System.Drawing;
-using CalraVia.Warehouse;
 using DorvitecControls;
 
 namespace CalraVia.Warehouse

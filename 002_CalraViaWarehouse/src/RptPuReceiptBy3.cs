@@ -8,7 +8,6 @@ using Dorvitec.GenericBusiness;
 using CalraVia.Component;
 using CalraVia.Define;
 using CalraVia.Generic;
-using CalraVia.Warehouse;
 using Torvoza.Core;
 using Torvoza.Controls;
 using Torvoza.Eip;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using DevExpress.XtraEditors;
-using CalraVia.Warehouse;
 using DevExpress.XtraGrid.Views.Grid;
 using CalraVia.Define;
 using CalraVia.Component;

@@ -9,7 +9,6 @@ using DorvitecControls;
 using CalraVia.Define;
 using CalraVia.Component;
 using CalraVia.Generic;
-using CalraVia.Warehouse;
 
 namespace CalraVia.Warehouse
 {

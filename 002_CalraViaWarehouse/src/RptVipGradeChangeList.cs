@@ -9,7 +9,6 @@ using Dorvitec.Generic;
 using Dorvitec.Generic.Define;
 using DorvitecControls;
 using Torvoza.Eip;
-using CalraVia.Warehouse;
 
 namespace CalraVia.Warehouse {
     /// <summary>

@@ -1,7 +1,6 @@
 using Dorvitec.Generic;
 using CalraVia.Define;
 using CalraVia.Generic;
-using CalraVia.Warehouse;
 using Torvoza.Fgs.Agent;
 using System;
 using System.Collections.Generic;
