@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Dorvitec.Generic;
 using CalraVia.Define;
 using CalraVia.Generic;
-using static Torvoza.Eip.BusinessCommon;
 using Torvoza.Fgs.Agent;
 
 namespace CalraVia.Warehouse

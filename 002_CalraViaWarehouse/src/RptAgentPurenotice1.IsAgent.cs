@@ -1,5 +1,3 @@
-using static Torvoza.Eip.BusinessCommon;
-
 namespace CalraVia.Warehouse
 {
     /// <summary>

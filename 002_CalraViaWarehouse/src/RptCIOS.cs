@@ -16,7 +16,6 @@ using DorvitecConsole;
 using DorvitecControls;
 using Torvoza.Controls;
 using Torvoza.Eip;
-using static Torvoza.Eip.AccessRightManager;
 using Torvoza.Eip.BusinessControl;
 using static Torvoza.Eip.BusinessCommon;
 using Torvoza.Eip.DefinitionManager;

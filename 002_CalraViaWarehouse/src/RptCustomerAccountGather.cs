@@ -24,7 +24,6 @@ using CalraVia.Define;
 using CalraVia.Generic;
 using Torvoza.Controls;
 using Torvoza.Eip;
-using static Torvoza.Eip.AccessRightManager;
 using Torvoza.Eip.BusinessControl;
 using static Torvoza.Eip.LanguageManager;
 using Torvoza.Core;

@@ -17,7 +17,6 @@ using CalraVia.Define;
 using CalraVia.Generic;
 using Torvoza.Eip;
 using Dorvitec.Generic;
-using static Torvoza.Eip.LanguageManager;
 using Torvoza.Eip.DefinitionManager;
 using Torvoza.Eip.BusinessControl;
 using Torvoza.Fgs.Agent;

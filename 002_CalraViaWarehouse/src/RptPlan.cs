@@ -15,7 +15,6 @@ using CalraVia.Generic;
 using Dorvitec.Generic;
 using CalraVia.Component;
 using Torvoza.Eip;
-using static Torvoza.Eip.BusinessCommon;
 using DorvitecControls;
 namespace CalraVia.Warehouse
 {

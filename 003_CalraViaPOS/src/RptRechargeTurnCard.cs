@@ -12,7 +12,6 @@ using Torvoza.Controls;
 using Torvoza.Eip.Controls;
 using Torvoza.Fgs.Agent;
 using Dorvitec.GenericBusiness;
-using static Torvoza.Eip.BusinessCommon;
 using CalraVia.Define;
 
 namespace CalraVia.POS

@@ -13,7 +13,6 @@ using CalraVia.Define;
 using CalraVia.Warehouse;
 using Torvoza.Common.GenericCommon;
 using Torvoza.Eip;
-using static Torvoza.Eip.AccessRightManager;
 using static Torvoza.Eip.BusinessCommon;
 using Torvoza.Eip.Controls;
 using Torvoza.Fgs.Agent;

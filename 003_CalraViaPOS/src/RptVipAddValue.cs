@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using Dorvitec.Generic;
 using CalraVia.Define;
 using CalraVia.Warehouse;
-using static Torvoza.Eip.BusinessCommon;
 using Torvoza.Fgs.Agent;
 using DevExpress.Utils;
 using Torvoza.Eip;

@@ -12,7 +12,6 @@ using CalraVia.Define;
 using Torvoza.Fgs.Agent;
 using Torvoza.Eip.BusinessControl;
 using Torvoza.Eip;
-using static Torvoza.Eip.BusinessCommon;
 using Dorvitec.GenericBusiness.Util;
 using Rpt_Detail = CalraVia.Warehouse.Rpt_Detail;
 

@@ -9,7 +9,6 @@ using CalraVia.Define;
 using CalraVia.Warehouse;
 using Torvoza.Fgs.Agent;
 using Torvoza.Eip;
-using static Torvoza.Eip.AccessRightManager;
 using Torvoza.Eip.BusinessControl;
 using static Torvoza.Eip.BusinessCommon;
 using CalraVia.Component;

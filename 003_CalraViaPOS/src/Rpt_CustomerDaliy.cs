@@ -19,7 +19,6 @@ using DevExpress.Data;
 using System.IO;
 using Torvoza.Eip.Controls;
 using GenericBusiness = Dorvitec.GenericBusiness;
-using static Torvoza.Eip.AccessRightManager;
 
 namespace CalraVia.POS
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Reflection;
 using CalraVia.Define;
-using static Torvoza.Eip.AccessRightManager;
 using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors;
 using CalraVia.Component;
