@@ -53,11 +53,11 @@ namespace CalraVia.Warehouse
         /// </summary>
         private void locale()
         {
-            PropertyCollection funcStrings = Util.GetLocaleStrings(string.Format("{0}_{1}", "Rpt", Module_Name));
+            PropertyCollection localeStrings = Util.GetLocaleStrings(string.Format("{0}_{1}", "Rpt", Module_Name));
 
             this.Text = "代理采购退货";
-            noGoods = Util.GetItem(funcStrings, "NoGoods", "NoGoods");
-            msgCaption = Util.GetItem(funcStrings, "MsgCaption", "MsgCaption");
+            noGoods = Util.GetItem(localeStrings, "NoGoods", "NoGoods");
+            msgCaption = Util.GetItem(localeStrings, "MsgCaption", "MsgCaption");
             dockPanel1.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.Condition, dockPanel1.Text);
             lblGoods.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.Goods, lblGoods.Text);
              bmsGoods.Caption = ConditionGeneric.GetPemCaption(ConditionGeneric.Module.Goods, bmsGoods.Caption);

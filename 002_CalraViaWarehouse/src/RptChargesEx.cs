@@ -28,8 +28,8 @@ namespace CalraVia.Warehouse {
 
         #region **************** 国际化处理 **********************
         private void locale() {
-            System.Data.PropertyCollection lcdata = Util.GetLocaleStrings(Module_Name);
-            this.Text = Util.GetItem(lcdata, "Title", this.Text);
+            System.Data.PropertyCollection localeStrings = Util.GetLocaleStrings(Module_Name);
+            this.Text = Util.GetItem(localeStrings, "Title", this.Text);
             dockPanel1.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.Condition, dockPanel1.Text);
             dockPanel2.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.OtherCondition, dockPanel2.Text);
             lblBillId.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.BillId, lblBillId.Text);

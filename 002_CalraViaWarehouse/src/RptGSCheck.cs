@@ -26,9 +26,9 @@ namespace CalraVia.Warehouse
         /// </summary>
         private void locale()
         {
-            System.Data.PropertyCollection runFlags = CalraVia.Generic.Util.GetLocaleStrings(Module_Name);
+            System.Data.PropertyCollection localeStrings = CalraVia.Generic.Util.GetLocaleStrings(Module_Name);
 
-            this.Text = CalraVia.Generic.Util.GetItem(runFlags, "Title", this.Text);
+            this.Text = CalraVia.Generic.Util.GetItem(localeStrings, "Title", this.Text);
 
             dockPanel1.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.Condition, dockPanel1.Text);
             lblBeginDate.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.BeginDate, lblBeginDate.Text);

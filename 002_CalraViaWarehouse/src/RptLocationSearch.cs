@@ -45,8 +45,8 @@ namespace CalraVia.Warehouse
         /// </summary>
         private void locale()
         {
-            PropertyCollection initPropertys = CalraVia.Generic.Util.GetLocaleStrings("Rpt_RptLocationSearch");
-            this.Text = CalraVia.Generic.Util.GetItem(initPropertys, "Title", this.Text);
+            PropertyCollection localeStrings = CalraVia.Generic.Util.GetLocaleStrings("Rpt_RptLocationSearch");
+            this.Text = CalraVia.Generic.Util.GetItem(localeStrings, "Title", this.Text);
             dockPanel1.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.Condition, dockPanel1.Text);
             lblWarehouse.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.Warehouse, lblWarehouse.Text);
             lblGoods.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.Goods, lblGoods.Text);

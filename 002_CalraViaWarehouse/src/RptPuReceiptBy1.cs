@@ -108,11 +108,11 @@ namespace CalraVia.Warehouse
 		/// <summary>语言初始化.</summary>
 		private void locale()
 		{
-			PropertyCollection dsLocale = CalraVia.Generic.Util.GetLocaleStrings(Module_Name);
+			PropertyCollection localeStrings = CalraVia.Generic.Util.GetLocaleStrings(Module_Name);
 
 			#region			语言初始化
 
-			this.Text = CalraVia.Generic.Util.GetItem(dsLocale,"Title",this.Text);			
+			this.Text = CalraVia.Generic.Util.GetItem(localeStrings,"Title",this.Text);			
 
 			// In agent mode the supplier filter is hidden, and getConditonDataSet never sends a
 			// SupplyFilter table, so the two places must change together.

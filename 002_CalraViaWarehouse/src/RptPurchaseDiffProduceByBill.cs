@@ -28,9 +28,9 @@ namespace CalraVia.Warehouse
 
         private void locale()
         {
-            System.Data.PropertyCollection dtLocale = Generic.Util.GetLocaleStrings("Rpt_RptPurchaseDiffProduceByBill");
+            System.Data.PropertyCollection localeStrings = Generic.Util.GetLocaleStrings("Rpt_RptPurchaseDiffProduceByBill");
 
-            this.Text = Generic.Util.GetItem(dtLocale, "Title", this.Text);
+            this.Text = Generic.Util.GetItem(localeStrings, "Title", this.Text);
             dockPanel1.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.Condition, dockPanel1.Text);
             lblGoods.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.Goods, lblGoods.Text);
             bmsGoods.Caption = ConditionGeneric.GetPemCaption(ConditionGeneric.Module.Goods, bmsGoods.Caption);

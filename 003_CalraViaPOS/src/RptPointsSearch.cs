@@ -33,8 +33,8 @@ namespace CalraVia.POS
         /// </summary>
         private void locale()
         {
-            PropertyCollection ds = CalraVia.Generic.Util.GetLocaleStrings(Module_Name);
-            this.Text = CalraVia.Generic.Util.GetItem(ds, "Title", this.Text);
+            PropertyCollection localeStrings = CalraVia.Generic.Util.GetLocaleStrings(Module_Name);
+            this.Text = CalraVia.Generic.Util.GetItem(localeStrings, "Title", this.Text);
             this.dockPanel1.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.Condition, this.dockPanel1.Text);
             this.lblOutput.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.Output, this.lblOutput.Text);
             this.popupEditE1.Caption = ConditionGeneric.GetPemCaption(ConditionGeneric.Module.Output, this.popupEditE1.Caption);

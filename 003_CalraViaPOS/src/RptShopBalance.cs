@@ -33,10 +33,10 @@ namespace CalraVia.POS
 
         private void locale()
         {
-            PropertyCollection lsResult = Util.GetLocaleStrings("Rpt_RptShopBalance");
+            PropertyCollection localeStrings = Util.GetLocaleStrings("Rpt_RptShopBalance");
 
             //Container
-            this.Text = Util.GetItem(lsResult, "Title", this.Text);
+            this.Text = Util.GetItem(localeStrings, "Title", this.Text);
             dockPanel1.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.Condition, dockPanel1.Text);
             dockPanel2.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.OtherCondition, dockPanel2.Text);
 

@@ -40,10 +40,10 @@ namespace CalraVia.POS
         /// </summary>
         private void locale()
         {
-            PropertyCollection setting = Util.GetLocaleStrings("Rpt_RptSpromoGSCheck");
+            PropertyCollection localeStrings = Util.GetLocaleStrings("Rpt_RptSpromoGSCheck");
 
             //标题
-            this.Text = Util.GetItem(setting, "Title", this.Text);
+            this.Text = Util.GetItem(localeStrings, "Title", this.Text);
 
             dockPanel1.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.Condition, dockPanel1.Text);
             lblBeginDate.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.BeginDate, lblBeginDate.Text);

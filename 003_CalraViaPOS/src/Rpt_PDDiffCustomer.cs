@@ -32,11 +32,11 @@ namespace CalraVia.POS
         /// </summary>
         private void locale()
         {
-            System.Data.PropertyCollection session = Util.GetLocaleStrings("Rpt_PDDiffCustomer");
-            Text = Util.GetItem(session, "Title", Text);
+            System.Data.PropertyCollection localeStrings = Util.GetLocaleStrings("Rpt_PDDiffCustomer");
+            Text = Util.GetItem(localeStrings, "Title", Text);
             dockPanel1.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.Condition, dockPanel1.Text);
-            lblPDDate.Text = Util.GetItem(session, "lblPDDate", lblPDDate.Text);
-            chkDiffMethod.Text = Util.GetItem(session, "chkDiffMethod", chkDiffMethod.Text);
+            lblPDDate.Text = Util.GetItem(localeStrings, "lblPDDate", lblPDDate.Text);
+            chkDiffMethod.Text = Util.GetItem(localeStrings, "chkDiffMethod", chkDiffMethod.Text);
             lblCustomer.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.Customer, lblCustomer.Text);
             lblGoods.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.Goods, lblGoods.Text);
             pemCustomer.Caption = ConditionGeneric.GetPemCaption(ConditionGeneric.Module.Customer, pemCustomer.Caption);

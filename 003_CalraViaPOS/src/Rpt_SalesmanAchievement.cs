@@ -27,8 +27,8 @@ namespace CalraVia.POS
 
         private void locale()
         {
-            PropertyCollection DiffRpt = Util.GetLocaleStrings("Rpt_SalesmanAchievement");
-            Text = Util.GetItem(DiffRpt, "Title", Text);
+            PropertyCollection localeStrings = Util.GetLocaleStrings("Rpt_SalesmanAchievement");
+            Text = Util.GetItem(localeStrings, "Title", Text);
             dockPanel1.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.Condition, dockPanel1.Text);
             lblBeginDate.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.BeginDate, lblBeginDate.Text);
             lblEndDate.Text = ConditionGeneric.GetLabelCaption(ConditionGeneric.Module.EndDate, lblEndDate.Text);

@@ -74,7 +74,7 @@ namespace CalraVia.POS
 
         private void locale()
         {
-            System.Data.PropertyCollection optionSd = CalraVia.Generic.Util.GetLocaleStrings("Rpt_Rpt_ShopReturnBySupply");
+            System.Data.PropertyCollection localeStrings = CalraVia.Generic.Util.GetLocaleStrings("Rpt_Rpt_ShopReturnBySupply");
 
             dockPanel1.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.Condition, dockPanel1.Text);
             dockPanel2.Text = ConditionGeneric.GetCaption(ConditionGeneric.Module.OtherCondition, dockPanel2.Text);
