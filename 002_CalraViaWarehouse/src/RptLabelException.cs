@@ -124,15 +124,15 @@ namespace CalraVia.Warehouse
         private void QueryButtonPanel_QueryClick(object sender, EventArgs e)
         {
             string title = "正在统计数据";
-            string cont = "正在操作数据，请等待";
+            string waitTitle = "正在操作数据，请等待";
             // Locale "C" switches the wait and prompt texts to English.
             if (ReportHelper.Locale == "C")
             {
-                cont = "Waiting for query...";
+                waitTitle = "Waiting for query...";
                 title = "Waiting for query...";
             }
 
-            WaitDialogForm waitForm = new WaitDialogForm("", cont);
+            WaitDialogForm waitForm = new WaitDialogForm("", waitTitle);
             try
             {
                 waitForm.Caption = title;

@@ -214,19 +214,19 @@ namespace CalraVia.Warehouse
         /// <param name="e"></param>
         private void queryPanel1_QueryClick(object sender, EventArgs e)
         {
-            string Car = "正在统计数据";
-            string Wait = "正在操作数据，请等待";
+            string waitCaption = "正在统计数据";
+            string waitTitle = "正在操作数据，请等待";
             if (Define.ReportHelper.Locale == "E")
             {
-                Wait = "Waiting for query...";
-                Car = "Waiting for query...";
+                waitTitle = "Waiting for query...";
+                waitCaption = "Waiting for query...";
             }
 
-            DevExpress.Utils.WaitDialogForm wait = new DevExpress.Utils.WaitDialogForm("", Wait);
+            DevExpress.Utils.WaitDialogForm wait = new DevExpress.Utils.WaitDialogForm("", waitTitle);
 
             try
             {
-                wait.Caption = Car;
+                wait.Caption = waitCaption;
                 DateTime beginDate;
                 if (dateBegin.Checked)
                 {

@@ -302,10 +302,10 @@ namespace CalraVia.POS
         private void queryPanel1_QueryClick(object sender, EventArgs e)
         {
             string labeltext = "正在统计数据";
-            string cationtxt = "正在操作数据，请等待";
-            if (ReportHelper.Locale == "C") { cationtxt = "Waiting for query..."; labeltext = "Waiting for query..."; }
+            string waitTitle = "正在操作数据，请等待";
+            if (ReportHelper.Locale == "C") { waitTitle = "Waiting for query..."; labeltext = "Waiting for query..."; }
 
-            DevExpress.Utils.WaitDialogForm dlg = new DevExpress.Utils.WaitDialogForm("", cationtxt);
+            DevExpress.Utils.WaitDialogForm dlg = new DevExpress.Utils.WaitDialogForm("", waitTitle);
             try
             {
                 dlg.Caption = labeltext;

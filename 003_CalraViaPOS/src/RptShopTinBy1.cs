@@ -306,14 +306,14 @@ namespace CalraVia.POS
         private void queryPanel1_QueryClick(object sender, EventArgs e)
         {
             string waitingForQuery = "正在统计数据";
-            string hitStr = "正在操作数据，请等待";
+            string waitTitle = "正在操作数据，请等待";
             if (ReportHelper.Locale == "C")
             {
-                hitStr = "Waiting for query...";
+                waitTitle = "Waiting for query...";
                 waitingForQuery = "Waiting for query...";
             }
 
-            DevExpress.Utils.WaitDialogForm wait = new DevExpress.Utils.WaitDialogForm("", hitStr);
+            DevExpress.Utils.WaitDialogForm wait = new DevExpress.Utils.WaitDialogForm("", waitTitle);
 
             try
             {
