@@ -215,7 +215,7 @@ namespace CalraVia.Warehouse
 		/// </summary>
 		private void QueryButtonPanel_QueryClick(object sender, EventArgs e)
 		{
-			DevExpress.Utils.WaitDialogForm dlgResult = null;
+			DevExpress.Utils.WaitDialogForm waitDialog = null;
             try
             {
                 //是否已定义了输出项目.
@@ -348,8 +348,8 @@ namespace CalraVia.Warehouse
                     }
                 }
 
-                dlgResult = new DevExpress.Utils.WaitDialogForm();
-                dlgResult.Caption = "正在统计数据......";
+                waitDialog = new DevExpress.Utils.WaitDialogForm();
+                waitDialog.Caption = "正在统计数据......";
                 System.Data.DataSet dsCondition = this.getConditonDataSet();
                 System.Data.DataSet dsResult = Torvoza.Fgs.Agent.Report.GetRptData(Module_Name,
                     dsCondition, CalraVia.Define.ReportHelper.Operator);
@@ -453,12 +453,12 @@ namespace CalraVia.Warehouse
                     ConditionGeneric.GridViewShowPicture(this.queryPanel1.GridControl.GridView);
                 }
 
-                dlgResult.Caption = "完成";
+                waitDialog.Caption = "完成";
             }
             finally
             {
-                if (dlgResult != null)
-                    dlgResult.Close();
+                if (waitDialog != null)
+                    waitDialog.Close();
             }
 		}
 
