@@ -94,9 +94,9 @@ namespace CalraVia.Warehouse
             dtdefaultFildType.Rows.Add(new object[] { "预售自提" });
 
 
-            Dictionary<string, string> dictionaryftitle = new Dictionary<string, string>();
-            dictionaryftitle.Add("ID", "销售类型");
-            chkCheckType.SelectProperties.DataSourceCaptions = dictionaryftitle;
+            Dictionary<string, string> captions = new Dictionary<string, string>();
+            captions.Add("ID", "销售类型");
+            chkCheckType.SelectProperties.DataSourceCaptions = captions;
             chkCheckType.SelectProperties.DataSource = dtFildtype;
             chkCheckType.SelectProperties.SetSelectData(dtdefaultFildType, new object[] { "ID" });
             chkCheckType.ResetDisplayText();

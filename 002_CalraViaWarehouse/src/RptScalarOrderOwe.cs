@@ -268,10 +268,10 @@ namespace CalraVia.Warehouse
             ConditionGeneric.OutItemAdd(dtCan, "内长", "A.Long", true, true);
             ConditionGeneric.OutItemAdd(dtCan, "尺码", "A.Size", true, true);
 
-            Dictionary<string, string> fulfillcause = new Dictionary<string, string>();
-            fulfillcause.Add("AssignScalarID", "额度编号");
-            fulfillcause.Add("Remark", "额度说明");
-            this.chkScalar.SelectProperties.DataSourceCaptions = fulfillcause;
+            Dictionary<string, string> captions = new Dictionary<string, string>();
+            captions.Add("AssignScalarID", "额度编号");
+            captions.Add("Remark", "额度说明");
+            this.chkScalar.SelectProperties.DataSourceCaptions = captions;
 
             ///用户常用项
             DataTable dtSel = dtCan.Clone();
