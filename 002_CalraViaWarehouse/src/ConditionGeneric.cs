@@ -1187,13 +1187,13 @@ namespace CalraVia.Warehouse
         /// </summary>
         public static void SetDateTimeControl(DateEdit dateBegin,DateEdit dateEnd,bool isInitialize = false)
         {
-            WebServiceDorvitecGeneric bsSA = new WebServiceDorvitecGeneric();
+            WebServiceDorvitecGeneric webService = new WebServiceDorvitecGeneric();
             // 初始化寻找
             if (isInitialize)
             {
                 // The initial start date is one month before the server date, while the end date
                 // uses the local date below.
-                dateBegin.DateTime = bsSA.GetServerDate().AddMonths(-1);
+                dateBegin.DateTime = webService.GetServerDate().AddMonths(-1);
             }
             // 查询认条件表
             DateTime dtBegin;
@@ -1217,11 +1217,11 @@ namespace CalraVia.Warehouse
         /// </summary>
         public static void SetDateTimeControl(DevExpress.XtraEditors.DateEdit dateBegin, DevExpress.XtraEditors.DateEdit dateEnd, bool isInitialize = false)
         {
-            WebServiceDorvitecGeneric bsSA = new WebServiceDorvitecGeneric();
+            WebServiceDorvitecGeneric webService = new WebServiceDorvitecGeneric();
             // 初始化寻找
             if (isInitialize)
             {
-                dateBegin.DateTime = bsSA.GetServerDate().AddMonths(-1);
+                dateBegin.DateTime = webService.GetServerDate().AddMonths(-1);
             }
             // 查询认条件表
             DateTime dtBegin;

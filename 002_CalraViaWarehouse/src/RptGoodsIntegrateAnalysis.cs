@@ -51,8 +51,8 @@ namespace CalraVia.Warehouse
         {
             // The size count is fetched from the service once per form load and kept in
             // _SizeCount.
-            WebServiceDorvitecGeneric _wsrg = new WebServiceDorvitecGeneric();
-            _SizeCount = _wsrg.GetMaxSizeCount();
+            WebServiceDorvitecGeneric webService = new WebServiceDorvitecGeneric();
+            _SizeCount = webService.GetMaxSizeCount();
 
             locale();
             // Handlers are attached here, on Load rather than in the constructor, so a repeated

@@ -127,10 +127,10 @@ namespace CalraVia.POS
             // Under POS, the shop picker starts on the current shop.
             cTreCustomer.UseCurrentShopWhenPos = true;
 
-            Dorvitec.Generic.WebServiceDorvitecGeneric Rg = new Dorvitec.Generic.WebServiceDorvitecGeneric();
+            Dorvitec.Generic.WebServiceDorvitecGeneric webService = new Dorvitec.Generic.WebServiceDorvitecGeneric();
             // Option value "1" passes true as the last argument of the warehouse picker setup; any
             // other value, including none, passes false.
-            string t = Rg.GetOptions("CheckReturnControlWareRight");
+            string t = webService.GetOptions("CheckReturnControlWareRight");
             if (t == "1")
             {
                 BusinessControlComm.InitWarehouseMultiSelectControl(bmsWarehouse, false, null, true);
