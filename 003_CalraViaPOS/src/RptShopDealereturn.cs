@@ -130,8 +130,8 @@ namespace CalraVia.POS
             Dorvitec.Generic.WebServiceDorvitecGeneric webService = new Dorvitec.Generic.WebServiceDorvitecGeneric();
             // Option value "1" passes true as the last argument of the warehouse picker setup; any
             // other value, including none, passes false.
-            string t = webService.GetOptions("CheckReturnControlWareRight");
-            if (t == "1")
+            string checkReturnControlWareRight = webService.GetOptions("CheckReturnControlWareRight");
+            if (checkReturnControlWareRight == "1")
             {
                 BusinessControlComm.InitWarehouseMultiSelectControl(bmsWarehouse, false, null, true);
             }
