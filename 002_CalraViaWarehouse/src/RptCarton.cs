@@ -105,12 +105,12 @@ namespace CalraVia.Warehouse
                 // the chosen list, keyed on the saved Caption matching the ID column; a saved
                 // caption with no match is skipped, so a column dropped from the list above
                 // silently falls out of the saved choice.
-                DataRow[] DastRow = outItemTable.Select(string.Format("ID = '{0}'", SavedOutRow["Caption"].ToString()));
-                if (DastRow.Length == 0)
+                DataRow[] matches = outItemTable.Select(string.Format("ID = '{0}'", SavedOutRow["Caption"].ToString()));
+                if (matches.Length == 0)
                 {
                     continue;
                 }
-                DataRow OutRow = DastRow[0];
+                DataRow OutRow = matches[0];
                 savedOutTable.ImportRow(OutRow);
                 outItemTable.Rows.Remove(OutRow);
             }

@@ -168,11 +168,11 @@ namespace CalraVia.Warehouse
                 // Saved captions are matched on the ID column. A saved item that no longer exists
                 // in dt, such as a price column the user has lost the right to, is skipped, so
                 // saved settings cannot bring it back.
-                DataRow[] ds1 = dt.Select(string.Format("ID = '{0}'", dr["Caption"].ToString()));
-                if (ds1.Length == 0)
+                DataRow[] matches = dt.Select(string.Format("ID = '{0}'", dr["Caption"].ToString()));
+                if (matches.Length == 0)
                     continue;
 
-                DataRow d = ds1[0];
+                DataRow d = matches[0];
 
                 dtSaved.ImportRow(d);
 

@@ -134,20 +134,20 @@ namespace CalraVia.Warehouse
             DataTable dt1 = dt.Clone();
            
 			//相应用户上次选择的栏位
-			DataTable LastColumn = Torvoza.Fgs.Agent.Report.GetSavedOutItem(ReportHelper.Operator,Module_Name);
+			DataTable savedItems = Torvoza.Fgs.Agent.Report.GetSavedOutItem(ReportHelper.Operator,Module_Name);
 			// Moves each column the user saved last time from the available list (dt) to the
 			// chosen list (dt1), so the picker opens with that choice restored. A saved caption
 			// that no longer matches any row, for example a price column whose permission was
 			// since removed, is skipped.
-			foreach(System.Data.DataRow dr in LastColumn.Rows)
+			foreach(System.Data.DataRow dr in savedItems.Rows)
 			{
 				// The saved caption is put into the filter between quotes unescaped, so a caption
 				// holding a single quote breaks the Select expression.
-				DataRow[] CustItemOld=dt.Select(string.Format("ID = '{0}'",dr["Caption"].ToString()));
-				if(CustItemOld.Length==0){continue;}
-				DataRow Detail = CustItemOld[0];
-				dt1.ImportRow(Detail);
-				dt.Rows.Remove(Detail);
+				DataRow[] matches=dt.Select(string.Format("ID = '{0}'",dr["Caption"].ToString()));
+				if(matches.Length==0){continue;}
+				DataRow match = matches[0];
+				dt1.ImportRow(match);
+				dt.Rows.Remove(match);
 			}
 			popupEditE1.DataTable1=dt;
 			popupEditE1.DataTable2=dt1;

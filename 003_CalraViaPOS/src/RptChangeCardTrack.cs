@@ -114,20 +114,20 @@ namespace CalraVia.POS
 			// Saved choices are kept per operator and per Module_Name, so renaming Module_Name
 			// loses every user's remembered columns.
 			DataTable savedOutItemTable = Torvoza.Fgs.Agent.Report.GetSavedOutItem(ReportHelper.Operator, Module_Name);
-			foreach (DataRow saveTable in savedOutItemTable.Rows)
+			foreach (DataRow savedRow in savedOutItemTable.Rows)
 			{
 				// Each saved entry's Caption is looked up against the ID column of the default
 				// items. Entries with no match are dropped, so a column removed from the default
 				// list silently disappears from the saved choice.
-				DataRow[] row = itemTable.Select(string.Format("ID = '{0}'", saveTable["Caption"].ToString()));
-				if (row.Length == 0)
+				DataRow[] matches = itemTable.Select(string.Format("ID = '{0}'", savedRow["Caption"].ToString()));
+				if (matches.Length == 0)
 				{
 					continue;
 				}
 
-				DataRow dataRow = row[0];
+				DataRow dataRow = matches[0];
 				result2Table.ImportRow(dataRow);
-				// Moving the row out of itemTable keeps a column from appearing in both the
+				// Moving the matches out of itemTable keeps a column from appearing in both the
 				// available list and the chosen list. The chosen list keeps the saved order, not
 				// the default order.
 				itemTable.Rows.Remove(dataRow);

@@ -176,17 +176,17 @@ namespace CalraVia.POS
             {
                 // Saved captions are matched against item IDs with single quotes doubled, so a
                 // caption like O'Neil does not break the DataTable.Select filter expression.
-                DataRow[] lsEnabled = lsTable.Select(string.Format("ID = '{0}'", dr["Caption"].ToString().Replace("'", "''")));
-                if (lsEnabled.Length == 0)
+                DataRow[] matches = lsTable.Select(string.Format("ID = '{0}'", dr["Caption"].ToString().Replace("'", "''")));
+                if (matches.Length == 0)
                 {
                     continue;
                 }
-                DataRow drEnabled = lsEnabled[0];
-                newTable.ImportRow(drEnabled);
+                DataRow match = matches[0];
+                newTable.ImportRow(match);
                 // Removing the row from the available list means a saved item appears only once,
                 // in the selected list, in the user's saved order; saved items the user no longer
                 // has the right to see are skipped.
-                lsTable.Rows.Remove(drEnabled);
+                lsTable.Rows.Remove(match);
             }
 
             // DataTable1 holds the columns still to pick, and DataTable2 holds the columns already
