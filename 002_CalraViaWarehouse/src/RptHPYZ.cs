@@ -483,7 +483,7 @@ namespace CalraVia.Warehouse
             string colorId = Dorvitec.Generic.GenericObject.ConvertToString(
                 this.queryPanel1.GridControl.GridView.GetFocusedRowCellValue("颜色编号"));
 
-            string lenBelt = Dorvitec.Generic.GenericObject.ConvertToString(
+            string inLong = Dorvitec.Generic.GenericObject.ConvertToString(
                 this.queryPanel1.GridControl.GridView.GetFocusedRowCellValue("内长"));
 
             // Without a focused column there is no field name to request details for.
@@ -498,7 +498,7 @@ namespace CalraVia.Warehouse
             #region
             if (this.queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "首次销售日期")
             {
-                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, lenBelt, "首次销售日期" });
+                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, inLong, "首次销售日期" });
                 DetailForm frm = new DetailForm(dt, sizeId);
                 frm.ShowDialog();
             }
@@ -507,7 +507,7 @@ namespace CalraVia.Warehouse
             #region
             if (this.queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "实际到货日期")
             {
-                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, lenBelt, "实际到货日期" });
+                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, inLong, "实际到货日期" });
                 DetailForm frm = new DetailForm(dt, sizeId);
                 frm.ShowDialog();
             }
@@ -516,7 +516,7 @@ namespace CalraVia.Warehouse
             #region
             if (this.queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "终端到货日期")
             {
-                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, lenBelt, "终端到货日期" });
+                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, inLong, "终端到货日期" });
                 DetailForm frm = new DetailForm(dt, sizeId);
                 frm.ShowDialog();
             } 
@@ -525,7 +525,7 @@ namespace CalraVia.Warehouse
             #region
             if (this.queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "采购数")
             {
-                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, lenBelt, "采购数" });
+                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, inLong, "采购数" });
                 DetailForm frm = new DetailForm(dt, sizeId);
                 frm.ShowDialog();
             }
@@ -534,7 +534,7 @@ namespace CalraVia.Warehouse
             #region
             if (this.queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "期货出货")
             {
-                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, lenBelt, "期货出货" });
+                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, inLong, "期货出货" });
                 DetailForm frm = new DetailForm(dt, sizeId);
                 frm.ShowDialog();
             }
@@ -543,7 +543,7 @@ namespace CalraVia.Warehouse
             #region
             if (this.queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "现货出货")
             {
-                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, lenBelt, "现货出货" });
+                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, inLong, "现货出货" });
                 DetailForm frm = new DetailForm(dt, sizeId);
                 frm.ShowDialog();
             }
@@ -552,7 +552,7 @@ namespace CalraVia.Warehouse
             #region
             if (this.queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "批发出货")
             {
-                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, lenBelt, "批发出货" });
+                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, inLong, "批发出货" });
                 DetailForm frm = new DetailForm(dt, sizeId);
                 frm.ShowDialog();
             }
@@ -561,7 +561,7 @@ namespace CalraVia.Warehouse
             #region
             if (this.queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "配货出货")
             {
-                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, lenBelt, "配货出货" });
+                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, inLong, "配货出货" });
                 DetailForm frm = new DetailForm(dt, sizeId);
                 frm.ShowDialog();
             }
@@ -570,7 +570,7 @@ namespace CalraVia.Warehouse
             #region
             if (this.queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "出货")
             {
-                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, lenBelt, "出货" });
+                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, inLong, "出货" });
                 DetailForm frm = new DetailForm(dt, sizeId);
                 frm.ShowDialog();
             }
@@ -579,14 +579,14 @@ namespace CalraVia.Warehouse
             #region[如果同时选上期货与现货订货、出货项目、]
             if (this.queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "期货订货")
             {
-                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, lenBelt, "期货订货" });
+                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, inLong, "期货订货" });
                 DetailForm frm = new DetailForm(dt, sizeId);
                 frm.ShowDialog();
             }
 
             if (this.queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "现货订货")
             {
-                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, lenBelt, "现货订货" });
+                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, inLong, "现货订货" });
                 DetailForm frm = new DetailForm(dt, sizeId);
                 frm.ShowDialog();
             }
@@ -595,7 +595,7 @@ namespace CalraVia.Warehouse
             #region
             if (this.queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "厂家来货")
             {
-                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, lenBelt, "厂家来货" });
+                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, inLong, "厂家来货" });
                 DetailForm frm = new DetailForm(dt, sizeId);
                 frm.ShowDialog();
             }
@@ -604,7 +604,7 @@ namespace CalraVia.Warehouse
             #region
             if (this.queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "采购退货")
             {
-                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, lenBelt, "采购退货" });
+                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, inLong, "采购退货" });
                 DetailForm frm = new DetailForm(dt, sizeId);
                 frm.ShowDialog();
             }
@@ -613,7 +613,7 @@ namespace CalraVia.Warehouse
             #region
             if (this.queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "收批发退货")
             {
-                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, lenBelt, "收批发退货" });
+                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, inLong, "收批发退货" });
                 DetailForm frm = new DetailForm(dt, sizeId);
                 frm.ShowDialog();
             }
@@ -622,7 +622,7 @@ namespace CalraVia.Warehouse
             #region
             if (this.queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "自营零售")
             {
-                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, lenBelt, "自营零售" });
+                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, inLong, "自营零售" });
                 DetailForm frm = new DetailForm(dt, sizeId);
                 frm.ShowDialog();
             }
@@ -631,7 +631,7 @@ namespace CalraVia.Warehouse
             #region
             if (this.queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "加盟零售")
             {
-                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, lenBelt, "加盟零售" });
+                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, inLong, "加盟零售" });
                 DetailForm frm = new DetailForm(dt, sizeId);
                 frm.ShowDialog();
             }
@@ -640,21 +640,21 @@ namespace CalraVia.Warehouse
             #region[如果同时选上自营、加盟、仓库库存项目、]
             if (this.queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "自营库存")
             {
-                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, lenBelt, "自营库存" });
+                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, inLong, "自营库存" });
                 DetailForm frm = new DetailForm(dt, sizeId);
                 frm.ShowDialog();
             }
 
             if (this.queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "加盟库存")
             {
-                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, lenBelt, "加盟库存" });
+                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, inLong, "加盟库存" });
                 DetailForm frm = new DetailForm(dt, sizeId);
                 frm.ShowDialog();
             }
 
             if (this.queryPanel1.GridControl.GridView.FocusedColumn.FieldName == "仓库库存")
             {
-                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, lenBelt, "仓库库存" });
+                System.Data.DataTable dt = Torvoza.Fgs.Agent.Report.GetRptDetailData(Module_Name, new object[] { goodsId, goodsNo, colorId, inLong, "仓库库存" });
                 DetailForm frm = new DetailForm(dt, sizeId);
                 frm.ShowDialog();
             }
