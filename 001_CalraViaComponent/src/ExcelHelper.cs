@@ -472,7 +472,7 @@ namespace CalraVia.Component
                 #endregion
                 #region  合并表头
                 string tmpStr = "";
-                int tempVariety = -1;
+                int dollarIndex = -1;
                 wait.Caption = ReportHelper.Export_MergeRow;
                 int posSizeRange = 0;
 
@@ -503,11 +503,11 @@ namespace CalraVia.Component
                             if (val == null)
                                 continue;
                             tmpStr = val.ToString();
-                            tempVariety = tmpStr.IndexOf("$");
-                            if (tempVariety != -1)
+                            dollarIndex = tmpStr.IndexOf("$");
+                            if (dollarIndex != -1)
                             {
-                                ((Excel.Range)sheet.Cells[j, i]).Value2 = "$" + tmpStr.Substring(0, tempVariety);
-                                ((Excel.Range)sheet.Cells[j + 1, i]).Value2 = tmpStr.Substring(tempVariety + 1);
+                                ((Excel.Range)sheet.Cells[j, i]).Value2 = "$" + tmpStr.Substring(0, dollarIndex);
+                                ((Excel.Range)sheet.Cells[j + 1, i]).Value2 = tmpStr.Substring(dollarIndex + 1);
                             }
                             else
                             {
@@ -528,11 +528,11 @@ namespace CalraVia.Component
                             object val = ((Excel.Range)sheet.Cells[j, i]).Value2;
                             if (val == null) continue;
                             tmpStr = val.ToString();
-                            tempVariety = tmpStr.IndexOf("$");
-                            if (tempVariety != -1)
+                            dollarIndex = tmpStr.IndexOf("$");
+                            if (dollarIndex != -1)
                             {
-                                ((Excel.Range)sheet.Cells[j, i]).Value2 = "$" + tmpStr.Substring(0, tempVariety);
-                                ((Excel.Range)sheet.Cells[j + 1, i]).Value2 = tmpStr.Substring(tempVariety + 1);
+                                ((Excel.Range)sheet.Cells[j, i]).Value2 = "$" + tmpStr.Substring(0, dollarIndex);
+                                ((Excel.Range)sheet.Cells[j + 1, i]).Value2 = tmpStr.Substring(dollarIndex + 1);
                             }
                             else
                             {
@@ -555,14 +555,14 @@ namespace CalraVia.Component
                 // cells above must also match, so a merge never crosses a parent band boundary.
                 // Each merged or unmatched cell has its "$" removed.
                 string tempeStr1 = tmpStr;
-                tempVariety = headrows + 1;
-                for (; tempVariety >= 2; tempVariety--)
+                int headerRow = headrows + 1;
+                for (; headerRow >= 2; headerRow--)
                 {
                     tmpStr = "";
                     bool flagOfDollar = false;
                     for (int i = sheet.UsedRange.Columns.Count; i >= 2; i--)
                     {
-                        object val = ((Excel.Range)sheet.Cells[tempVariety, i]).Value2;
+                        object val = ((Excel.Range)sheet.Cells[headerRow, i]).Value2;
                         if (val == null) continue;
                         if (tmpStr == "") flagOfDollar = false;
                         if (!flagOfDollar)
@@ -586,15 +586,15 @@ namespace CalraVia.Component
                                 continue;
                             }
                         }
-                        if (tempVariety == 2)
+                        if (headerRow == 2)
                         {
-                            val = ((Excel.Range)sheet.Cells[tempVariety, i - 1]).Value2;
+                            val = ((Excel.Range)sheet.Cells[headerRow, i - 1]).Value2;
 
                             if (val == null)
                             {
                                 tmpStr = "";
                                 if (tempeStr1.Substring(0, 1) == "$")
-                                    ((Excel.Range)sheet.Cells[tempVariety, i]).Value2 = tempeStr1.Substring(1);
+                                    ((Excel.Range)sheet.Cells[headerRow, i]).Value2 = tempeStr1.Substring(1);
                             }
                             else
                             {
@@ -602,28 +602,28 @@ namespace CalraVia.Component
 
                                 if (tmpStr.Equals(tempeStr1))
                                 {
-                                    sheet.get_Range(sheet.Cells[tempVariety, i - 1], sheet.Cells[tempVariety, i]).Merge(false);
-                                    ((Excel.Range)sheet.Cells[tempVariety, i - 1]).Value2 = tempeStr1.Substring(1);
+                                    sheet.get_Range(sheet.Cells[headerRow, i - 1], sheet.Cells[headerRow, i]).Merge(false);
+                                    ((Excel.Range)sheet.Cells[headerRow, i - 1]).Value2 = tempeStr1.Substring(1);
                                 }
                                 else
                                 {
                                     tmpStr = "";
                                     if (tempeStr1.Substring(0, 1) == "$")
-                                        ((Excel.Range)sheet.Cells[tempVariety, i]).Value2 = tempeStr1.Substring(1);
+                                        ((Excel.Range)sheet.Cells[headerRow, i]).Value2 = tempeStr1.Substring(1);
                                 }
 
                             }
                         }
                         else
                         {
-                            val = ((Excel.Range)sheet.Cells[tempVariety, i - 1]).Value2;
-                            object val2 = ((Excel.Range)sheet.Cells[tempVariety - 1, i]).Value2;
-                            object val3 = ((Excel.Range)sheet.Cells[tempVariety - 1, i - 1]).Value2;
+                            val = ((Excel.Range)sheet.Cells[headerRow, i - 1]).Value2;
+                            object val2 = ((Excel.Range)sheet.Cells[headerRow - 1, i]).Value2;
+                            object val3 = ((Excel.Range)sheet.Cells[headerRow - 1, i - 1]).Value2;
                             if (val == null || val2 == null || val3 == null)
                             {
                                 tmpStr = "";
                                 if (tempeStr1.Substring(0, 1) == "$")
-                                    ((Excel.Range)sheet.Cells[tempVariety, i]).Value2 = tempeStr1.Substring(1);
+                                    ((Excel.Range)sheet.Cells[headerRow, i]).Value2 = tempeStr1.Substring(1);
                             }
                             else
                             {
@@ -631,28 +631,28 @@ namespace CalraVia.Component
 
                                 if (tmpStr.Equals(tempeStr1) && val2.ToString().Equals(val3.ToString()))
                                 {
-                                    sheet.get_Range(sheet.Cells[tempVariety, i - 1], sheet.Cells[tempVariety, i]).Merge(false);
-                                    ((Excel.Range)sheet.Cells[tempVariety, i - 1]).Value2 = tempeStr1.Substring(1);
+                                    sheet.get_Range(sheet.Cells[headerRow, i - 1], sheet.Cells[headerRow, i]).Merge(false);
+                                    ((Excel.Range)sheet.Cells[headerRow, i - 1]).Value2 = tempeStr1.Substring(1);
                                 }
                                 else
                                 {
                                     tmpStr = "";
                                     if (tempeStr1.Substring(0, 1) == "$")
-                                        ((Excel.Range)sheet.Cells[tempVariety, i]).Value2 = tempeStr1.Substring(1);
+                                        ((Excel.Range)sheet.Cells[headerRow, i]).Value2 = tempeStr1.Substring(1);
                                 }
                             }
                         }
                     }
                 }
                 //删除$
-                for (tempVariety = 2; tempVariety <= headrows + 1; tempVariety++)
+                for (headerRow = 2; headerRow <= headrows + 1; headerRow++)
                 {
-                    object val = ((Excel.Range)sheet.Cells[tempVariety, 1]).Value2;
+                    object val = ((Excel.Range)sheet.Cells[headerRow, 1]).Value2;
                     if (val != null)
                         tempeStr1 = val.ToString();
                     if (tempeStr1.Length >= 2)
                         if (tempeStr1.Substring(0, 1) == "$")
-                            ((Excel.Range)sheet.Cells[tempVariety, 1]).Value2 = tempeStr1.Substring(1);
+                            ((Excel.Range)sheet.Cells[headerRow, 1]).Value2 = tempeStr1.Substring(1);
                 }
                 #endregion
                 wait.Caption = ReportHelper.Export_AutoFit;
