@@ -65,8 +65,8 @@ namespace CalraVia.Warehouse
             DateTime dateTime = this.dateBegin.DateTime;
             // The start date is snapped to the first day of its month, so any day picked within a
             // month still queries from the 1st, e.g. 2008-07-24 becomes 2008-07-01.
-            DateTime item = Convert.ToDateTime(dateTime.ToString("yyyy-MM") + "-01");
-            ConditionGeneric.AppendOtherFilterTable(set, "DateBegin", item.ToShortDateString());
+            DateTime monthStart = Convert.ToDateTime(dateTime.ToString("yyyy-MM") + "-01");
+            ConditionGeneric.AppendOtherFilterTable(set, "DateBegin", monthStart.ToShortDateString());
             dateTime = this.dateEnd.DateTime;
             // The end date is moved to the last day of its month by going to the next month,
             // taking its 1st and stepping back one day, e.g. 2008-07-24 goes to 2008-08-01 and
@@ -99,54 +99,54 @@ namespace CalraVia.Warehouse
 
         private void initializeExportItem()
         {
-            DataTable item = ConditionGeneric.CreateOutItemTable();
-            ConditionGeneric.OutItemAdd(item, "店铺编号", "a.Customer_ID", true, true);
-            ConditionGeneric.OutItemAdd(item, "店铺简称", "ct.abbrev", true, true);
-            ConditionGeneric.OutItemAdd(item, "货号", "a.Goods_no", true, true);
-            ConditionGeneric.OutItemAdd(item, "品名", "g.goods_name", true, true);
-            ConditionGeneric.OutItemAdd(item, "颜色编号", "a.ColorID", true, true);
-            ConditionGeneric.OutItemAdd(item, "颜色说明", "vgc.Color", true, true);
-            ConditionGeneric.OutItemAdd(item, "内长", "a.Long", true, true);
+            DataTable outItems = ConditionGeneric.CreateOutItemTable();
+            ConditionGeneric.OutItemAdd(outItems, "店铺编号", "a.Customer_ID", true, true);
+            ConditionGeneric.OutItemAdd(outItems, "店铺简称", "ct.abbrev", true, true);
+            ConditionGeneric.OutItemAdd(outItems, "货号", "a.Goods_no", true, true);
+            ConditionGeneric.OutItemAdd(outItems, "品名", "g.goods_name", true, true);
+            ConditionGeneric.OutItemAdd(outItems, "颜色编号", "a.ColorID", true, true);
+            ConditionGeneric.OutItemAdd(outItems, "颜色说明", "vgc.Color", true, true);
+            ConditionGeneric.OutItemAdd(outItems, "内长", "a.Long", true, true);
             // Amount columns whose field is wrapped in '#' are added with both flags false, unlike
             // the plain field columns above. The three price amounts are added only when the
             // operator holds the matching right, so without that right the column cannot be chosen
             // at all.
-            ConditionGeneric.OutItemAdd(item, "数量", "#数量#", false, false);
+            ConditionGeneric.OutItemAdd(outItems, "数量", "#数量#", false, false);
             if (RightAddList.IsHaveModuleRightStatic("BrowseDpPrice"))
             {
-                ConditionGeneric.OutItemAdd(item, "渠道吊牌额", "#渠道吊牌额#", false, false);
+                ConditionGeneric.OutItemAdd(outItems, "渠道吊牌额", "#渠道吊牌额#", false, false);
             }
             if (RightAddList.IsHaveModuleRightStatic("BrowseDiscountPrice"))
             {
-                ConditionGeneric.OutItemAdd(item, "生意额", "#生意额#", false, false);
+                ConditionGeneric.OutItemAdd(outItems, "生意额", "#生意额#", false, false);
             }
             if (RightAddList.IsHaveModuleRightStatic("BrowseUnitPrice"))
             {
-                ConditionGeneric.OutItemAdd(item, "零售额", "#零售额#", false, false);
+                ConditionGeneric.OutItemAdd(outItems, "零售额", "#零售额#", false, false);
             }
-            ConditionGeneric.OutItemAdd(item, "原折让价", "a.Pre_DiscountPrice", true, true);
-            ConditionGeneric.OutItemAdd(item, "原折让额", "sum(a.Pre_DiscountPriceAmount)", true, false);
-            ConditionGeneric.OutItemAddCustItem(item, "ct.", "店铺资料");
-            ConditionGeneric.OutItemAddGoodsItem(item, "g.", "货品资料");
+            ConditionGeneric.OutItemAdd(outItems, "原折让价", "a.Pre_DiscountPrice", true, true);
+            ConditionGeneric.OutItemAdd(outItems, "原折让额", "sum(a.Pre_DiscountPriceAmount)", true, false);
+            ConditionGeneric.OutItemAddCustItem(outItems, "ct.", "店铺资料");
+            ConditionGeneric.OutItemAddGoodsItem(outItems, "g.", "货品资料");
             // table2 starts as an empty copy of the column list with the same schema, so rows can
             // be imported into it. Saved items are moved out of the available list into the chosen
             // list, so no item appears in both. Saved captions that no longer match an ID are
             // skipped.
-            DataTable table2 = item.Clone();
+            DataTable table2 = outItems.Clone();
             DataTable savedOutItem = Torvoza.Fgs.Agent.Report.GetSavedOutItem(ReportHelper.Operator, "Rptyxsgz");
             foreach (DataRow row2 in savedOutItem.Rows)
             {
                 // The saved caption is placed inside a quoted filter expression, so a caption
                 // containing a single quote would break the Select expression.
-                DataRow[] rowArray = item.Select(string.Format("ID = '{0}'", row2["Caption"].ToString()));
+                DataRow[] rowArray = outItems.Select(string.Format("ID = '{0}'", row2["Caption"].ToString()));
                 if (rowArray.Length != 0)
                 {
                     DataRow row = rowArray[0];
                     table2.ImportRow(row);
-                    item.Rows.Remove(row);
+                    outItems.Rows.Remove(row);
                 }
             }
-            this.popupEditE1.DataTable1 = item;
+            this.popupEditE1.DataTable1 = outItems;
             this.popupEditE1.DataTable2 = table2;
         }
 

@@ -127,7 +127,7 @@ namespace CalraVia.POS
 
 				DataRow dataRow = matches[0];
 				result2Table.ImportRow(dataRow);
-				// Moving the matches out of itemTable keeps a column from appearing in both the
+				// Moving the row out of itemTable keeps a column from appearing in both the
 				// available list and the chosen list. The chosen list keeps the saved order, not
 				// the default order.
 				itemTable.Rows.Remove(dataRow);
