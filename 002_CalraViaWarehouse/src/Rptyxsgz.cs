@@ -74,8 +74,8 @@ namespace CalraVia.Warehouse
             // table.
             dateTime = dateTime.AddMonths(1);
             dateTime = Convert.ToDateTime(dateTime.ToString("yyyy-MM") + "-01");
-            DateTime time3 = dateTime.AddDays(-1.0);
-            ConditionGeneric.AppendOtherFilterTable(set, "DateEnd", time3.ToShortDateString());
+            DateTime monthEnd = dateTime.AddDays(-1.0);
+            ConditionGeneric.AppendOtherFilterTable(set, "DateEnd", monthEnd.ToShortDateString());
             // ResultValue is cast without a null check here, so this method relies on the query
             // handler having already rejected a null or empty output selection.
             DataTable table3 = ((DataTable) this.popupEditE1.ResultValue).Copy();
