@@ -235,7 +235,7 @@ namespace CalraVia.POS
             // The blank first item lets the start date stay unset. The query click rejects a blank
             // start date only when the filter-day setting is 1 or more.
             this.dateBegin.Properties.Items.Add("");
-            string[] begingates = wsGeneric.GetCustomerHStockDateList(ConvertService.ConvertToString(this.cTreCustomer.Value).Trim());
+            string[] stockDates = wsGeneric.GetCustomerHStockDateList(ConvertService.ConvertToString(this.cTreCustomer.Value).Trim());
             // Stock-closing dates are listed only when the service call reports success. Otherwise
             // the combo holds just the blank item.
             if (wsGeneric.ReturnID > 0)
@@ -251,7 +251,7 @@ namespace CalraVia.POS
                     dtStartDate = wsGeneric.GetServerDate().AddDays(-1 * intGetFindBillFilterDays);
                 }
 
-                foreach (string date in begingates)
+                foreach (string date in stockDates)
                 {
                     DateTime dtDate = DateTime.MinValue;
                     DateTime.TryParse(date, out dtDate);
