@@ -15,7 +15,6 @@ using DevExpress.Utils;
 using CalraVia.Generic;
 using RegRpt = CalraVia.Define.ReportHelper;
 using Dorvitec.Generic;
-using CalraVia.Warehouse;
 #endregion
 namespace CalraVia.Warehouse
 {
