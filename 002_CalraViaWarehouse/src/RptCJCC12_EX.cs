@@ -300,24 +300,15 @@ namespace CalraVia.Warehouse
             }
             catch (Exception ex)
             {
-                InvokeIfAlive(new SetException(SetExceptionValue), ex);
+                CalraVia.Component.ComponentHelper.InvokeIfAlive(this, new SetException(SetExceptionValue), ex);
             }
             finally
             {
                 // Runs after success or failure, so the query panel is always re-enabled once the
                 // worker finishes; nothing is left to do once the form is closed.
-                InvokeIfAlive(new SetControlEnable(SetControlEnableValue), true);
+                CalraVia.Component.ComponentHelper.InvokeIfAlive(this, new SetControlEnable(SetControlEnableValue), true);
             }
 
-        }
-        private void InvokeIfAlive(Delegate method, params object[] args)
-        {
-            try
-            {
-                this.Invoke(method, args);
-            }
-            catch (ObjectDisposedException) { }
-            catch (InvalidOperationException) { }
         }
         private void SetControlEnableValue(bool b)
         {

@@ -605,22 +605,12 @@ namespace CalraVia.Warehouse
             }
             catch (System.Exception ex)
             {
-                InvokeIfAlive(new SetException(SetExceptionValue), ex);
+                CalraVia.Component.ComponentHelper.InvokeIfAlive(this, new SetException(SetExceptionValue), ex);
             }
             finally
             {
-                InvokeIfAlive(new SetControlEnable(SetControlEnableValue), new object[] { true });
+                CalraVia.Component.ComponentHelper.InvokeIfAlive(this, new SetControlEnable(SetControlEnableValue), new object[] { true });
             }
-        }
-
-        private void InvokeIfAlive(System.Delegate method, params object[] args)
-        {
-            try
-            {
-                this.Invoke(method, args);
-            }
-            catch (System.ObjectDisposedException) { }
-            catch (System.InvalidOperationException) { }
         }
 
 		private delegate void SetControlEnable(bool b);

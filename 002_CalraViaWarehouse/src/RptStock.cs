@@ -264,24 +264,14 @@ namespace CalraVia.Warehouse
             {
                 // Server errors are shown as a message box on the UI thread instead of escaping
                 // the worker thread.
-                InvokeIfAlive(new SetException(SetExceptionValue), ex);
+                CalraVia.Component.ComponentHelper.InvokeIfAlive(this, new SetException(SetExceptionValue), ex);
             }
             finally
             {
-                InvokeIfAlive(new SetControlEnable(SetControlEnableValue), true);
+                CalraVia.Component.ComponentHelper.InvokeIfAlive(this, new SetControlEnable(SetControlEnableValue), true);
             }
         }
 
-        private void InvokeIfAlive(Delegate method, params object[] args)
-        {
-            try
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                    this.Invoke(method, args);
-            }
-            catch (ObjectDisposedException) { }
-            catch (InvalidOperationException) { }
-        }
 
         private delegate void SetControlEnable(bool b);
         private void SetControlEnableValue(bool b)

@@ -351,27 +351,14 @@ namespace CalraVia.Warehouse
             }
             catch (Exception ex)
             {
-                InvokeIfAlive(new SetException(SetExceptionValue), new object[] { ex });
+                CalraVia.Component.ComponentHelper.InvokeIfAlive(this, new SetException(SetExceptionValue), new object[] { ex });
             }
             finally
             {
-                InvokeIfAlive(new SetControlEnable(SetControlEnableValue), new object[] { true });
+                CalraVia.Component.ComponentHelper.InvokeIfAlive(this, new SetControlEnable(SetControlEnableValue), new object[] { true });
             }
         }
 
-        private void InvokeIfAlive(Delegate method, object[] args)
-        {
-            try
-            {
-                this.Invoke(method, args);
-            }
-            catch (ObjectDisposedException)
-            {
-            }
-            catch (InvalidOperationException)
-            {
-            }
-        }
 
         private void SetControlEnableValue(bool b)
         {

@@ -386,24 +386,14 @@ namespace CalraVia.Warehouse
             {
                 // Exceptions are shown as a message on the UI thread instead of ending the worker
                 // thread unhandled.
-                InvokeIfAlive(new SetException(SetExceptionValue), ex);
+                CalraVia.Component.ComponentHelper.InvokeIfAlive(this, new SetException(SetExceptionValue), ex);
             }
             finally
             {
-                InvokeIfAlive(new SetControlEnable(SetControlEnableValue), true);
+                CalraVia.Component.ComponentHelper.InvokeIfAlive(this, new SetControlEnable(SetControlEnableValue), true);
             }
         }
 
-        private void InvokeIfAlive(Delegate method, params object[] args)
-        {
-            try
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                    this.Invoke(method, args);
-            }
-            catch (ObjectDisposedException) { }
-            catch (InvalidOperationException) { }
-        }
 
         private void SetControlEnableValue(bool b)
         {

@@ -200,26 +200,17 @@ namespace CalraVia.Warehouse
             }
             catch (Exception ex)
             {
-                InvokeIfAlive(new SetException(SetExceptionValue), ex);
+                CalraVia.Component.ComponentHelper.InvokeIfAlive(this, new SetException(SetExceptionValue), ex);
             }
             finally
             {
                 // Re-enabling sits in finally so the panel is usable again after a failed query as
                 // well as a successful one; nothing is left to do once the form is closed.
-                InvokeIfAlive(new SetControlEnable(SetControlEnableValue), true);
+                CalraVia.Component.ComponentHelper.InvokeIfAlive(this, new SetControlEnable(SetControlEnableValue), true);
             }
 
         }
 
-        private void InvokeIfAlive(Delegate method, params object[] args)
-        {
-            try
-            {
-                this.Invoke(method, args);
-            }
-            catch (ObjectDisposedException) { }
-            catch (InvalidOperationException) { }
-        }
 
         private void SetControlEnableValue(bool b)
         {

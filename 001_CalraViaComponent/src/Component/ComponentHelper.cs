@@ -49,6 +49,20 @@ namespace CalraVia.Component
             grid.DataSource = ds.Tables[0];
         }
 
+        /// <summary>
+        /// Runs method on the thread of a screen from its query thread. A screen closed while
+        /// the query ran takes no call, instead of an exception that would end the program.
+        /// </summary>
+        public static void InvokeIfAlive(System.Windows.Forms.Control screen, Delegate method, params object[] args)
+        {
+            try
+            {
+                screen.Invoke(method, args);
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
+        }
+
         private static DataSet Run(string module, DataSet conditions, bool needExport)
         {
             if (needExport)
