@@ -181,10 +181,8 @@ namespace CalraVia.Tests
             Ui.SetConditions(form, "popupEditE1=货号;dateEnd=2024-12-31;bmsWarehouse=W02");
             Ui.Query(form);
             Ui.SetConditions(form, "bmsWarehouse=");
-            int row = Rows(Ui.Query(form), "货号").ToList().IndexOf("G2001");
             Ui.Messages.Clear();
-            DorvitecControls.ReportQueryPanel panel = Ui.Find<DorvitecControls.ReportQueryPanel>(form, "queryPanel1");
-            Record.Exception(() => Ui.WhileModal<CalraVia.Warehouse.Rpt_Detail, DataTable>(() => UiGrid.DoubleClickCell(panel.GridControl, row, "在途库存$数量"), d => d.DataSource));
+            Record.Exception(() => DrillDown<CalraVia.Warehouse.Rpt_Detail, DataTable>(form, "货号", "G2001", "在途库存$数量", d => d.DataSource));
             form.Close();
             Assert.Equal(new[] { "需查看明细请输出[仓库编号]" }, Ui.Messages);
         }
