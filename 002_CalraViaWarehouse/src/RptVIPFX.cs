@@ -108,7 +108,7 @@ namespace CalraVia.Warehouse
 			// The day span here uses the sale dates held when this list is built; getConditonDataSet
 			// sets it again from the chosen dates at query time. A 30-day span over 4 distinct
 			// checks gives 7.5 days per visit.
-			ConditionGeneric.OutItemAdd(table, "平均消费天数", string.Format("cast(datediff(day,'{0}','{1}')*1.0/Count(distinct a.CheckID) as numeric(30,{2}))", dateBegin.DateTime.ToShortDateString(), dateEnd.DateTime.ToShortDateString(), DecimalPalces.Discount_DecimalPlaces), true, false);
+			ConditionGeneric.OutItemAdd(table, "平均消费天数", averageDaysField(), true, false);
 			// The tag price and tag amount columns are offered only to users holding the
 			// BrowseDpPrice right. Saved selections that name them are then skipped below.
 			if(Dorvitec.Generic.RightAddList.IsHaveModuleRightStatic("BrowseDpPrice"))
@@ -158,6 +158,11 @@ namespace CalraVia.Warehouse
 			popupEditE1.DataTable1 = table;
 			popupEditE1.DataTable2 = dataTable2;
 		}
+		// 平均消费天数 over the span of the chosen sale dates.
+		private string averageDaysField()
+		{
+			return string.Format("cast(datediff(day,'{0}','{1}')*1.0/Count(distinct a.CheckID) as numeric(30,{2}))", dateBegin.DateTime.ToShortDateString(), dateEnd.DateTime.ToShortDateString(), DecimalPalces.Discount_DecimalPlaces);
+		}
 		private DataSet getConditonDataSet()
 		{
 			DataSet dataSet = new DataSet(Module_Name);
@@ -194,7 +199,7 @@ namespace CalraVia.Warehouse
 			DataTable dataTable = ((DataTable)popupEditE1.ResultValue).Copy();
 			dataTable.TableName = "OutItem";
 			foreach (DataRow row in dataTable.Select("FieldCaption = '平均消费天数'"))
-				row["FieldName"] = string.Format("cast(datediff(day,'{0}','{1}')*1.0/Count(distinct a.CheckID) as numeric(30,{2}))", dateBegin.DateTime.ToShortDateString(), dateEnd.DateTime.ToShortDateString(), DecimalPalces.Discount_DecimalPlaces);
+				row["FieldName"] = averageDaysField();
 			dataSet.Tables.Add(dataTable);
 			// AcceptChanges leaves every row Unchanged before the set is sent.
 			dataSet.AcceptChanges();

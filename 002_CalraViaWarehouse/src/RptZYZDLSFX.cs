@@ -101,7 +101,7 @@ namespace CalraVia.Warehouse
             ConditionGeneric.OutItemAdd(source, "上柜日期", "MIN(b.Tin_Date)", true, false);
             // DateEnd.Text is read here when the output list is built during initialize;
             // getConditonDataSet sets it again from the chosen end date at query time.
-            ConditionGeneric.OutItemAdd(source, "销售天数", string.Format("MAX(DateDiff(DAY, b.Tin_Date, '{0}'))", DateEnd.Text), true, false);
+            ConditionGeneric.OutItemAdd(source, "销售天数", saleDaysField(), true, false);
             ConditionGeneric.OutItemAdd(source, "图片", "CAST(NULL AS IMAGE)", true, false);
             // Price and cost output items are added only under the matching module right, so users
             // without it can neither pick nor restore those columns.
@@ -208,6 +208,12 @@ namespace CalraVia.Warehouse
             popupEditE1.DataTable2 = targetTable;
         }
 
+        // 销售天数 up to the chosen end date.
+        private string saleDaysField()
+        {
+            return string.Format("MAX(DateDiff(DAY, b.Tin_Date, '{0}'))", DateEnd.Text);
+        }
+
         private DataSet getConditonDataSet()
         {
             DataSet ds = new DataSet(Module_Name);
@@ -234,7 +240,7 @@ namespace CalraVia.Warehouse
             DataTable outTable = popupEditE1.ResultValue.Copy();
             outTable.TableName = "OutItem";
             foreach (DataRow row in outTable.Select("FieldCaption = '销售天数'"))
-                row["FieldName"] = string.Format("MAX(DateDiff(DAY, b.Tin_Date, '{0}'))", DateEnd.Text);
+                row["FieldName"] = saleDaysField();
             ds.Tables.Add(outTable);
             // AcceptChanges clears the row states of the copied tables before the set is sent.
             ds.AcceptChanges();
