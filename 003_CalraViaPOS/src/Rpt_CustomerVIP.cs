@@ -149,6 +149,13 @@ namespace CalraVia.POS
                 ds.Tables.Add(dt);
             }
 
+            if (dateBegin.Checked) ReportHelper.AppendFilterText(ds, "dateBegin", dateBegin.Text);
+            if (dateEnd.Checked) ReportHelper.AppendFilterText(ds, "dateEnd", dateEnd.Text);
+            if (postDateBegin.Checked) ReportHelper.AppendFilterText(ds, "postDateBegin", postDateBegin.Text);
+            if (postDateEnd.Checked) ReportHelper.AppendFilterText(ds, "postDateEnd", postDateEnd.Text);
+            if (inputDateBegin.Checked) ReportHelper.AppendFilterText(ds, "inputDateBegin", inputDateBegin.Text);
+            if (inputDateEnd.Checked) ReportHelper.AppendFilterText(ds, "inputDateEnd", inputDateEnd.Text);
+
             //导出类型
             ReportHelper.AppendExport(ds, popupEditE1.ResultValue);
 

@@ -1,4 +1,5 @@
--- QueryCustomerVIP (Rpt_CustomerVIP, VIP资料查询): VIP cards with their purchases. CustomerVIPFilter -> VIP.
+-- QueryCustomerVIP (Rpt_CustomerVIP, VIP资料查询): VIP cards with their purchases. CustomerVIPFilter -> VIP,
+-- dateBegin/End -> Date, postDate*, inputDate*.
 CREATE TABLE QueryCustomerVIP_Rows (
     BillNo TEXT, Date TEXT, Customer_ID TEXT, Customer2_ID TEXT, Warehouse_No TEXT, Supply_No TEXT, Goods_No TEXT,
     ColorID TEXT, Size TEXT, VIP TEXT, Employee_ID TEXT, Qty INTEGER, Posted INTEGER, Maker TEXT);
@@ -24,7 +25,10 @@ SELECT
     v.Discount AS VIP折扣,
     1 AS 消费次数,
     ROUND(r.Qty * g.UnitPrice * 0.8, 2) AS 消费金额,
-    r.VIP AS VIP
+    r.VIP AS VIP,
+    r.Date AS Date,
+    CASE WHEN r.Posted = 1 THEN date(r.Date, '+1 day') END AS postDate,
+    r.Date AS inputDate
 FROM QueryCustomerVIP_Rows r
 JOIN Goods g ON g.Goods_No = r.Goods_No
 LEFT JOIN CustomerVip v ON v.VIP = r.VIP;
