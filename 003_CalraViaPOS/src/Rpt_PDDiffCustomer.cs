@@ -140,10 +140,10 @@ namespace CalraVia.POS
         #region 公用
         private void Rpt_PDDiffCustomer_FormClosed(object sender, FormClosedEventArgs e)
         {
-            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine;
+            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser;
             key = key.CreateSubKey("Software\\TorvoZa");
-            // The box state is saved under the local machine key, so every user of this machine
-            // shares one remembered difference option; it is read back on Load.
+            // The box state is saved under the current user's key, which a user without
+            // administrator rights may write; it is read back on Load.
             key.SetValue("CustomerPDDiffMethod", chkDiffMethod.Checked);
         }
 
@@ -153,7 +153,7 @@ namespace CalraVia.POS
         /// </summary>
         private void Rpt_PDDiffCustomer_Load(object sender, EventArgs e)
         {
-            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine;
+            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser;
             key = key.OpenSubKey("Software\\TorvoZa");
             bool r = true;
             // The stored value is read back through its string form; if it does not parse as a
