@@ -303,10 +303,9 @@ namespace CalraVia.Warehouse
                 string goods_no = GenericObject.ConvertToString(queryPanel1.GridControl.GridView.GetFocusedRowCellValue("货号"));
                 string colorid = GenericObject.ConvertToString(queryPanel1.GridControl.GridView.GetFocusedRowCellValue("颜色"));
                 string _long = GenericObject.ConvertToString(queryPanel1.GridControl.GridView.GetFocusedRowCellValue("内长"));
-                // The double-click handler assumes a prior query bound a table inside a data set
-                // that holds SizeClass.
+                // A result without SizeClass (as the query allows) gives the detail no size table.
                 DataSet tempDataSet = queryPanel1.GridControl.DataSource.DataSet;
-                DataTable sizeData = tempDataSet.Tables["SizeClass"].Copy();
+                DataTable sizeData = tempDataSet.Tables.Contains("SizeClass") ? tempDataSet.Tables["SizeClass"].Copy() : null;
 
                 byte[] dataToSql = null;
                 DataSet tempData = null;
