@@ -127,10 +127,11 @@ namespace CalraVia.Component
 
             #region 获得了要投出的列的数目
 
-            // When the first band has child bands, export starts below it, so a single wrapping
-            // band does not become a header row. Otherwise the top-level bands are used.
+            // When the first band is the only one and has child bands, export starts below it, so
+            // a single wrapping band does not become a header row. Otherwise the top-level bands
+            // are used.
             GridBandCollection gb = dg.GridView.Bands[0].Children;
-            if (gb.Count == 0)
+            if (gb.Count == 0 || dg.GridView.Bands.Count > 1)
                 gb = dg.GridView.Bands;
             ArrayList arCol = new ArrayList();
             setArrayCol(gb, ref arCol);
